@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using CrystalDecisions.Shared;
 namespace Attend
 {
 	/// <summary>

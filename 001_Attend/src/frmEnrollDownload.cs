@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Globalization;
-using DeBugTools;
-using DeBugTools.Data;
 
 namespace Attend
 {

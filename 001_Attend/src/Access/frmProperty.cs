@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Collections;
 using System.Data;
-using Attend.Common;
 using Attend.Properties;
 
 namespace Attend.Access

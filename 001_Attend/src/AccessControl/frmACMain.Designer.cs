@@ -465,7 +465,7 @@ namespace Attend.AccessControl
       this.richTextBox1.Name = "richTextBox1";
       this.richTextBox1.Size = new System.Drawing.Size(211, 100);
       this.richTextBox1.TabIndex = 8;
-      this.richTextBox1.Text = Resource1_dr.publicAccessModeStandalone;
+      this.richTextBox1.Text = Resource1.publicAccessModeStandalone;
       // 
       // SBXPC1
       // 

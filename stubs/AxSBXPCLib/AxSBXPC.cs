@@ -1,0 +1,6 @@
+namespace AxSBXPCLib
+{
+    public class AxSBXPC : System.Windows.Forms.Control
+    {
+    }
+}
