@@ -767,7 +767,7 @@ namespace Attend
         {
             // ShowDialog blocks until frmMachines closes, so the reload picks up whatever was
             // added, edited or deleted there.
-            frmMachines frmMachines = new frmMachines();
+            Access.frmAccessDevice frmMachines = new Access.frmAccessDevice();
             frmMachines.ShowDialog();
             LoadMachine();
         }
@@ -920,7 +920,7 @@ namespace Attend
 
         private void lbUp4_Click(object sender, EventArgs e)
         {
-            frmMachines frmMachines = new frmMachines();
+            Access.frmAccessDevice frmMachines = new Access.frmAccessDevice();
             frmMachines.ShowDialog();
             LoadMachine();
         }
@@ -1144,7 +1144,7 @@ namespace Attend
         //进入设备管理
         private void tsMenu4Item7_Click(object sender, EventArgs e)
         {
-            frmMachines frmMachines = new frmMachines();
+            Access.frmAccessDevice frmMachines = new Access.frmAccessDevice();
             frmMachines.ShowDialog();
             LoadMachine();
         }
@@ -1233,7 +1233,7 @@ namespace Attend
         //进入门禁设置
         private void lbLow3_Click(object sender, EventArgs e)
         {
-            MainForm frmAccess = new MainForm();
+            AccessControl.frmACMain frmAccess = new AccessControl.frmACMain();
             frmAccess.ShowDialog();
         }
         //断开设备
@@ -1579,7 +1579,7 @@ namespace Attend
         private void lvDevice_DoubleClick(object sender, EventArgs e)
         {
             // Opens the access form without passing the clicked device.
-            MainForm frmAccess = new MainForm();
+            AccessControl.frmACMain frmAccess = new AccessControl.frmACMain();
             frmAccess.ShowDialog();
         }
         //进入管理员设置

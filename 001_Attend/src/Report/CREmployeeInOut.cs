@@ -1,0 +1,6 @@
+namespace Attend.Report
+{
+    public class CREmployeeInOut : CrystalDecisions.CrystalReports.Engine.ReportDocument
+    {
+    }
+}
