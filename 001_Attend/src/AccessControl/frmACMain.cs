@@ -125,6 +125,7 @@ namespace Attend.AccessControl
           }
           break;
         case "frmACDownParms":
+          LoadLVItem();
           frmACDownParms actionDp = new frmACDownParms();
           actionDp.ShowDialog();
           break;
