@@ -685,14 +685,13 @@ namespace Attend
           
             values = 0;
             bool  vflag;
-            // The int array is pinned so that its address, passed as an int, stays valid while the
+            // The int array is pinned so that its address, passed as an IntPtr, stays valid while the
             // control fills it. The handle must be freed on every path, which is why each failure
             // branch frees it before returning.
             GCHandle handle = GCHandle.Alloc(lngdata, GCHandleType.Pinned); 
             IntPtr  iptr =handle.AddrOfPinnedObject() ;
             dwLen = 0;      
-            // The address is narrowed to 32 bits, which holds only in a 32-bit process.
-            int vint = iptr.ToInt32();      
+            IntPtr vint = iptr;      
             if (dwBackupNumber == 11)//TEMP_CARD = 11 时，返回 int 值  
             {
                vflag =bpc.GetEnrollData1( MachineNo,  dwEnrollId,  dwBackupNumber,ref vret,ref vint, ref dwLen);
@@ -822,7 +821,7 @@ namespace Attend
             GCHandle handle = GCHandle.Alloc(lngdata, GCHandleType.Pinned);
             IntPtr iptr = handle.AddrOfPinnedObject();
             dwLen = 0;
-            int vint = iptr.ToInt32();          
+            IntPtr vint = iptr;          
             vflag = bpc.GetEnrollData1(MachineNo,  dwEnrollId,  dwBackupNumber, ref vret, ref vint, ref dwLen);
             handle.Free();
             if (vflag == false)
@@ -852,7 +851,7 @@ namespace Attend
             vData = new int[DATASIZE_FACE];
             GCHandle handle =  GCHandle.Alloc(vData , GCHandleType.Pinned) ;
             IntPtr iptr = handle.AddrOfPinnedObject();
-            int vint =iptr.ToInt32();
+            IntPtr vint =iptr;
             // Templates are unpacked only for finger numbers below 10 and for 17. For every other
             // number the array stays zero-filled, and glngEnrollPData carries the value instead.
             if (dwFingerNumber < 10)
@@ -929,7 +928,7 @@ namespace Attend
           
             GCHandle handle = GCHandle.Alloc(vData, GCHandleType.Pinned);
             IntPtr iptr = handle.AddrOfPinnedObject();
-            int vint =iptr.ToInt32();
+            IntPtr vint =iptr;
             flag =bpc.SetEnrollData1(MachineNo,dwEnrollId, dwFingerNumber,   vPri,  ref vint, glngEnrollPData);
             if (flag == false)
             {
@@ -1535,7 +1534,7 @@ namespace Attend
             byte[] vbyt = new byte[photoLength];
             GCHandle handle = GCHandle.Alloc(vbyt, GCHandleType.Pinned);
             IntPtr iptr = handle.AddrOfPinnedObject();
-            int vint = iptr.ToInt32();
+            IntPtr vint = iptr;
             ret = bpc.XML_ParseBinaryLong(ref strXML, "PhotoData", ref vint, photoLength);
             handle.Free();
             if (ret == false)

@@ -140,7 +140,7 @@ namespace Attend
                             // grid refresh below.
                             GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                             IntPtr ptr = handle.AddrOfPinnedObject();
-                            int pDatStruct = (int)ptr;
+                            IntPtr pDatStruct = ptr;
                             // Info type 3 is the same code butWrite passes to SetDeviceLongInfo,
                             // so both calls move the whole table of 2000 ints (50 zones * 8
                             // sections * 5).
@@ -234,7 +234,7 @@ namespace Attend
                             num4 = int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
                             GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                             IntPtr ptr = handle.AddrOfPinnedObject();
-                            int password = (int)ptr;
+                            IntPtr password = ptr;
                             // Backup number 14 must match the one butUpdown passes to
                             // SetEnrollData1, or reads and writes would address different data.
                             flag = bpc.GetEnrollData1(num2, num4, 14, ref privilege, ref password, ref this.glngEnrollPData);
@@ -373,7 +373,7 @@ namespace Attend
                                 this.glngEnrollPData = ((this.glngEnrollPData * 0x40) + Convert.ToInt32(this.dgvEmp.Rows[i].Cells["colTimeZone0"].Value.ToString())) - 1;
                                 GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                                 IntPtr ptr = handle.AddrOfPinnedObject();
-                                int password = (int)ptr;
+                                IntPtr password = ptr;
                                 bpc.SetEnrollData1(num2, num4, 14, safecode, ref password, this.glngEnrollPData);
                                 handle.Free();
                             }
@@ -435,7 +435,7 @@ namespace Attend
                         flag = bpc.EnableDevice(num3, 0);
                         GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                         IntPtr ptr = handle.AddrOfPinnedObject();
-                        int pDatStruct = (int)ptr;
+                        IntPtr pDatStruct = ptr;
                         flag = bpc.SetDeviceLongInfo(num3, 3, ref pDatStruct);
                         if (flag)
                         {

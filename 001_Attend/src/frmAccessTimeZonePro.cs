@@ -309,12 +309,11 @@ namespace Attend
             // reply is parsed.
             Retbol = bpc.EnableDevice(deviceHandle, 0);
 
-            // The buffer is pinned so that its address, handed to the control as an Int32, stays
-            // valid while the control reads or writes it. ToInt32 throws OverflowException if the
-            // address does not fit in 32 bits.
+            // The buffer is pinned so that its address, handed to the control as an IntPtr, stays
+            // valid while the control reads or writes it.
             GCHandle gch = GCHandle.Alloc(timeZoneInfo, GCHandleType.Pinned);
             IntPtr ptr = gch.AddrOfPinnedObject();
-            Int32 intPtr = ptr.ToInt32();
+            IntPtr intPtr = ptr;
 
             DeviceHelp.MakeXMLRequestHeader(bpc, deviceHandle, ref sXML, "GetTimezone");
             Retbol = bpc.GeneralOperationXML(ref sXML);
@@ -415,8 +414,7 @@ namespace Attend
             GCHandle gch = GCHandle.Alloc(timeZoneInfo, GCHandleType.Pinned);
             // 该方法获取对象的固定地址（效率较高）
             IntPtr ptr = gch.AddrOfPinnedObject();
-            // 将地址值转换为Int32类型。
-            Int32 intPtr = ptr.ToInt32();
+            IntPtr intPtr = ptr;
 
             DeviceHelp.MakeXMLRequestHeader(bpc, deviceHandle, ref sXML, "SetTimezone");
             bpc.XML_AddBinaryLong(ref sXML, "TimezoneBinary", ref intPtr, 2000);
@@ -791,11 +789,11 @@ namespace Attend
             tf = bpc.EnableDevice(deviceHandle, 0);
             DrawHolidays(true);
 
-            // The Int32 array is pinned and its address is passed by ref to the control, under the
-            // same 32-bit address rule as the time-zone buffer.
+            // The Int32 array is pinned and its address is passed by ref to the control, as an
+            // IntPtr like the time-zone buffer's.
             GCHandle gch = GCHandle.Alloc(holidayInfo, GCHandleType.Pinned);
             IntPtr ptr = gch.AddrOfPinnedObject();
-            Int32 intPtr = ptr.ToInt32();
+            IntPtr intPtr = ptr;
 
             tf = bpc.SetDeviceLongInfo(deviceHandle, 6, ref intPtr);
             if (tf )

@@ -1150,10 +1150,7 @@ namespace Attend
             System.Runtime.InteropServices.GCHandle gcHandleData = System.Runtime.InteropServices.GCHandle.Alloc(timeZoneInfo,
                 System.Runtime.InteropServices.GCHandleType.Pinned);
             System.IntPtr addrOfData = gcHandleData.AddrOfPinnedObject();
-            // The control takes the buffer address as a 32-bit int. IntPtr.ToInt32 throws
-            // OverflowException for an address that does not fit, so this call needs the process
-            // to run as 32-bit.
-            int pdata = addrOfData.ToInt32();
+            System.IntPtr pdata = addrOfData;
             // On success the device has overwritten all 1600 ints, every zone and not just the one
             // shown. DrawTimeZone then displays only the zone picked in cmbTimeZone0.
             bIsConnected = bpc.GetDeviceLongInfo(iMachineNumber, 3, ref pdata);//读一般设备参数。3：读取出入规则参数。
@@ -1244,7 +1241,7 @@ namespace Attend
             System.Runtime.InteropServices.GCHandle gcHandleData = System.Runtime.InteropServices.GCHandle.Alloc(timeZoneInfo,
     System.Runtime.InteropServices.GCHandleType.Pinned);
             System.IntPtr addrOfData = gcHandleData.AddrOfPinnedObject();
-            int pdata = addrOfData.ToInt32();
+            System.IntPtr pdata = addrOfData;
 
             bIsConnected = bpc.SetDeviceLongInfo(iMachineNumber, 3, ref pdata);//写一般设备参数。3：出入规则参数。
             if (bIsConnected)
@@ -1317,7 +1314,7 @@ namespace Attend
             System.Runtime.InteropServices.GCHandle gcHandleData = System.Runtime.InteropServices.GCHandle.Alloc(tModeInfo,
     System.Runtime.InteropServices.GCHandleType.Pinned);
             System.IntPtr addrOfData = gcHandleData.AddrOfPinnedObject();
-            int pdata = addrOfData.ToInt32();
+            System.IntPtr pdata = addrOfData;
 
             // The whole 50-int block is sent, including groups beyond the rows just filled.
             bIsConnected = bpc.SetDeviceLongInfo(iMachineNumber, 4, ref pdata);//写一般设备参数。4：验证时间段参数。
@@ -1364,7 +1361,7 @@ namespace Attend
             System.Runtime.InteropServices.GCHandle gcHandleData = System.Runtime.InteropServices.GCHandle.Alloc(holidayInfo,
     System.Runtime.InteropServices.GCHandleType.Pinned);
             System.IntPtr addrOfData = gcHandleData.AddrOfPinnedObject();
-            int pdata = addrOfData.ToInt32();
+            System.IntPtr pdata = addrOfData;
 
             // All 768 ints are sent; holidays past iCount keep whatever the buffer already held.
             bIsConnected = bpc.SetDeviceLongInfo(iMachineNumber, 6, ref pdata);//写一般设备参数。6：节日参数。

@@ -753,8 +753,7 @@ namespace Attend
            LoadOpenTimeZone(true);
            GCHandle mHandle = GCHandle.Alloc(DbOpenTimeArray, GCHandleType.Pinned);
            IntPtr pValueAddr = mHandle.AddrOfPinnedObject();
-           // ToInt32 needs the pinned address to fit in 32 bits, as it does in a 32-bit process.
-           int intptr = pValueAddr.ToInt32();
+           IntPtr intptr = pValueAddr;
            iscm = bpc.XML_AddBinaryLong(ref sXml, "DoorOpenTimeBinary", ref intptr, 32);
            iscm = bpc.GeneralOperationXML(ref sXml);
            if (!iscm)
@@ -887,7 +886,7 @@ namespace Attend
            bpc.XML_AddInt(ref sXml, "SubType", nSubtype);
            GCHandle mHandle = GCHandle.Alloc(DbUserGroupArray ,GCHandleType.Pinned);
            IntPtr pValueAddr = mHandle.AddrOfPinnedObject();
-           int intptr  = pValueAddr.ToInt32();
+           IntPtr intptr  = pValueAddr;
            iscm = bpc.XML_AddBinaryLong(ref sXml , "GroupBinary", ref intptr , 10);
            iscm = bpc.GeneralOperationXML(ref sXml);
            if (iscm)
@@ -924,7 +923,7 @@ namespace Attend
            bpc.XML_AddInt(ref sXml, "SubType", nSubtype);
            GCHandle mHandle = GCHandle.Alloc(DbUnlockGroupArray, GCHandleType.Pinned);
            IntPtr pValueAddr = mHandle.AddrOfPinnedObject();
-           int intptr = pValueAddr.ToInt32();
+           IntPtr intptr = pValueAddr;
            iscm = bpc.XML_AddBinaryLong(ref sXml, "UnlockGroupBinary", ref intptr, 15);
            iscm = bpc.GeneralOperationXML(ref sXml);
            if (iscm)

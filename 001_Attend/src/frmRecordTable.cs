@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -326,7 +325,7 @@ namespace Attend
             string lastEmpID = "";
             int RowIndex = 0;
 
-            OleDbDataReader mdbReader = DBHelp.ExecuteMdbDataReader(sql);
+            System.Data.Common.DbDataReader mdbReader = DBHelp.ExecuteMdbDataReader(sql);
             if (mdbReader == null) return;
             if (!mdbReader.HasRows) return;
 

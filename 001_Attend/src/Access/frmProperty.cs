@@ -3021,7 +3021,7 @@ namespace Attend.Access
                 // reload at the end of this branch.
                 System.Runtime.InteropServices.GCHandle mm = System.Runtime.InteropServices.GCHandle.Alloc(timeZoneInfo, System.Runtime.InteropServices.GCHandleType.Pinned);
                 System.IntPtr pp = mm.AddrOfPinnedObject();
-                int addr = pp.ToInt32();
+                System.IntPtr addr = pp;
                 // Info kind 3 fills the table for all zones in one call. Only the selected zone is
                 // read back below.
                 flag = bpc.GetDeviceLongInfo(ret, 3, ref addr);

@@ -212,11 +212,10 @@ namespace Attend.AccessControl
 
             //取得指纹数据
             pdwEnrollNumber = 0;
-            int numequal = pbuff.ToInt32();
+            IntPtr numequal = pbuff;
 
-            // pbuff's address goes to the SDK as an int through numequal, and the template is then
-            // read from the pinned data array. The address fits in an int only while the process
-            // is 32-bit.
+            // pbuff's address goes to the SDK as an IntPtr through numequal, and the template is
+            // then read from the pinned data array.
             flag = Global.bpc.GetEnrollData1(deviceId, enrollId, dwfinger, ref dwprivlege, ref numequal, ref pdwEnrollNumber);
 
             dr["Privilege"] = dwprivlege;
