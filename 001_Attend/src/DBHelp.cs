@@ -28,17 +28,25 @@ namespace Attend
             return conn;
         }
 
-        private static DbCommand Command(DbConnection conn, string sql)
+        // The values, if any, are the parameters @p0, @p1, ... of the statement.
+        private static DbCommand Command(DbConnection conn, string sql, params object[] values)
         {
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+            {
+                DbParameter p = cmd.CreateParameter();
+                p.ParameterName = "@p" + i;
+                p.Value = values[i] ?? DBNull.Value;
+                cmd.Parameters.Add(p);
+            }
             return cmd;
         }
 
         /// <summary>
-        /// The rows of a query; null if it fails.
+        /// The rows of a query (values: its parameters @p0, @p1, ...); null if it fails.
         /// </summary>
-        public static DataTable ExecuteDataTable(string sql)
+        public static DataTable ExecuteDataTable(string sql, params object[] values)
         {
             DbProviderFactory factory = Factory();
             using (DbConnection conn = Open(factory))
@@ -46,7 +54,7 @@ namespace Attend
                 try
                 {
                     DbDataAdapter da = factory.CreateDataAdapter();
-                    da.SelectCommand = Command(conn, sql);
+                    da.SelectCommand = Command(conn, sql, values);
                     DataTable dt = new DataTable();
                     da.Fill(dt);
                     return dt;
@@ -59,15 +67,16 @@ namespace Attend
         }
 
         /// <summary>
-        /// Runs one statement and gives the number of rows it changed; 0 if it fails.
+        /// Runs one statement (values: its parameters @p0, @p1, ...) and gives the number of rows
+        /// it changed; 0 if it fails.
         /// </summary>
-        public static int ExecuteSql(string sql)
+        public static int ExecuteSql(string sql, params object[] values)
         {
             using (DbConnection conn = Open(Factory()))
             {
                 try
                 {
-                    return Command(conn, sql).ExecuteNonQuery();
+                    return Command(conn, sql, values).ExecuteNonQuery();
                 }
                 catch (Exception)
                 {

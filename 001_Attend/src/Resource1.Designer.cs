@@ -203,6 +203,24 @@ namespace Attend {
             }
         }
         
+        internal static string frmAboutlabText {
+            get {
+                return ResourceManager.GetString("frmAboutlabText", resourceCulture);
+            }
+        }
+        
+        internal static string frmAboutlabVersion {
+            get {
+                return ResourceManager.GetString("frmAboutlabVersion", resourceCulture);
+            }
+        }
+        
+        internal static string frmAboutText {
+            get {
+                return ResourceManager.GetString("frmAboutText", resourceCulture);
+            }
+        }
+        
         internal static string frmAccessDeviceLoaction {
             get {
                 return ResourceManager.GetString("frmAccessDeviceLoaction", resourceCulture);
@@ -797,6 +815,48 @@ namespace Attend {
             }
         }
         
+        internal static string frmDBConnectDBNameWarning {
+            get {
+                return ResourceManager.GetString("frmDBConnectDBNameWarning", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnectDBServerWarning {
+            get {
+                return ResourceManager.GetString("frmDBConnectDBServerWarning", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnectDBUserWarning {
+            get {
+                return ResourceManager.GetString("frmDBConnectDBUserWarning", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnectlabel1 {
+            get {
+                return ResourceManager.GetString("frmDBConnectlabel1", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnectlabel2 {
+            get {
+                return ResourceManager.GetString("frmDBConnectlabel2", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnecttabCtrlPage1 {
+            get {
+                return ResourceManager.GetString("frmDBConnecttabCtrlPage1", resourceCulture);
+            }
+        }
+        
+        internal static string frmDBConnectText {
+            get {
+                return ResourceManager.GetString("frmDBConnectText", resourceCulture);
+            }
+        }
+        
         internal static string frmDeletegbIniData {
             get {
                 return ResourceManager.GetString("frmDeletegbIniData", resourceCulture);
@@ -902,6 +962,18 @@ namespace Attend {
         internal static string frmDeparttlSpButModify {
             get {
                 return ResourceManager.GetString("frmDeparttlSpButModify", resourceCulture);
+            }
+        }
+        
+        internal static string frmDeviceTypeCustomer {
+            get {
+                return ResourceManager.GetString("frmDeviceTypeCustomer", resourceCulture);
+            }
+        }
+        
+        internal static string frmDeviceTypeFactory {
+            get {
+                return ResourceManager.GetString("frmDeviceTypeFactory", resourceCulture);
             }
         }
         

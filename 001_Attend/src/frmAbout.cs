@@ -19,9 +19,10 @@ namespace Attend
         //多语言设置
         private void MultiLanguage()
         {
-            // labVersion holds the format; the program's major and minor version fill it.
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            labVersion.Text = string.Format(labVersion.Text, version.Major, version.Minor);
+            this.Text = Resource1.frmAboutText;
+            labText.Text = Resource1.frmAboutlabText;
+            labVersion.Text = string.Format(Resource1.frmAboutlabVersion, version.Major, version.Minor);
             butOK.Text = Resource1.publicConfirm;
         }
 

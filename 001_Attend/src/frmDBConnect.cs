@@ -7,8 +7,8 @@ namespace Attend
 {
     /// <summary>
     /// 数据库连接设置: Access (DBtype 0) keeps the database file beside the program; SQL Server
-    /// (DBtype 1) takes server, database, user and password. Save writes DBtype and the SQL Server
-    /// connection into the program's config.
+    /// (DBtype 1) takes server, database, user and password. Save writes DBtype and the connection
+    /// into the program's config.
     /// </summary>
     public partial class frmDBConnect : Form
     {
@@ -22,10 +22,9 @@ namespace Attend
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             rbSQLServer.Checked = config.AppSettings.Settings["DBtype"].Value == "1";
             rbAccess.Checked = !rbSQLServer.Checked;
-            ConnectionStringSettings conn = config.ConnectionStrings.ConnectionStrings["SqlServer"];
-            if (conn != null)
+            if (rbSQLServer.Checked)
             {
-                SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(conn.ConnectionString);
+                SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(config.ConnectionStrings.ConnectionStrings["Attend"].ConnectionString);
                 txtServer.Text = sb.DataSource;
                 txtDBName.Text = sb.InitialCatalog;
                 txtUser.Text = sb.UserID;
@@ -45,22 +44,31 @@ namespace Attend
             {
                 if (txtServer.Text == "")
                 {
-                    MessageBox.Show("请输入服务器。");
+                    MessageBox.Show(Resource1.frmDBConnectDBServerWarning);
                     return;
                 }
                 if (txtDBName.Text == "")
                 {
-                    MessageBox.Show("请输入数据库。");
+                    MessageBox.Show(Resource1.frmDBConnectDBNameWarning);
                     return;
                 }
                 if (txtUser.Text == "")
                 {
-                    MessageBox.Show("请输入数据库用户名。");
+                    MessageBox.Show(Resource1.frmDBConnectDBUserWarning);
                     return;
                 }
             }
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings["DBtype"].Value = rbSQLServer.Checked ? "1" : "0";
+            ConnectionStringSettingsCollection conns = config.ConnectionStrings.ConnectionStrings;
+            // DBHelp reads the entry "Attend"; while SQL Server is in use, the Access one waits as
+            // "Access".
+            if (config.AppSettings.Settings["DBtype"].Value == "0")
+            {
+                conns.Remove("Access");
+                conns.Add(new ConnectionStringSettings("Access", conns["Attend"].ConnectionString, conns["Attend"].ProviderName));
+            }
+            ConnectionStringSettings access = conns["Access"];
+            conns.Remove("Attend");
             if (rbSQLServer.Checked)
             {
                 SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
@@ -68,9 +76,13 @@ namespace Attend
                 sb.InitialCatalog = txtDBName.Text;
                 sb.UserID = txtUser.Text;
                 sb.Password = txtPassword.Text;
-                config.ConnectionStrings.ConnectionStrings.Remove("SqlServer");
-                config.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings("SqlServer", sb.ConnectionString, "System.Data.SqlClient"));
+                conns.Add(new ConnectionStringSettings("Attend", sb.ConnectionString, "System.Data.SqlClient"));
             }
+            else
+            {
+                conns.Add(new ConnectionStringSettings("Attend", access.ConnectionString, access.ProviderName));
+            }
+            config.AppSettings.Settings["DBtype"].Value = rbSQLServer.Checked ? "1" : "0";
             config.Save();
             ConfigurationManager.RefreshSection("appSettings");
             ConfigurationManager.RefreshSection("connectionStrings");
@@ -87,6 +99,9 @@ namespace Attend
         //多语言设置
         private void MultiLanguage()
         {
+            this.Text = Resource1.frmDBConnectText;
+            label1.Text = Resource1.frmDBConnectlabel1;
+            label2.Text = Resource1.frmDBConnectlabel2;
             butSave.Text = Resource1.publicSave;
             butCancel.Text = Resource1.publicCancel;
         }

@@ -51,6 +51,8 @@ namespace Attend
         private void MultiLanguage()
         {
             this.Text = Resource1.frmDeviceTypeText;
+            labFactory.Text = Resource1.frmDeviceTypeFactory;
+            labCustomer.Text = Resource1.frmDeviceTypeCustomer;
             butSave.Text = Resource1.publicSave;
         }
     }

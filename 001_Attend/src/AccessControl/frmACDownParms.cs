@@ -43,7 +43,8 @@ namespace Attend.AccessControl
             foreach (DataRow dr in dt.Rows)
             {
                 int zone = int.Parse(dr["TimeNo"].ToString()) - 1;
-                // Columns 1 to 16 are start and end of each period in turn, as "HH:mm": hour, minute.
+                // Columns 1 to 16 are start and end of each period in turn, as "HH:mm": hour,
+                // minute.
                 for (int i = 0; i < 16; i++)
                 {
                     data[zone * 32 + i * 2] = int.Parse(dr[i + 1].ToString().Substring(0, 2));
@@ -95,7 +96,8 @@ namespace Attend.AccessControl
                 string sXml = "";
                 DeviceHelp.MakeXMLRequestHeader(Global.bpc, deviceId, ref sXml, "SetDoorParam");
                 Global.bpc.XML_AddInt(ref sXml, "DoorNo", int.Parse(dr["DoorNo"].ToString()));
-                // The sensor text of frmACDoorSetting as the door-access forms number it: none, open, closed.
+                // The sensor text of frmACDoorSetting as the door-access forms number it: none,
+                // open, closed.
                 Global.bpc.XML_AddInt(ref sXml, "DoorSensorType", Array.IndexOf(new string[] { "无", "常开", "常闭" }, dr["DoorSensor"].ToString()));
                 Global.bpc.XML_AddInt(ref sXml, "LockReleaseTime", int.Parse(dr["Lock"].ToString()));
                 Global.bpc.XML_AddInt(ref sXml, "DoorOpenTimeout", int.Parse(dr["Delay"].ToString()));
@@ -122,9 +124,9 @@ namespace Attend.AccessControl
 
         private bool SetLongInfo(int deviceId, int infoType, int[] data)
         {
-            // As in the door-access forms, the control takes the pinned buffer's address as an int.
+            // As in the door-access forms, the control takes the pinned buffer's address.
             GCHandle gch = GCHandle.Alloc(data, GCHandleType.Pinned);
-            int pdata = gch.AddrOfPinnedObject().ToInt32();
+            IntPtr pdata = gch.AddrOfPinnedObject();
             bool flag = Global.bpc.SetDeviceLongInfo(deviceId, infoType, ref pdata);
             gch.Free();
             return flag;
