@@ -355,7 +355,8 @@ CREATE TABLE Machines (
     Loaction TEXT,
     UserReader TEXT,
     ReaderNum INTEGER DEFAULT 0,
-    Access INTEGER DEFAULT 0,
+    -- The access device manager (Access/frmAccessDevice) leaves Access out: its devices are door-access devices.
+    Access INTEGER DEFAULT 1,
     AccessType TEXT,
     DoubleFp TEXT,
     DoubleFpDelay INTEGER DEFAULT 0

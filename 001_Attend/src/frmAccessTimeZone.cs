@@ -155,7 +155,7 @@ namespace Attend
                                     // grid must therefore be loaded for the same zone, in SerialNo
                                     // order, with at least seven rows. Only sections 0..6 are read
                                     // back.
-                                    num4 = int.Parse(this.dgvTimeZone["id", i].Value.ToString());
+                                    num4 = int.Parse(this.dgvTimeZone["Id", i].Value.ToString());
                                     // timeZoneInfo holds five ints per section: start hour, start
                                     // minute, end hour, end minute and verify mode. A section's
                                     // first index is ((zone - 1) * 8 + section) * 5, so zone 3,
@@ -320,7 +320,7 @@ namespace Attend
                     int currentRowIndex = this.dgvTimeZone.CurrentRow.Index;
                     // Only the row under the cursor is updated. The masked boxes supply the
                     // "HH:mm" text that butWrite later parses by position.
-                    string strSql = "Update AccessTimeZone Set StartTime='" + this.mtbStartTime.Text + "' ,EndTime='" + this.mtbEndTime.Text + "', Verification='" + this.cmbVerify.Text + "' where id=" + int.Parse(this.dgvTimeZone["id", currentRowIndex].Value.ToString());
+                    string strSql = "Update AccessTimeZone Set StartTime='" + this.mtbStartTime.Text + "' ,EndTime='" + this.mtbEndTime.Text + "', Verification='" + this.cmbVerify.Text + "' where id=" + int.Parse(this.dgvTimeZone["Id", currentRowIndex].Value.ToString());
                     DBHelp.ExecuteSql(strSql);
                     this.cmbTimeZone0_SelectedIndexChanged(sender, e);
                 }

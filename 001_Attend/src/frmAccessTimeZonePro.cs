@@ -215,7 +215,7 @@ namespace Attend
                          "StartTime='" + mtbStartTime.Text + "' ," +
                          "EndTime='" + mtbEndTime.Text + "', " +
                          "Verification='" + cmbVerify.Text.Replace("'", "''") + "' " +
-                         "where id=" + int.Parse(dgvTimeZone["id", rowIndex].Value.ToString());
+                         "where id=" + int.Parse(dgvTimeZone["Id", rowIndex].Value.ToString());
 
             DBHelp.ExecuteSql(sSqlString);
             // Reloading from the database refreshes the grid and resets the verify combo for the
@@ -330,7 +330,7 @@ namespace Attend
                     // Grid row j supplies the Id for section j. This assumes the grid holds the
                     // eight rows of the selected zone, ordered by SerialNo as LoadTimeZone loads
                     // them.
-                    iTimeId = Int32.Parse(dgvTimeZone["id", j].Value.ToString());
+                    iTimeId = Int32.Parse(dgvTimeZone["Id", j].Value.ToString());
                     // Hour and minute are formatted as two digits, so bytes 8 and 5 become
                     // "08:05", which matches the layout the write path parses.
                     sStartTime = timeZoneInfo[(i * DBTIMESECTION_COUNT + j) * 5].ToString("00") + ":" + timeZoneInfo[(i * DBTIMESECTION_COUNT + j) * 5 + 1].ToString("00");

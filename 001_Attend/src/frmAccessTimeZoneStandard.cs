@@ -1272,7 +1272,7 @@ namespace Attend
             int iIdNumber = dgvTimeZone.CurrentRow.Index;
             // The hidden Id column of the clicked row picks the database row, and the new values
             // come from the two masked boxes.
-            sSql = "Update AccessTimeZone Set StartTime='" + mtbStartTime.Text + "' ,EndTime='" + mtbEndTime.Text + "'  where id=" + int.Parse(dgvTimeZone["id", iIdNumber].Value.ToString());
+            sSql = "Update AccessTimeZone Set StartTime='" + mtbStartTime.Text + "' ,EndTime='" + mtbEndTime.Text + "'  where id=" + int.Parse(dgvTimeZone["Id", iIdNumber].Value.ToString());
             DBHelp.ExecuteSql(sSql);
 
             // Calling the combo handler again reloads the zone from the database so the grid shows

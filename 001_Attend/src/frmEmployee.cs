@@ -110,11 +110,11 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
             dgvEmployee.Columns["DeptID"].HeaderText = Resource1.frmEmployeeDeptID;
             dgvEmployee.Columns["deptName"].HeaderText = Resource1.frmEmployeeDept;
             dgvEmployee.Columns["IdentityCare"].HeaderText = Resource1.frmEmployeelabIdentityCare;
-            dgvEmployee.Columns["Brithday"].HeaderText = Resource1.frmEmployeelabBrithday;
-            dgvEmployee.Columns["Hireday"].HeaderText = Resource1.frmEmployeelabHireday;
+            dgvEmployee.Columns["BrithDay"].HeaderText = Resource1.frmEmployeelabBrithday;
+            dgvEmployee.Columns["HireDay"].HeaderText = Resource1.frmEmployeelabHireday;
             dgvEmployee.Columns["Gender"].HeaderText = Resource1.frmEmployeelabGender;
             dgvEmployee.Columns["CardID"].HeaderText = Resource1.publicCardID;
-            dgvEmployee.Columns["Telphone"].HeaderText =Resource1.frmEmployeelabTelphone;
+            dgvEmployee.Columns["TelPhone"].HeaderText =Resource1.frmEmployeelabTelphone;
             dgvEmployee.Columns["Mobile"].HeaderText =Resource1.frmEmployeelabMobile;
             dgvEmployee.Columns["Nation"].HeaderText = Resource1.frmEmployeelabNation;
             dgvEmployee.Columns["FamilyAddress"].HeaderText = Resource1.frmEmployeelabFamilyAddress;

@@ -14,6 +14,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace JetSqlite
@@ -207,7 +208,7 @@ namespace JetSqlite
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             inner.CommandText = JetSql.Rewrite(CommandText);
-            return new JetDataReader(inner.ExecuteReader(behavior));
+            return new JetDataReader(inner.ExecuteReader(behavior), CommandText);
         }
 
         protected override void Dispose(bool disposing)
@@ -223,15 +224,27 @@ namespace JetSqlite
     {
         private readonly SqliteDataReader inner;
         private readonly Type[] types;
+        private readonly string[] names;
 
-        internal JetDataReader(SqliteDataReader inner)
+        internal JetDataReader(SqliteDataReader inner, string sql)
         {
             this.inner = inner;
             types = new Type[inner.FieldCount];
+            names = new string[inner.FieldCount];
             for (int i = 0; i < types.Length; i++)
             {
                 types[i] = JetType(inner.GetDataTypeName(i), inner.GetFieldType(i));
+                names[i] = JetName(inner.GetName(i), sql);
             }
+        }
+
+        // Jet names a column as the select list spells it (select EmpID gives EmpID), where SQLite
+        // gives the table's spelling (EmpId); a grid's Columns["EmpID"] is case-sensitive on Mono.
+        private static string JetName(string name, string sql)
+        {
+            string list = Regex.Split(sql, @"\bfrom\b", RegexOptions.IgnoreCase)[0];
+            Match m = Regex.Match(list, @"(?<!\w)" + Regex.Escape(name) + @"(?!\w)", RegexOptions.IgnoreCase);
+            return m.Success ? m.Value : name;
         }
 
         private static Type JetType(string declared, Type sqliteType)
@@ -272,6 +285,7 @@ namespace JetSqlite
             {
                 int ordinal = (int)row[SchemaTableColumn.ColumnOrdinal];
                 if (ordinal < types.Length) row[SchemaTableColumn.DataType] = types[ordinal];
+                if (ordinal < names.Length) row[SchemaTableColumn.ColumnName] = names[ordinal];
             }
             return schema;
         }
@@ -293,7 +307,7 @@ namespace JetSqlite
         public override bool Read() { return inner.Read(); }
         public override bool NextResult() { return inner.NextResult(); }
         public override void Close() { inner.Close(); }
-        public override string GetName(int ordinal) { return inner.GetName(ordinal); }
+        public override string GetName(int ordinal) { return names[ordinal]; }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
         public override string GetDataTypeName(int ordinal) { return types[ordinal].Name; }
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }

@@ -19,6 +19,16 @@ namespace Attend.Tests
         }
 
         [Fact]
+        public void CancelClosesTheLoginWithoutOk()
+        {
+            var login = new frmLogin();
+            login.Show();
+            Ui.Call(login, "butCancle_Click");
+            Assert.False(login.Visible);
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+        }
+
+        [Fact]
         public void WrongPasswordIsRefusedAndCleared()
         {
             using (var login = new frmLogin())

@@ -1311,7 +1311,9 @@ namespace Attend.Access
                     cmbPort.Text = "";
                 else
                     cmbPort.Text = lvDevice.Items[indexes[0]].SubItems[9].Text;
-                cmbDept.SelectedValue = lvDevice.Items[indexes[0]].SubItems[4].Text;
+                // deptId is a number in cmbDept's table; Mono matches SelectedValue without
+                // converting text, so it is given as a number.
+                cmbDept.SelectedValue = int.Parse(lvDevice.Items[indexes[0]].SubItems[4].Text);
 
                 txtIndexId.Text = lvDevice.Items[indexes[0]].SubItems[11].Text;
                 // Setting Checked raises chkReader_CheckedChanged, which shows or hides the count

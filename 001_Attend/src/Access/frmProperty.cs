@@ -3034,7 +3034,7 @@ namespace Attend.Access
                     // rows present.
                     for (int i = 0; i < 7; i++)
                     {
-                        id = int.Parse(dgvTimeZone["id", i].Value.ToString());
+                        id = int.Parse(dgvTimeZone["Id", i].Value.ToString());
                         // Hours and minutes are padded to two digits, so 8 and 5 become "08:05",
                         // the same HH:mm form the other save paths write.
                         sHour = (timeZoneInfo[(timeNo * 8 + i) * 5 + 0]).ToString("00") + ":" + timeZoneInfo[(timeNo * 8 + i) * 5 + 1].ToString("00");

@@ -1,0 +1,217 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Attend.Tests
+{
+    /// <summary>Door-access jobs opened from frmMain, against stand-in devices in Devices/.</summary>
+    public class DoorAccessTests
+    {
+        static string DeviceFile(string id)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices", id + ".xml");
+        }
+
+        /// <summary>An empty stand-in device with the given machine number.</summary>
+        static void NewDevice(string id)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(DeviceFile(id)));
+            File.WriteAllText(DeviceFile(id), "<Device />");
+        }
+
+        static XElement Device(string id)
+        {
+            return XDocument.Load(DeviceFile(id)).Root;
+        }
+
+        /// <summary>The ints of a long info table the device holds.</summary>
+        static int[] LongInfo(string id, int kind)
+        {
+            byte[] bytes = Convert.FromBase64String((string)Device(id).Elements("LongInfo").Single(e => (int)e.Attribute("Kind") == kind).Attribute("Data"));
+            int[] data = new int[bytes.Length / 4];
+            Buffer.BlockCopy(bytes, 0, data, 0, bytes.Length);
+            return data;
+        }
+
+        /// <summary>The main window, open as the door-access forms need it (they use its device control).</summary>
+        static frmMain OpenMain()
+        {
+            Ui.Login();
+            frmMain main = new frmMain();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>Adds a TCP/IP device of the given model through the device manager, as a user does.</summary>
+        static void AddDevice(string id, string type)
+        {
+            NewDevice(id);
+            using (Access.frmAccessDevice f = new Access.frmAccessDevice())
+            {
+                f.Show();
+                Call(f, "tsBut1_Click");
+                Ui.Get<TextBox>(f, "txtId").Text = id;
+                Ui.Get<TextBox>(f, "txtName").Text = "Door " + id;
+                Ui.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = type;
+                Ui.Get<ComboBox>(f, "cmbConnect").SelectedItem = "TCPIP";
+                Assert.Empty(Ui.Run(() => Call(f, "tsBut3_Click")));
+            }
+        }
+
+        /// <summary>Makes a device an access controller of the given model, with the update frmACControl saves it with.</summary>
+        static void MakeController(string id, string type)
+        {
+            DBHelp.ExecuteSql("Update Machines set DeviceType=@p0 where DeviceId=@p1", type, id);
+        }
+
+        /// <summary>The fields of a general operation record the device keeps.</summary>
+        static XElement Operation(string id, string name, Func<XElement, bool> where = null)
+        {
+            return Device(id).Elements("Operation").Single(o => (string)o.Attribute("Name") == name && (where == null || where(o)));
+        }
+
+        static void Select(Form f, string id)
+        {
+            ListView lv = Ui.Get<ListView>(f, "lvDevice");
+            lv.Items.Cast<ListViewItem>().Single(i => i.Text == id).Selected = true;
+        }
+
+        /// <summary>Calls a form's handler as Ui.Call does, keeping in the message where a failure came from.</summary>
+        static void Call(object target, string method, params object[] args)
+        {
+            var m = target.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            try { m.Invoke(target, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); }
+            catch (System.Reflection.TargetInvocationException e) { throw new Exception(method + ": " + e.InnerException, e.InnerException); }
+        }
+
+        static object Scalar(string sql, params object[] values)
+        {
+            return DBHelp.ExecuteDataTable(sql, values).Rows[0][0];
+        }
+
+        [Fact]
+        public void AccessTimeZoneIsSavedWrittenToTheDeviceAndReadBack()
+        {
+            AddDevice("41", Resource1.publicDeviceTypeDoorStr);
+            using (frmMain main = OpenMain())
+            using (frmAccessTimeZone f = new frmAccessTimeZone())
+            {
+                f.Show();
+                Select(f, "41");
+                Ui.Get<ComboBox>(f, "cmbTimeZone0").SelectedIndex = 1;
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvTimeZone");
+                grid.CurrentCell = grid["StartTime", 1];
+                Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0830";
+                Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "1745";
+                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                int id = Convert.ToInt32(Scalar("select Id from AccessTimeZone where DeviceId='41' and TimeNo=2 and SerialNo=2"));
+                Assert.Equal("08:30", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
+
+                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                int[] zones = LongInfo("41", 3);
+                Assert.Equal(new[] { 8, 30, 17, 45 }, zones.Skip((8 + 1) * 5).Take(4));
+
+                DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where Id=@p0", id);
+                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Assert.Equal("08:30", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
+                Assert.Equal("08:30", grid["StartTime", 1].Value);
+            }
+        }
+    
+        [Fact]
+        public void ProfessionalTimeZoneAndSettingsAreWrittenToTheDeviceAndReadBack()
+        {
+            AddDevice("42", Resource1.publicDeviceTypeDoorPro);
+            MakeController("42", "A50");
+            using (frmMain main = OpenMain())
+            using (frmAccessTimeZonePro f = new frmAccessTimeZonePro())
+            {
+                f.Show();
+                Select(f, "42");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvTimeZone");
+                Assert.Equal(8, grid.RowCount);
+                grid.CurrentCell = grid["StartTime", 2];
+                Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+                Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0715";
+                Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "1900";
+                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                int id = Convert.ToInt32(Scalar("select Id from AccessTimeZone where DeviceId='42' and TimeNo=1 and SerialNo=3"));
+                Assert.Equal("07:15", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
+
+                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                byte[] zones = Convert.FromBase64String(Operation("42", "Timezone").Element("TimezoneBinary").Value);
+                Assert.Equal(new byte[] { 7, 15, 19, 0 }, zones.Skip(2 * 5).Take(4));
+
+                DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where Id=@p0", id);
+                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Assert.Equal("07:15", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
+
+                Ui.Get<TextBox>(f, "txtDuressDelay").Text = "12";
+                Assert.Empty(Ui.Run(() => Call(f, "butOtherWrite_Click")));
+                Assert.Equal("12", Operation("42", "AccessSetting").Element("DuressDelay").Value);
+                Ui.Get<TextBox>(f, "txtDuressDelay").Text = "0";
+                Assert.Empty(Ui.Run(() => Call(f, "butOtherRead_Click")));
+                Assert.Equal("12", Ui.Get<TextBox>(f, "txtDuressDelay").Text);
+            }
+        }
+    
+        /// <summary>Adds a reader (door) to an A50 controller in the professional base settings, as a user does.</summary>
+        static void AddReader(string id, string readerNo)
+        {
+            using (frmAccessTimeZonePro f = new frmAccessTimeZonePro())
+            {
+                f.Show();
+                Select(f, id);
+                Ui.Get<ComboBox>(f, "cmbAccessType").SelectedIndex = 2;
+                Ui.Get<ComboBox>(f, "cmbReaderNo").SelectedItem = readerNo;
+                Assert.Empty(Ui.Run(() => Call(f, "butAdd_Click")));
+            }
+        }
+
+        [Fact]
+        public void DoorSettingIsSavedAndWrittenToTheDevice()
+        {
+            AddDevice("43", Resource1.publicDeviceTypeDoorPro);
+            MakeController("43", "A50");
+            using (frmMain main = OpenMain())
+            {
+                AddReader("43", "3");
+                using (frmDoorSetting f = new frmDoorSetting())
+                {
+                    f.Show();
+                    Select(f, "43");
+                    Assert.Equal("Door 3", Ui.Get<TextBox>(f, "txtDoorName").Text);
+                    Ui.Get<TextBox>(f, "txtDoorName").Text = "Front door";
+                    Ui.Get<ComboBox>(f, "cmbUserAcceptMode").SelectedIndex = 0;
+                    Ui.Get<ComboBox>(f, "cmbSensor").SelectedIndex = 1;
+                    Ui.Get<TextBox>(f, "txtLockTime").Text = "5";
+                    Ui.Get<TextBox>(f, "txtWarnTime").Text = "20";
+                    for (int i = 1; i <= 8; i++)
+                        Ui.Get<MaskedTextBox>(f, "mktOpenTime" + i).Text = "08001800";
+                    Ui.Get<ComboBox>(f, "cmbTime1").SelectedIndex = 7;
+                    Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                }
+                Assert.Equal("Front door", Scalar("select DoorName from DoorBasic where DoorNo=3"));
+                XElement basic = Operation("43", "DoorParam", o => o.Element("DoorNo").Value == "3" && o.Element("SubType").Value == "1");
+                Assert.Equal("1", basic.Element("DoorSensorType").Value);
+                Assert.Equal("5", basic.Element("LockReleaseTime").Value);
+                Assert.Equal("7", Operation("43", "DoorParam", o => o.Element("DoorNo").Value == "3" && o.Element("SubType").Value == "2").Element("Timezone1").Value);
+                byte[] open = Convert.FromBase64String(Operation("43", "DoorParam", o => o.Element("DoorNo").Value == "3" && o.Element("SubType").Value == "3").Element("DoorOpenTimeBinary").Value);
+                Assert.Equal(new byte[] { 8, 0, 18, 0 }, open.Take(4));
+
+                using (frmDoorSetting f = new frmDoorSetting())
+                {
+                    f.Show();
+                    Select(f, "43");
+                    Assert.Equal("Front door", Ui.Get<TextBox>(f, "txtDoorName").Text);
+                    Assert.Equal(7, Ui.Get<ComboBox>(f, "cmbTime1").SelectedIndex);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,226 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Attend.Tests
+{
+    public class PeopleTests
+    {
+        static string Unique(string prefix)
+        {
+            return prefix + DateTime.Now.Ticks % 1000000000;
+        }
+
+        /// <summary>Like Ui.Run, but answers each message box with its Yes button (a confirmation the job needs).</summary>
+        internal static List<string> RunYes(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm") continue;
+                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        static TreeNode FindNode(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.Text == text) return n;
+                TreeNode c = FindNode(n.Nodes, text);
+                if (c != null) return c;
+            }
+            return null;
+        }
+
+        static int NewDepartment(string name)
+        {
+            DBHelp.ExecuteSql("Insert Into Department(deptName,parentDeptId,deviceDeptId) values(@p0,1,0)", name);
+            return Convert.ToInt32(DBHelp.ExecuteObject("select deptId from Department where deptName='" + name + "'"));
+        }
+
+        [Fact]
+        public void DepartmentIsAddedUnderTheSelectionRenamedAndDeleted()
+        {
+            Ui.Login();
+            string name = Unique("Dept");
+            using (var form = new frmDepartment())
+            {
+                form.Show();
+                var tv = Ui.Get<TreeView>(form, "tvDepart");
+                tv.SelectedNode = tv.Nodes[0];
+                Ui.Call(form, "tlSpButAdd_Click");
+                Ui.Get<TextBox>(form, "txtDeptName").Text = name;
+                Assert.Equal(new[] { Resource1.frmDepartmentMesInsert }, Ui.Run(() => Ui.Call(form, "tlSpSave_Click")));
+                DataTable dt = DBHelp.ExecuteDataTable("select deptId, parentDeptId from Department where deptName=@p0", name);
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal("1", dt.Rows[0]["parentDeptId"].ToString());
+
+                tv.SelectedNode = FindNode(tv.Nodes, name);
+                Ui.Call(form, "tlSpButModify_Click");
+                Ui.Get<TextBox>(form, "txtDeptName").Text = name + "R";
+                Assert.Equal(new[] { Resource1.frmDepartmentMesModify }, Ui.Run(() => Ui.Call(form, "tlSpSave_Click")));
+                Assert.Equal(name + "R", DBHelp.ExecuteDataTable("select deptName from Department where deptId=@p0", dt.Rows[0]["deptId"]).Rows[0][0]);
+
+                tv.SelectedNode = FindNode(tv.Nodes, name + "R");
+                Assert.Equal(new[] { Resource1.frmDepartmentMesDelte, Resource1.frmDepartmentMesDel }, RunYes(() => Ui.Call(form, "tlSpButDel_Click")));
+                Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Department where deptId=@p0", dt.Rows[0]["deptId"]).Rows.Count);
+                Assert.Null(FindNode(tv.Nodes, name + "R"));
+            }
+        }
+
+        [Fact]
+        public void EmptyDepartmentNameIsRefused()
+        {
+            using (var form = new frmDepartment())
+            {
+                form.Show();
+                var tv = Ui.Get<TreeView>(form, "tvDepart");
+                tv.SelectedNode = tv.Nodes[0];
+                int before = DBHelp.ExecuteDataTable("select * from Department").Rows.Count;
+                Ui.Call(form, "tlSpButAdd_Click");
+                Ui.Get<TextBox>(form, "txtDeptName").Text = "";
+                Assert.Equal(new[] { Resource1.frmDepartNameNull }, Ui.Run(() => Ui.Call(form, "tlSpSave_Click")));
+                Assert.Equal(before, DBHelp.ExecuteDataTable("select * from Department").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void EmployeeIsAddedEditedAndDeleted()
+        {try{ EmployeeIsAddedEditedAndDeleted2(); } catch (Exception e) { throw new Exception(e.ToString().Replace("\n", " | ")); } }
+        void EmployeeIsAddedEditedAndDeleted2()
+        {
+            string dept = Unique("EmpDept");
+            int deptId = NewDepartment(dept);
+            using (var form = new frmEmployee())
+            {
+                form.Show();
+                var tv = Ui.Get<TreeView>(form, "tvDepart");
+                tv.SelectedNode = FindNode(tv.Nodes, dept);
+                Ui.Call(form, "tlSpButAdd_Click");
+                string enrollId = Ui.Get<TextBox>(form, "txtEnrollID").Text;
+                Ui.Get<TextBox>(form, "txtName").Text = "Ann Lee";
+                Ui.Get<TextBox>(form, "txtCardID").Text = "123456";
+                Assert.Empty(Ui.Run(() => Ui.Call(form, "tlSpSave_Click")));
+                DataTable dt = DBHelp.ExecuteDataTable("select EmpName, DeptID, CardID from Employee where EnrollID=@p0", int.Parse(enrollId));
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal("Ann Lee", dt.Rows[0]["EmpName"]);
+                Assert.Equal(deptId.ToString(), dt.Rows[0]["DeptID"].ToString());
+                Assert.Equal("123456", DBHelp.ExecuteDataTable("select CardNo from Enroll where EnrollId=@p0", int.Parse(enrollId)).Rows[0][0]);
+
+                var dgv = Ui.Get<DataGridView>(form, "dgvEmployee");
+                Assert.Equal(1, dgv.Rows.Count);
+                dgv.CurrentCell = dgv.Rows[0].Cells["EmpName"];
+                Ui.Call(form, "dgvEmployee_CellClick", null, new DataGridViewCellEventArgs(2, 0));
+                Ui.Get<TextBox>(form, "txtName").Text = "Ann Smith";
+                Assert.Empty(Ui.Run(() => Ui.Call(form, "tlSpSave_Click")));
+                Assert.Equal("Ann Smith", DBHelp.ExecuteDataTable("select EmpName from Employee where EnrollID=@p0", int.Parse(enrollId)).Rows[0][0]);
+                Assert.Equal("Ann Smith", DBHelp.ExecuteDataTable("select EmpName from Enroll where EnrollId=@p0", int.Parse(enrollId)).Rows[0][0]);
+
+                dgv.Rows[0].Selected = true;
+                Assert.Equal(new[] { Resource1.frmEmployeeDel }, RunYes(() => Ui.Call(form, "tlSpDel_Click")));
+                Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Employee where EnrollID=@p0", int.Parse(enrollId)).Rows.Count);
+                Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Enroll where EnrollId=@p0", int.Parse(enrollId)).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void EmployeeChangesDepartment()
+        {try{ EmployeeChangesDepartment2(); } catch (Exception e) { throw new Exception(e.ToString().Replace("\n", " | ")); } }
+        void EmployeeChangesDepartment2()
+        {
+            string from = Unique("From"), to = Unique("To");
+            NewDepartment(from);
+            int toId = NewDepartment(to);
+            using (var form = new frmEmployee())
+            {
+                form.Show();
+                var tv = Ui.Get<TreeView>(form, "tvDepart");
+                tv.SelectedNode = FindNode(tv.Nodes, from);
+                Ui.Call(form, "tlSpButAdd_Click");
+                int enrollId = int.Parse(Ui.Get<TextBox>(form, "txtEnrollID").Text);
+                Ui.Run(() => Ui.Call(form, "tlSpSave_Click"));
+
+                var dgv = Ui.Get<DataGridView>(form, "dgvEmployee");
+                dgv.Rows[0].Selected = true;
+                Ui.Run(() => Ui.Call(form, "tlSpButRemove_Click"), dlg =>
+                {
+                    var target = Ui.Get<TreeView>(dlg, "tvDepartment");
+                    target.SelectedNode = FindNode(target.Nodes, to);
+                    Ui.Call(dlg, "butComfirm_Click");
+                });
+                Assert.Equal(toId.ToString(), DBHelp.ExecuteDataTable("select DeptID from Employee where EnrollID=@p0", enrollId).Rows[0][0].ToString());
+                Assert.Equal(0, dgv.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void AdministratorIsAddedAndChangesItsPassword()
+        {
+            string dept = Unique("AdmDept");
+            NewDepartment(dept);
+            string empId = Unique("E");
+            DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values(@p0,@p1,'Bo Admin',@p2,0)", empId, (int)(DBHelp.ExecuteObject("select Max(EnrollId) from Employee") ?? 0) + 1, Convert.ToInt32(DBHelp.ExecuteObject("select deptId from Department where deptName='" + dept + "'")));
+            Ui.Login();
+            using (var form = new frmLoginUser())
+            {
+                form.Show();
+                var tv = Ui.Get<TreeView>(form, "tvEmployee");
+                tv.SelectedNode = FindNode(tv.Nodes, dept);
+                var lv = Ui.Get<ListView>(form, "lvEmployee");
+                ListViewItem item = lv.Items.Cast<ListViewItem>().Single(i => i.Text == empId);
+                item.Checked = true;
+                Assert.Equal(new[] { Resource1.publicSuccess }, Ui.Run(() => Ui.Call(form, "butAdd_Click")));
+                Assert.Equal("8888", DBHelp.ExecuteDataTable("select UserPassword from UserManage where UserId=@p0", empId).Rows[0][0]);
+            }
+
+            using (var login = new frmLogin())
+            {
+                login.Show();
+                Ui.Get<TextBox>(login, "txtUserID").Text = empId;
+                Ui.Get<TextBox>(login, "txtPwd").Text = "8888";
+                Ui.Call(login, "butLogin_Click");
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            using (var form = new frmLoginUser())
+            {
+                form.Show();
+                Ui.Get<TextBox>(form, "txtOldPwd").Text = "8888";
+                Ui.Get<TextBox>(form, "txtNewPwd").Text = "4321";
+                Ui.Get<TextBox>(form, "txtNewPwdCheck").Text = "4321";
+                Assert.Equal(new[] { Resource1.publicSuccess }, Ui.Run(() => Ui.Call(form, "butConfin_Click")));
+                Assert.Equal("4321", DBHelp.ExecuteDataTable("select UserPassword from UserManage where UserId=@p0", empId).Rows[0][0]);
+            }
+            Ui.Login();
+        }
+
+        [Fact]
+        public void WrongOldPasswordIsRefused()
+        {
+            Ui.Login();
+            using (var form = new frmLoginUser())
+            {
+                form.Show();
+                Ui.Get<TextBox>(form, "txtOldPwd").Text = "nope";
+                Ui.Get<TextBox>(form, "txtNewPwd").Text = "x";
+                Ui.Get<TextBox>(form, "txtNewPwdCheck").Text = "x";
+                Assert.Equal(new[] { Resource1.frmLoginUserOldPwdError }, Ui.Run(() => Ui.Call(form, "butConfin_Click")));
+                Assert.Equal("", DBHelp.ExecuteDataTable("select UserPassword from UserManage where UserId='admin'").Rows[0][0].ToString());
+            }
+        }
+    }
+}
