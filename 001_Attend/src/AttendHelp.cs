@@ -1289,8 +1289,9 @@ namespace Attend
                 Shift(_ShiftNo);//该函数为取当前班次的时间表行数，一个班次有四个时间表
                 HolidayInt(ldtKqtime);//考勤的时间所在的日期为假日则返回假日HoloiyTime和假日名称HolidayName
                 PuchTime();//取考勤人员的上班刷卡时间和下班刷卡时间 ldtOn,ldtOff
-                LateCompute();//计算迟到早退
+                // Leave comes before LateCompute, which takes it off the absence.
                 LeaveCompute(ldtKqtime);//请假情况计算
+                LateCompute();//计算迟到早退
                 AbsentCompute();//缺勤情况
                 WorkTimeCompute();//计算考勤的工作时间。
             }
@@ -1307,7 +1308,7 @@ namespace Attend
             OffDutyTime4 = "";
             // The remark collects one ":"-prefixed tag per problem, e.g. ":tag1:tag2". A non-empty
             // remark triggers the abnormal-day record.
-            if (Late > 0) AbnornalTime1 = AbnornalTime1 + ":" + Resource1.publicLeaveEarly;
+            if (Late > 0) AbnornalTime1 = AbnornalTime1 + ":" + Resource1.publicLate;
             if (LeaveEarly > 0) AbnornalTime1 = AbnornalTime1 + ":" + Resource1.publicLeaveEarly;
             if (Absent > 0) AbnornalTime1 = AbnornalTime1 + ":" + Resource1.publicAbsent;
             if (sMess != "") AbnornalTime1 = AbnornalTime1 + ":" + sMess;

@@ -860,8 +860,9 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
             this.txtNation.Text = dgvEmployee.Rows[curRow].Cells["Nation"].Value.ToString();
             this.txtStation.Text = dgvEmployee.Rows[curRow].Cells["State"].Value.ToString();
             this.txtTelphone.Text = dgvEmployee.Rows[curRow].Cells["Telphone"].Value.ToString();
-            this.dtpBrithday.Text = dgvEmployee.Rows[curRow].Cells["Brithday"].Value.ToString();
-            this.dtpHireDay.Text = dgvEmployee.Rows[curRow].Cells["HireDay"].Value.ToString();
+            // In the pickers' own short format ("d"), the only text a picker takes on Mono.
+            this.dtpBrithday.Text = string.Format("{0:d}", dgvEmployee.Rows[curRow].Cells["Brithday"].Value);
+            this.dtpHireDay.Text = string.Format("{0:d}", dgvEmployee.Rows[curRow].Cells["HireDay"].Value);
             this.txtDeptName.Text = dgvEmployee.Rows[curRow].Cells["deptName"].Value.ToString();
             try
             {

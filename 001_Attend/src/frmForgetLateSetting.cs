@@ -234,8 +234,10 @@ namespace Attend
                 Global.MessString(Resource1.publicSelectOne);
                 return;
             }
-            st = dtpSt.Value;
-            end = dtpEnd.Value;
+            // Whole dates: the pickers keep the time of day they were created at, dtpEnd's a little
+            // earlier than dtpSt's, which would refuse a single day and cost the last one.
+            st = dtpSt.Value.Date;
+            end = dtpEnd.Value.Date;
             timespan = st;
             // A start date after the end date returns without writing anything or showing a
             // message.

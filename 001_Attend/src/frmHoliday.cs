@@ -238,7 +238,9 @@ namespace Attend
             ModifyOrAdd = "Add";
             txtName.Text = "";
             txtDays.Text = "";
-            dtpDate.Text = DateTime.Now.ToString();
+            // Mono's DateTimePicker parses Text with its display format only, so the date is set as a
+            // value.
+            dtpDate.Value = DateTime.Now;
 
         }
 

@@ -623,7 +623,7 @@ namespace Attend
             for (int i = 0; i < index; i++)
             {
                 // Only ticked permission rows are uploaded.
-                if ((bool)dgvPermission.Rows[i].Cells["colSelected"].Value)
+                if (Convert.ToBoolean(dgvPermission.Rows[i].Cells["colSelected"].Value))
                 {
                     iNum = int.Parse(dgvPermission.Rows[i].Cells["colEnrollId"].Value.ToString());
                     iTimeZone1 = int.Parse(dgvPermission.Rows[i].Cells["colTimeZone1"].Value.ToString());

@@ -471,6 +471,7 @@ namespace Attend
                 {
                     lv.BackColor = System.Drawing.Color.YellowGreen;
                     lvItem = lv;
+                    iSelect = true;
                 }
                 else
                 {
@@ -511,7 +512,7 @@ namespace Attend
                 // is always sent as 0.
                 for (int j = 0; j < k; j++)
                 {
-                    if (Int32.Parse(dgvPermission.Rows[j].Cells["colSelected"].Value.ToString()) == 1)
+                    if (Convert.ToInt32(dgvPermission.Rows[j].Cells["colSelected"].Value) == 1)
                     {
                         Num = Int32.Parse(dgvPermission.Rows[j].Cells["colEnrollId"].Value.ToString());
                         nTimeZone1 = Int32.Parse(dgvPermission.Rows[j].Cells["colTimeZone1"].Value.ToString());

@@ -575,7 +575,9 @@ namespace Attend
             // from the 1st to the 3rd gives Days = 2 and three days. If the end is before the
             // start, intDate is negative, nothing is generated and the "select one" prompt
             // appears.
-            intDate = (dtTo - dtFrom).Days; //时间差
+            // Whole dates: the pickers keep the time of day they were created at, dtpTo's a little
+            // earlier than dtpFrom's, which would cost the last day.
+            intDate = (dtTo.Date - dtFrom.Date).Days; //时间差
 
             ArrayList arrylist0 = new ArrayList();
             ArrayList arrylist1 = new ArrayList();

@@ -70,8 +70,9 @@ namespace Attend.Tests
                 Assert.Empty(shown);
             }
             DataTable dt = DBHelp.ExecuteDataTable("select EnrollID, EmpID, DeptID, Gender, City from Employee where EnrollID>@p0 and EnrollID<=@p1 order by EnrollID", first, first + 3);
-            Assert.Equal(new[] { first + 1, first + 2, first + 3 }, dt.Rows.Cast<DataRow>().Select(r => (int)r["EnrollID"]));
-            Assert.Equal("BK" + (first + 1).ToString("0000000000"), dt.Rows[0]["EmpID"]);
+            // From is the highest number (the seed's) plus one, and the rows start after it.
+            Assert.Equal(new[] { first + 2, first + 3 }, dt.Rows.Cast<DataRow>().Select(r => (int)r["EnrollID"]));
+            Assert.Equal("BK" + (first + 2).ToString("0000000000"), dt.Rows[0]["EmpID"]);
             Assert.All(dt.Rows.Cast<DataRow>(), r =>
             {
                 Assert.Equal(deptId, (int)r["DeptID"]);
@@ -85,10 +86,10 @@ namespace Attend.Tests
         {
             string dept = Unique("Up");
             NewDepartment(dept, 7);
-            string folder = Path.Combine(Application.StartupPath, "Devices");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "61.xml");
-            File.Copy(Path.Combine(Application.StartupPath, "sample", "1.xml"), file, true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "1.xml"), file, true);
             DBHelp.ExecuteSql("Insert Into Machines(DeviceId,DeviceName,DeviceType,ConnectType,IpAddress,Port,Baudrate,SerialPort,CommPassword,Enabled) values('61','Gate 61','1','TCPIP','127.0.0.1',5005,0,'COM1',0,1)");
             Ui.Login();
             using (var main = new frmMain())

@@ -11,9 +11,11 @@ namespace Attend.Tests
     /// <summary>The device jobs of frmMain and the user forms, on device files made from sample/1.xml.</summary>
     public class DeviceTests
     {
+        // Beside the test assembly, where the device control stand-in looks by default (under the
+        // test runner Application.StartupPath is the runner's own folder).
         static string Folder
         {
-            get { return Path.Combine(Application.StartupPath, "Devices"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"); }
         }
 
         /// <summary>Places the sample device (two users, Alice with a fingerprint, and three punches) as machine n.</summary>
@@ -21,7 +23,7 @@ namespace Attend.Tests
         {
             Directory.CreateDirectory(Folder);
             string file = Path.Combine(Folder, n + ".xml");
-            File.Copy(Path.Combine(Application.StartupPath, "sample", "1.xml"), file, true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "1.xml"), file, true);
             return file;
         }
 
@@ -161,8 +163,9 @@ namespace Attend.Tests
                 Assert.Contains("4502 Bob 11 12345678", rows);
 
                 // The template comes back in the program's 5-bytes-per-int form of the device's ints.
-                int[] ints = new int[8];
-                Buffer.BlockCopy(Convert.FromBase64String("Ax8qTTP5//94VjQSEQAAAP7///9jAAAA"), 0, ints, 0, 32);
+                byte[] data = Convert.FromBase64String((string)XDocument.Load(file).Root.Element("User").Element("Enroll").Attribute("Data"));
+                int[] ints = new int[data.Length / 4];
+                Buffer.BlockCopy(data, 0, ints, 0, data.Length);
                 var template = (byte[])DBHelp.ExecuteObject("select Template from Enroll where EnrollId=4501 and FingerNumber='0'");
                 Assert.Equal(DeviceHelp.DATASIZE_FACE * 5, template.Length);
                 for (int i = 0; i < ints.Length; i++)

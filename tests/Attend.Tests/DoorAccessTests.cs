@@ -213,5 +213,170 @@ namespace Attend.Tests
                 }
             }
         }
+    
+        /// <summary>An employee in the root department, as frmEmployee adds one.</summary>
+        static void AddEmployee(int enrollId, string name)
+        {
+            DBHelp.ExecuteSql("Insert into Employee(EmpId,EnrollId,EmpName,deptId) values (@p0,@p1,@p2,1)", enrollId.ToString(), enrollId, name);
+        }
+
+        /// <summary>Lists every employee (root department picked in the tree) and ticks only the given ones.</summary>
+        static void PickEmployee(Form f, params int[] enrollIds)
+        {
+            TreeView tree = Ui.Get<TreeView>(f, "tvTree");
+            tree.SelectedNode = tree.Nodes[0];
+            foreach (DataGridViewRow row in Ui.Get<DataGridView>(f, "dgvEmp").Rows)
+                row.Cells["colSelected"].Value = enrollIds.Contains(int.Parse(row.Cells["colEnrollId"].Value.ToString()));
+        }
+
+        [Fact]
+        public void PerUserPermissionIsSavedAndWrittenToTheController()
+        {
+            AddDevice("44", Resource1.publicDeviceTypeDoorPro);
+            MakeController("44", "A50");
+            AddEmployee(4401, "Pat");
+            AddEmployee(4402, "Sam");
+            using (frmMain main = OpenMain())
+            using (frmPerUserPermission f = new frmPerUserPermission())
+            {
+                f.iA30Falg = false;
+                f.Show();
+                Select(f, "44");
+                PickEmployee(f, 4401, 4402);
+                Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 3;
+                Ui.Get<ComboBox>(f, "cmbTimeZone2").SelectedIndex = 4;
+                Ui.Get<ComboBox>(f, "cmbTimeZone3").SelectedIndex = 51;
+                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Assert.Equal(3, Convert.ToInt32(Scalar("select TimeZone1 from UserPermission where EnrollId=4401")));
+                DataGridView permissions = Ui.Get<DataGridView>(f, "dgvPermission");
+                Assert.Equal(2, permissions.RowCount);
+
+                // Only the ticked row goes to the controller.
+                permissions.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colEnrollId"].Value == "4401").Cells["colSelected"].Value = true;
+                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                XElement user = Operation("44", "UserInfo", o => o.Element("UserID").Value == "4401");
+                Assert.Equal("3", user.Element("Timezone1").Value);
+                Assert.Equal("4", user.Element("Timezone2").Value);
+                Assert.Equal("51", user.Element("Timezone3").Value);
+                Assert.DoesNotContain(Device("44").Elements("Operation"), o => (string)o.Element("UserID") == "4402");
+            }
+        }
+    
+        [Fact]
+        public void StandardTimeZoneAndDoorAreWrittenToTheDeviceAndReadBack()
+        {
+            AddDevice("45", Resource1.publicDeviceTypeDoorStr);
+            MakeController("45", "A30");
+            using (frmMain main = OpenMain())
+            using (frmAccessTimeZoneStandard f = new frmAccessTimeZoneStandard())
+            {
+                f.Show();
+                Select(f, "45");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvTimeZone");
+                grid.CurrentCell = grid["StartTime", 0];
+                Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0600";
+                Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "2200";
+                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                Assert.Equal("06:00", Scalar("select StartTime from AccessTimeZone where DeviceId='45' and TimeNo=1 and SerialNo=1"));
+
+                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                Assert.Equal(new[] { 6, 0, 22, 0 }, LongInfo("45", 3).Take(4));
+
+                DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where DeviceId='45' and TimeNo=1 and SerialNo=1");
+                Call(f, "cmbTimeZone0_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Assert.Equal("06:00", grid["StartTime", 0].Value);
+
+                Ui.Get<ComboBox>(f, "cmbReaderNo").SelectedItem = "2";
+                Ui.Get<TextBox>(f, "txtDoorName").Text = "Side door";
+                Ui.Get<ComboBox>(f, "cmbSensor").SelectedIndex = 1;
+                Ui.Get<ComboBox>(f, "cmbAccessType").SelectedIndex = 0;
+                Ui.Get<TextBox>(f, "txtLockTime").Text = "4";
+                Ui.Get<TextBox>(f, "txtWarnTime").Text = "15";
+                Assert.Empty(Ui.Run(() => Call(f, "butDoorNoSave_Click")));
+                Assert.Equal("Side door", Scalar("select DoorName from DoorBasic where DoorNo=2"));
+                Assert.Equal("4", Operation("45", "DoorParam", o => o.Element("DoorNo").Value == "2").Element("LockReleaseTime").Value);
+                Assert.Equal("Side door", Ui.Get<DataGridView>(f, "dgvReader")["DoorName", 0].Value);
+            }
+        }
+
+        [Fact]
+        public void StandardUserPermissionIsSavedAndWrittenToTheDevice()
+        {
+            AddDevice("46", Resource1.publicDeviceTypeDoorStr);
+            MakeController("46", "A30");
+            AddEmployee(4601, "Kim");
+            using (frmMain main = OpenMain())
+            using (frmStandarUserPermission f = new frmStandarUserPermission())
+            {
+                f.Show();
+                Select(f, "46");
+                PickEmployee(f, 4601);
+                Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 2;
+                Ui.Get<ComboBox>(f, "cmbTimeZone2").SelectedIndex = 9;
+                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Assert.Equal(9, Convert.ToInt32(Scalar("select TimeZone2 from UserPermission where EnrollId=4601")));
+                DataGridView permissions = Ui.Get<DataGridView>(f, "dgvPermission");
+                Assert.Equal("4601", permissions.Rows[0].Cells["colEnrollId"].Value);
+
+                permissions.Rows[0].Cells["colSelected"].Value = true;
+                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                XElement user = Operation("46", "UserInfo", o => o.Element("UserID").Value == "4601");
+                Assert.Equal("2", user.Element("Timezone1").Value);
+                Assert.Equal("9", user.Element("Timezone2").Value);
+            }
+        }
+    
+        [Fact]
+        public void DevicePropertiesAreReadFromTheDeviceAndTheClockWrittenBack()
+        {
+            AddDevice("47", Resource1.publicDeviceTypeBlue);
+            int[] zones = new int[2000];
+            int[] section = { 7, 45, 16, 30, 1 };
+            Array.Copy(section, zones, section.Length);
+            byte[] bytes = new byte[zones.Length * 4];
+            Buffer.BlockCopy(zones, 0, bytes, 0, bytes.Length);
+            new XElement("Device", new XAttribute("ClockOffset", -3600),
+                new XElement("User", new XAttribute("Id", 1), new XAttribute("Name", "Ann"),
+                    new XElement("Enroll", new XAttribute("Backup", 0), new XAttribute("Privilege", 1), new XAttribute("Data", "AQID"))),
+                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes)))).Save(DeviceFile("47"));
+
+            using (frmMain main = OpenMain())
+            using (Access.frmAccessDevice manager = new Access.frmAccessDevice())
+            {
+                manager.Show();
+                ListView devices = Ui.Get<ListView>(manager, "lvDevice");
+                devices.FocusedItem = devices.Items.Cast<ListViewItem>().Single(i => i.Text == "47");
+                Exception failure = null;
+                string[] log = null;
+                bool done = false;
+                var shown = Ui.Run(() => Call(manager, "tsBut2_Click"), dialog =>
+                {
+                    if (done || !(dialog is Access.frmProperty))
+                        return;
+                    done = true;
+                    try
+                    {
+                        Call(dialog, "butGetInfo_Click");
+                        Call(dialog, "butSetTime_Click");
+                        Ui.Get<ComboBox>(dialog, "cmbTimeZone0").Text = "1";
+                        Call(dialog, "butInOutRead_Click");
+                        log = Ui.Get<ListView>(dialog, "lvMess").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    dialog.Close();
+                });
+                Assert.Null(failure);
+                Assert.Empty(shown);
+                Assert.Contains(Resource1.publicUserTotal + ":1", log);
+                Assert.Contains(Resource1.publicFingerTotal + ":1", log);
+                Assert.Equal("0", (string)Device("47").Attribute("ClockOffset"));
+                Assert.Equal("07:45", Scalar("select StartTime from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
+                Assert.Equal(DeviceHelp.VerifyMode(1), Scalar("select Verification from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
+            }
+        }
     }
 }

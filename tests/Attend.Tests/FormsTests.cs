@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Attend.AccessControl;
@@ -29,17 +29,17 @@ namespace Attend.Tests
         static List<string> WithDialog<T>(Action action, Action<T> work) where T : Form
         {
             bool done = false;
-            Exception error = null;
+            ExceptionDispatchInfo error = null;
             var inner = new List<string>();
             var shown = Ui.Run(action, f =>
             {
                 if (done || !(f is T)) return;
                 done = true;
                 try { inner.AddRange(Ui.Run(() => work((T)f))); }
-                catch (Exception e) { error = e; }
+                catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
                 f.Close();
             });
-            if (error != null) throw error;
+            if (error != null) error.Throw();
             Assert.True(done, typeof(T).Name + " did not open");
             shown.AddRange(inner);
             return shown;
@@ -104,10 +104,14 @@ namespace Attend.Tests
                 Ui.Call(f, "butSave_Click");
             });
             Assert.Empty(shown);
-            var lv = Ui.Get<ListView>(ac, "lvDevice");
-            foreach (ListViewItem i in lv.Items)
-                i.Selected = i.SubItems[1].Text == id;
             return id;
+        }
+
+        // Selects the one controller in frmACMain's list, as a user clicks it.
+        static void Select(frmACMain ac, string id)
+        {
+            foreach (ListViewItem i in Ui.Get<ListView>(ac, "lvDevice").Items)
+                i.Selected = i.SubItems[1].Text == id;
         }
 
         static TreeNode[] Nodes(TreeView tree)
@@ -124,11 +128,12 @@ namespace Attend.Tests
             using (var ac = new frmACMain())
             {
                 ac.Show();
-                AddController(ac);
+                string id = AddController(ac);
                 var tree = Ui.Get<TreeView>(ac, "tvMenu");
                 foreach (TreeNode node in Nodes(tree).Where(n => n.Tag != null))
                 {
                     string opened = null;
+                    Select(ac, id);
                     tree.SelectedNode = node;
                     var shown = Ui.Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), f =>
                     {
@@ -149,6 +154,7 @@ namespace Attend.Tests
             {
                 ac.Show();
                 string id = AddController(ac);
+                Select(ac, id);
                 DBHelp.ExecuteSql("insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values(@p0,1,'10-01',3)", id);
                 DBHelp.ExecuteSql("insert into ACDoor(DeviceId,DoorNo,DoorName,DoorSensor,Lock,Delay) values(@p0,1,'Front','常开',5,30)", id);
                 DBHelp.ExecuteSql("insert into ACUserPermission(DeviceId,EnrollId,TimeZone1,TimeZone2) values(@p0,7,2,3)", id);
@@ -161,7 +167,8 @@ namespace Attend.Tests
                     results = Ui.Get<ListView>(f, "lvMess").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text))).ToArray();
                 });
                 Assert.Empty(shown);
-                Assert.Equal(4, results.Count(r => r.Contains(Resource1.publicSuccess)));
+                Assert.Equal(new[] { "[" + id + "]" + Resource1.publicConnectSuccess, "[" + id + "]->假日 " + Resource1.publicSuccess,
+                    "[" + id + "]->门1 " + Resource1.publicSuccess, "[" + id + "]->用户权限7 " + Resource1.publicSuccess }, results.Select(r => r.Substring(r.IndexOf(' ') + 1)));
 
                 int n = int.Parse(id);
                 string ip = "127.0.0.1";
@@ -204,11 +211,13 @@ namespace Attend.Tests
                 });
                 shown.AddRange(WithDialog<frmEmployee>(() => Ui.Call(door, "labPersion_Click"), f =>
                 {
-                    employee = Ui.Get<DataGridView>(f, "dgvEmployee").Rows.Cast<DataGridViewRow>().Any(r => r.Cells["EmpID"].Value.ToString() == "D" + id);
+                    var tree = Ui.Get<TreeView>(f, "tvDepart");
+                    tree.SelectedNode = tree.Nodes[0];
+                    employee = Ui.Get<DataGridView>(f, "dgvEmployee").Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells["EmpID"].Value, "D" + id));
                 }));
                 Assert.Empty(shown);
-                Assert.True(device);
-                Assert.True(employee);
+                Assert.True(device, "device list");
+                Assert.True(employee, "employees");
             }
         }
 

@@ -101,8 +101,6 @@ namespace Attend.Tests
 
         [Fact]
         public void EmployeeIsAddedEditedAndDeleted()
-        {try{ EmployeeIsAddedEditedAndDeleted2(); } catch (Exception e) { throw new Exception(e.ToString().Replace("\n", " | ")); } }
-        void EmployeeIsAddedEditedAndDeleted2()
         {
             string dept = Unique("EmpDept");
             int deptId = NewDepartment(dept);
@@ -140,8 +138,6 @@ namespace Attend.Tests
 
         [Fact]
         public void EmployeeChangesDepartment()
-        {try{ EmployeeChangesDepartment2(); } catch (Exception e) { throw new Exception(e.ToString().Replace("\n", " | ")); } }
-        void EmployeeChangesDepartment2()
         {
             string from = Unique("From"), to = Unique("To");
             NewDepartment(from);

@@ -56,8 +56,8 @@ namespace Attend.Tests
             form.Show();
             Assert.Equal("Company", Ui.Get<TextBox>(form, "txtDept").Text);
             PickEmployee(form, id);
-            Ui.Get<DateTimePicker>(form, "dtpDateFrom").Value = new DateTime(2026, 8, 3);
-            Ui.Get<DateTimePicker>(form, "dtpDateTo").Value = new DateTime(2026, 8, 4);
+            AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateFrom"), new DateTime(2026, 8, 3));
+            AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateTo"), new DateTime(2026, 8, 4));
             Ui.Get<DateTimePicker>(form, "dtpTimeFrom").Value = new DateTime(2026, 8, 3, 0, 0, 0);
             Ui.Get<DateTimePicker>(form, "dtpTimeTo").Value = new DateTime(2026, 8, 3, 23, 59, 59);
             return form;

@@ -53,6 +53,12 @@ namespace Attend.Tests
             return grid.Rows.Cast<DataGridViewRow>().First(r => Equals(Convert.ToString(r.Cells[column].Value), Convert.ToString(value))).Index;
         }
 
+        /// <summary>Picks a date in a date picker as a user does: the time of day it holds stays.</summary>
+        public static void PickDate(DateTimePicker picker, DateTime date)
+        {
+            picker.Value = date.Date + picker.Value.TimeOfDay;
+        }
+
         /// <summary>Selects the root department in a form's department tree, which lists its employees.</summary>
         public static void SelectRootDepartment(TreeView tree)
         {
@@ -87,8 +93,8 @@ namespace Attend.Tests
         }
 
         /// <summary>A weekly shift added through frmShift, with the time zone on Monday to Friday
-        /// set through frmAddShitTime (Saturday and Sunday unchecked); returns its ShiftNo.</summary>
-        public static int AddWeeklyShift(string name, int timeNo)
+        /// set through frmAddShitTime (Saturday and Sunday only with weekend); returns its ShiftNo.</summary>
+        public static int AddWeeklyShift(string name, int timeNo, bool weekend = false)
         {
             using (var form = new frmShift())
             {
@@ -108,8 +114,8 @@ namespace Attend.Tests
                     Ui.Get<ComboBox>(add, "cmb1").Text = timeNo.ToString();
                     Ui.Get<ComboBox>(add, "cmb2").Text = "--";
                     var days = Ui.Get<ListView>(add, "lvPeriod");
-                    days.Items[0].Checked = false;
-                    days.Items[6].Checked = false;
+                    days.Items[0].Checked = weekend;
+                    days.Items[6].Checked = weekend;
                     Ui.Call(add, "butOK_Click");
                 });
                 form.Close();
@@ -127,8 +133,8 @@ namespace Attend.Tests
                 shifts.SelectedIndex = shifts.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(shiftNo + "["));
                 var employees = Ui.Get<ListView>(form, "lvEmployee");
                 employees.Items.Cast<ListViewItem>().First(i => i.Text == empId).Checked = true;
-                Ui.Get<DateTimePicker>(form, "dtpFrom").Value = from;
-                Ui.Get<DateTimePicker>(form, "dtpTo").Value = to;
+                PickDate(Ui.Get<DateTimePicker>(form, "dtpFrom"), from);
+                PickDate(Ui.Get<DateTimePicker>(form, "dtpTo"), to);
                 Ui.Call(form, "butOk_Click");
                 form.Close();
             }
@@ -333,8 +339,8 @@ namespace Attend.Tests
                 form.Show();
                 AttendData.SelectRootDepartment(Ui.Get<TreeView>(form, "tvDepart"));
                 Ui.Get<ListView>(form, "lvEmployee").Items.Cast<ListViewItem>().First(i => i.Text == id.ToString()).Checked = true;
-                Ui.Get<DateTimePicker>(form, "dtpSt").Value = new DateTime(2026, 7, 1);
-                Ui.Get<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2026, 7, 2);
+                AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpSt"), new DateTime(2026, 7, 1));
+                AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpEnd"), new DateTime(2026, 7, 2));
                 Ui.Get<DateTimePicker>(form, "dtpTime").Value = new DateTime(2026, 7, 1, 8, 5, 0);
                 var shown = Ui.Run(() => Ui.Call(form, "butSave_Click"));
                 Assert.Equal(new[] { Resource1.publicSuccess }, shown);

@@ -47,13 +47,24 @@ namespace Attend.Tests
 
         static string Database
         {
-            get { return Path.Combine(Application.StartupPath, "EBKQ.mdb"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EBKQ.mdb"); }
+        }
+
+        /// <summary>
+        /// Logs in as admin. frmLogin sets Global.appPath to Application.StartupPath, the program's
+        /// folder; under the test runner that is the runner's own folder, so it is pointed at the
+        /// test assembly's folder, where the database and InitDB are.
+        /// </summary>
+        static void Login()
+        {
+            Ui.Login();
+            Global.appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
         }
 
         [Fact]
         public void BackupWritesACopyThatOpens()
         {
-            Ui.Login();
+            Login();
             string copy = Path.Combine(Path.GetTempPath(), "EBKQBack-" + Guid.NewGuid().ToString("N") + ".mdb");
             try
             {
@@ -84,24 +95,33 @@ namespace Attend.Tests
         [Fact]
         public void InitialiseRestoresTheTemplateAndRestarts()
         {
-            Ui.Login();
-            DBHelp.ExecuteSql("insert into Department (deptName, parentDeptID) values ('Before initialise', 1)");
-            // Application.Restart can't be avoided once the template is copied. Here, in the test
-            // runner's domain, it has no entry program to start again and throws; the handler
-            // logs that, which shows the restart was reached.
-            Assert.Null(Assembly.GetEntryAssembly());
-            using (var main = new frmMain())
+            Login();
+            // The other tests of the run share the database, so it is put back afterwards.
+            byte[] saved = File.ReadAllBytes(Database);
+            try
             {
-                Ui.Run(() => main.Show());
-                Assert.Equal(new[] { Resource1.publicInitSystem }, Answer(() => Ui.Call(main, "tsMenuItem1_Click"), null));
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "InitDB", "EBKQ.mdb")), File.ReadAllBytes(Database));
-                string logged = Ui.Get<ListView>(main, "lvMessage").Items.Cast<ListViewItem>().Single().SubItems[1].Text;
-                Assert.StartsWith(typeof(NotSupportedException).FullName, logged);
-                Assert.Contains("Restart", logged);
+                DBHelp.ExecuteSql("insert into Department (deptName, parentDeptID) values ('Before initialise', 1)");
+                // Application.Restart can't be avoided once the template is copied. Here, in the
+                // test runner's domain, it has no entry program to start again and throws; the
+                // handler logs that, which shows the restart was reached.
+                Assert.Null(Assembly.GetEntryAssembly());
+                using (var main = new frmMain())
+                {
+                    Ui.Run(() => main.Show());
+                    Assert.Equal(new[] { Resource1.publicInitSystem }, Answer(() => Ui.Call(main, "tsMenuItem1_Click"), null));
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InitDB", "EBKQ.mdb")), File.ReadAllBytes(Database));
+                    string logged = Ui.Get<ListView>(main, "lvMessage").Items.Cast<ListViewItem>().Single().SubItems[1].Text;
+                    Assert.StartsWith(typeof(NotSupportedException).FullName, logged);
+                    Assert.Contains("Restart", logged);
+                }
+                // The next start finds the empty template and builds a fresh database.
+                Assert.Equal(0, (int)DBHelp.ExecuteObject("select count(*) from Department where deptName='Before initialise'"));
+                Ui.Login();
             }
-            // The next start finds the empty template and builds a fresh database.
-            Assert.Equal(0, (int)DBHelp.ExecuteObject("select count(*) from Department where deptName='Before initialise'"));
-            Ui.Login();
+            finally
+            {
+                File.WriteAllBytes(Database, saved);
+            }
         }
     }
 }

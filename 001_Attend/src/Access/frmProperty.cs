@@ -2285,10 +2285,10 @@ namespace Attend.Access
 
         private void frmProperty_Load(object sender, EventArgs e)
         {
-            // Takes the SDK control from the open frmDoorAccess form, which must be open and hold
-            // a control named SBXPC1. The field is static, so every instance of this form shares
-            // the same control.
-            bpc = (AxSBXPCLib.AxSBXPC)Application.OpenForms["frmDoorAccess"].Controls["SBXPC1"];
+            // Takes the SDK control SBXPC1 from the open main window the device manager was opened
+            // from, chosen by Global.iSoftwareFalg as DeviceHelp.ConnectDevice chooses it. The
+            // field is static, so every instance of this form shares the same control.
+            bpc = (AxSBXPCLib.AxSBXPC)Application.OpenForms[Global.iSoftwareFalg == 1 ? "frmMain" : "frmDoorAccess"].Controls["SBXPC1"];
             // Sized for 50 zones × 8 sections × 5 ints = 2000, which is DBALLCOUNT * 5. The device
             // call in butInOutRead_Click writes the whole table into this buffer, so it must not
             // shrink.
