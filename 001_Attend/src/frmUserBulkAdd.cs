@@ -476,6 +476,12 @@ namespace Attend
             // numUpdownTo
             // 
             this.numUpdownTo.Location = new System.Drawing.Point(140, 72);
+            // Up to the largest enroll number, not the default 100 that the next free number soon passes.
+            this.numUpdownTo.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.numUpdownTo.Name = "numUpdownTo";
             this.numUpdownTo.Size = new System.Drawing.Size(100, 21);
             this.numUpdownTo.TabIndex = 6;
@@ -494,6 +500,11 @@ namespace Attend
             // 
             this.numUpdownFrom.Enabled = false;
             this.numUpdownFrom.Location = new System.Drawing.Point(140, 45);
+            this.numUpdownFrom.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.numUpdownFrom.Name = "numUpdownFrom";
             this.numUpdownFrom.Size = new System.Drawing.Size(100, 21);
             this.numUpdownFrom.TabIndex = 4;

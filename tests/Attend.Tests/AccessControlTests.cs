@@ -44,18 +44,28 @@ namespace Attend.Tests
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
         }
 
-        /// <summary>Double-clicks the tree entry with this tag; each dialog that opens meanwhile is handed to work once, then closed. Gives the messages shown.</summary>
+        /// <summary>Runs the action; each dialog that opens meanwhile is handed to work once (answering the messages it shows), then closed. Gives the messages shown.</summary>
+        static List<string> Run(Action action, Action<Form> work)
+        {
+            var handled = new HashSet<Form>();
+            var shown = new List<string>();
+            Action<Form> onDialog = null;
+            onDialog = f =>
+            {
+                if (!handled.Add(f)) return;
+                shown.AddRange(Ui.Run(() => work(f), onDialog));
+                f.Close();
+            };
+            shown.AddRange(Ui.Run(action, onDialog));
+            return shown;
+        }
+
+        /// <summary>Double-clicks the tree entry with this tag, with Run's handling of the dialogs it opens.</summary>
         static List<string> Open(frmACMain ac, string tag, Action<Form> work)
         {
             TreeView tree = Ui.Get<TreeView>(ac, "tvMenu");
             tree.SelectedNode = Nodes(tree.Nodes).First(n => (string)n.Tag == tag);
-            var handled = new HashSet<Form>();
-            return Ui.Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), f =>
-            {
-                if (!handled.Add(f)) return;
-                work(f);
-                f.Close();
-            });
+            return Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), work);
         }
 
         static void Select(frmACMain ac, string id)
@@ -115,18 +125,16 @@ namespace Attend.Tests
                 Assert.Equal("A50", row["DeviceType"]);
                 Assert.Equal("Gate " + id + " [" + id + "][127.0.0.1]", Ui.Get<ListView>(ac, "lvDevice").SelectedItems.Cast<ListViewItem>().Single().Text);
 
-                bool done = false;
-                Assert.Empty(Ui.Run(() => Ui.Call(ac, "tsMenuDeviceEdit_Click"), f =>
+                string shownId = null;
+                Assert.Empty(Run(() => Ui.Call(ac, "tsMenuDeviceEdit_Click"), f =>
                 {
-                    if (done) return;
-                    done = true;
-                    Assert.Equal(id, Ui.Get<TextBox>(f, "txtDeviceId").Text);
+                    shownId = Ui.Get<TextBox>(f, "txtDeviceId").Text;
                     Ui.Get<TextBox>(f, "txtName").Text = "Gate East";
                     Ui.Get<TextBox>(f, "txtPort").Text = "5006";
                     Ui.Call(f, "butReadType_Click");
                     Ui.Call(f, "butSave_Click");
-                    f.Close();
                 }));
+                Assert.Equal(id, shownId);
                 row = Rows("select * from Machines where DeviceId=@p0", id).Single();
                 Assert.Equal("Gate East", row["DeviceName"]);
                 Assert.Equal(5006, row["Port"]);

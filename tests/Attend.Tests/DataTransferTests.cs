@@ -28,17 +28,6 @@ namespace Attend.Tests
             return (int)DBHelp.ExecuteDataTable("select deptId from Department where deptName=@p0", name).Rows[0][0];
         }
 
-        static TreeNode FindNode(TreeNodeCollection nodes, string text)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                if (n.Text == text) return n;
-                TreeNode c = FindNode(n.Nodes, text);
-                if (c != null) return c;
-            }
-            return null;
-        }
-
         [Fact]
         public void UsersAreAddedInBulkFromTheCurrentEmployee()
         {
@@ -50,7 +39,7 @@ namespace Attend.Tests
             {
                 form.Show();
                 var tv = Ui.Get<TreeView>(form, "tvDepart");
-                tv.SelectedNode = FindNode(tv.Nodes, dept);
+                tv.SelectedNode = PeopleTests.FindNode(tv.Nodes, dept);
                 var dgv = Ui.Get<DataGridView>(form, "dgvEmployee");
                 dgv.CurrentCell = dgv.Rows[0].Cells["EmpName"];
                 Ui.Call(form, "dgvEmployee_CellClick", null, new DataGridViewCellEventArgs(2, 0));

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -62,7 +61,8 @@ namespace Attend.Tests
             }
         }
 
-        /// <summary>Makes a device an access controller of the given model, with the update frmACControl saves it with.</summary>
+        /// <summary>Makes a device an access controller of the given model, with the update frmACControl saves it with.
+        /// (Controllers added in frmACControl get no time zone rows; devices added in the device manager do.)</summary>
         static void MakeController(string id, string type)
         {
             DBHelp.ExecuteSql("Update Machines set DeviceType=@p0 where DeviceId=@p1", type, id);
@@ -123,6 +123,34 @@ namespace Attend.Tests
             }
         }
     
+        [Fact]
+        public void UserTimeZonesAreWrittenToTheDeviceAndReadBack()
+        {
+            AddDevice("48", Resource1.publicDeviceTypeDoorStr);
+            AddEmployee(4801, "Lee");
+            using (frmMain main = OpenMain())
+            using (frmAccessTimeZone f = new frmAccessTimeZone())
+            {
+                f.Show();
+                Select(f, "48");
+                PickEmployee(f, 4801);
+                for (int i = 1; i <= 5; i++)
+                    Ui.Get<ComboBox>(f, "cmbTimeZone" + i).Text = (i + 1).ToString();
+                Assert.Empty(Ui.Run(() => Call(f, "butRefresh_Click")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("select TimeZone0 from Employee where EnrollId=4801")));
+                Assert.Equal(6, Convert.ToInt32(Scalar("select TimeZone4 from Employee where EnrollId=4801")));
+
+                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                XElement zones = Device("48").Elements("User").Single(u => (string)u.Attribute("Id") == "4801").Element("Enroll");
+                Assert.Equal("14", (string)zones.Attribute("Backup"));
+                Assert.Equal(1 + 2 * 64 + 3 * 4096 + 4 * 262144 + 5 * 16777216, (int)zones.Attribute("Value"));
+
+                DBHelp.ExecuteSql("update Employee set TimeZone0=50 where EnrollId=4801");
+                Assert.Empty(Ui.Run(() => Call(f, "butReadPermis_Click")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("select TimeZone0 from Employee where EnrollId=4801")));
+            }
+        }
+
         [Fact]
         public void ProfessionalTimeZoneAndSettingsAreWrittenToTheDeviceAndReadBack()
         {
@@ -263,9 +291,34 @@ namespace Attend.Tests
         }
     
         [Fact]
+        public void StandardMenuPermissionsGoToTheA30WithTwoZones()
+        {
+            AddDevice("49", Resource1.publicDeviceTypeColor);
+            MakeController("49", "A30");
+            AddEmployee(4901, "Ray");
+            using (frmMain main = OpenMain())
+            using (frmPerUserPermission f = new frmPerUserPermission())
+            {
+                // As frmMain's standard menu (tlsAccessStandardPer) and lbLow2 open it.
+                f.iA30Falg = true;
+                f.Show();
+                Assert.False(Ui.Get<ComboBox>(f, "cmbTimeZone3").Enabled);
+                Select(f, "49");
+                PickEmployee(f, 4901);
+                Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 5;
+                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Ui.Get<DataGridView>(f, "dgvPermission").Rows[0].Cells["colSelected"].Value = true;
+                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                XElement user = Operation("49", "UserInfo", o => o.Element("UserID").Value == "4901");
+                Assert.Equal("5", user.Element("Timezone1").Value);
+                Assert.Null(user.Element("Timezone3"));
+            }
+        }
+
+        [Fact]
         public void StandardTimeZoneAndDoorAreWrittenToTheDeviceAndReadBack()
         {
-            AddDevice("45", Resource1.publicDeviceTypeDoorStr);
+            AddDevice("45", Resource1.publicDeviceTypeColor);
             MakeController("45", "A30");
             using (frmMain main = OpenMain())
             using (frmAccessTimeZoneStandard f = new frmAccessTimeZoneStandard())
@@ -303,7 +356,7 @@ namespace Attend.Tests
         [Fact]
         public void StandardUserPermissionIsSavedAndWrittenToTheDevice()
         {
-            AddDevice("46", Resource1.publicDeviceTypeDoorStr);
+            AddDevice("46", Resource1.publicDeviceTypeColor);
             MakeController("46", "A30");
             AddEmployee(4601, "Kim");
             using (frmMain main = OpenMain())

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Attend.Tests
 {
+    /// <summary>Departments, employees and administrators, through the forms frmMain opens for them.</summary>
     public class PeopleTests
     {
         static string Unique(string prefix)
@@ -36,7 +37,8 @@ namespace Attend.Tests
             return texts;
         }
 
-        static TreeNode FindNode(TreeNodeCollection nodes, string text)
+        /// <summary>The tree node of a department by its name, at any depth.</summary>
+        internal static TreeNode FindNode(TreeNodeCollection nodes, string text)
         {
             foreach (TreeNode n in nodes)
             {
@@ -47,10 +49,11 @@ namespace Attend.Tests
             return null;
         }
 
+        /// <summary>A department under the root, for an employee test to start from.</summary>
         static int NewDepartment(string name)
         {
             DBHelp.ExecuteSql("Insert Into Department(deptName,parentDeptId,deviceDeptId) values(@p0,1,0)", name);
-            return Convert.ToInt32(DBHelp.ExecuteObject("select deptId from Department where deptName='" + name + "'"));
+            return (int)DBHelp.ExecuteDataTable("select deptId from Department where deptName=@p0", name).Rows[0][0];
         }
 
         [Fact]
@@ -155,6 +158,7 @@ namespace Attend.Tests
                 dgv.Rows[0].Selected = true;
                 Ui.Run(() => Ui.Call(form, "tlSpButRemove_Click"), dlg =>
                 {
+                    if (!(dlg is frmChangeDepartment) || !dlg.Visible) return;
                     var target = Ui.Get<TreeView>(dlg, "tvDepartment");
                     target.SelectedNode = FindNode(target.Nodes, to);
                     Ui.Call(dlg, "butComfirm_Click");
@@ -168,9 +172,8 @@ namespace Attend.Tests
         public void AdministratorIsAddedAndChangesItsPassword()
         {
             string dept = Unique("AdmDept");
-            NewDepartment(dept);
             string empId = Unique("E");
-            DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values(@p0,@p1,'Bo Admin',@p2,0)", empId, (int)(DBHelp.ExecuteObject("select Max(EnrollId) from Employee") ?? 0) + 1, Convert.ToInt32(DBHelp.ExecuteObject("select deptId from Department where deptName='" + dept + "'")));
+            DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values(@p0,@p1,'Bo Admin',@p2,0)", empId, (int)(DBHelp.ExecuteObject("select Max(EnrollId) from Employee") ?? 0) + 1, NewDepartment(dept));
             Ui.Login();
             using (var form = new frmLoginUser())
             {

@@ -131,7 +131,7 @@ namespace Attend.Tests
                 }));
             }
             if (error != null) error.Throw();
-            Assert.Empty(boxes.Where(b => b != Resource1.publicSelect));
+            Assert.DoesNotContain(boxes, b => b != Resource1.publicSelect);
             return shown;
         }
 

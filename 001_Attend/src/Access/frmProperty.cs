@@ -2268,7 +2268,7 @@ namespace Attend.Access
             // text, so renaming a resource string leaves older rows unmatched in the combo.
             sSql = "Update AccessVerify Set StTime='" + dtpStart.Value.ToString("HH") + ":" + dtpStart.Value.ToString("mm") + "' ," +
                 "EdTime='" + dtpEnd.Value.ToString("HH") + ":" + dtpEnd.Value.ToString("mm") + "', " +
-                "Verify='" + cmbVerityMode.Text + "' where id=" + int.Parse(dgVerifyTime["id", n].Value.ToString());
+                "Verify='" + cmbVerityMode.Text + "' where id=" + int.Parse(dgVerifyTime["Id", n].Value.ToString());
             DBHelp.ExecuteSql(sSql);
             LoadAccessVerify();
             // Reselects the edited row. The column used must be visible, since a hidden cell
@@ -2420,7 +2420,7 @@ namespace Attend.Access
             // part.
             dtpStart.Value = DateTime.Parse("2010-01-01 " + stTime);
             dtpEnd.Value = DateTime.Parse("2010-01-01 " + edTime);
-            cmbVerityMode.Text = dgVerifyTime.Rows[e.RowIndex].Cells["verify"].Value.ToString();
+            cmbVerityMode.Text = dgVerifyTime.Rows[e.RowIndex].Cells["Verify"].Value.ToString();
         }
 
         /// <summary>
