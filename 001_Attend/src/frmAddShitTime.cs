@@ -111,7 +111,7 @@ namespace Attend
         {
             for (int i = 1; i <= 31; i++)
             {
-                lvPeriod.Items.Add(i.ToString() + Resource1.frmAddShiftTimeDay);
+                lvPeriod.Items.Add(i.ToString() + Resource1.publicDay);
                 lvPeriod.Items[i - 1].Checked = true;
             }
         }

@@ -42,7 +42,7 @@ namespace Attend.Tests
             using (var form = new frmAttendCalculate())
             {
                 form.Show();
-                RecordTests.PickEmployee(form, id);
+                AttendData.PickEmployee(form, id);
                 AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateFrom"), new DateTime(2026, 3, 2));
                 AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateTo"), new DateTime(2026, 3, 8));
                 var tabs = Ui.Get<TabControl>(form, "tabControl1");
@@ -82,7 +82,7 @@ namespace Attend.Tests
 
                 tabs.SelectedIndex = 2;
                 Ui.Call(form, "butCalculate_Click");
-                Ui.Run(() => Ui.Call(form, "butExprot_Click"), dialog => RecordTests.SaveAs(dialog, file));
+                Ui.Run(() => Ui.Call(form, "butExprot_Click"), dialog => AttendData.SaveAs(dialog, file));
             }
             var lines = File.ReadAllLines(file, System.Text.Encoding.Unicode).Select(l => l.Split('\t')).ToList();
             Assert.Equal(8, lines.Count);

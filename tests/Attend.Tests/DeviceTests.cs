@@ -67,23 +67,23 @@ namespace Attend.Tests
         [Fact]
         public void DeviceManagerAddsTheMachineToTheList()
         {
-            using (var main = OpenMain(41))
+            using (var main = OpenMain(731))
             {
-                ListViewItem row = Ui.Get<ListView>(main, "lvDevice").Items.Cast<ListViewItem>().Single(i => i.Text == "41");
-                Assert.Equal("Device 41", row.SubItems[1].Text);
+                ListViewItem row = Ui.Get<ListView>(main, "lvDevice").Items.Cast<ListViewItem>().Single(i => i.Text == "731");
+                Assert.Equal("Device 731", row.SubItems[1].Text);
                 Assert.Equal("TCPIP", row.SubItems[2].Text);
-                Assert.Equal(1, (int)DBHelp.ExecuteObject("select count(*) from Machines where DeviceId='41'"));
+                Assert.Equal(1, (int)DBHelp.ExecuteObject("select count(*) from Machines where DeviceId='731'"));
             }
         }
 
         [Fact]
         public void ConnectAndDisconnectShowTheirStatus()
         {
-            PlaceSample(42);
-            using (var main = OpenMain(42))
+            PlaceSample(732);
+            using (var main = OpenMain(732))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item1_Click")));
-                Assert.Equal(new[] { "42" + Resource1.publlicConnecting, "42" + Resource1.publicConnectSuccess }, Messages(main, "lvMessage"));
+                Assert.Equal(new[] { "732" + Resource1.publlicConnecting, "732" + Resource1.publicConnectSuccess }, Messages(main, "lvMessage"));
                 var imgs = Ui.Get<ImageList>(main, "imglistDevice");
                 Assert.Equal(imgs.Images.IndexOfKey("2.ico"), Ui.Get<ListView>(main, "lvDevice").SelectedItems[0].ImageIndex);
 
@@ -96,11 +96,11 @@ namespace Attend.Tests
         [Fact]
         public void SetDeviceTimeSetsTheDeviceClock()
         {
-            string file = PlaceSample(43);
-            using (var main = OpenMain(43))
+            string file = PlaceSample(733);
+            using (var main = OpenMain(733))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item8_Click")));
-                Assert.Equal("[43]" + Resource1.publicSuccess, Messages(main, "lvMessage").Last());
+                Assert.Equal("[733]" + Resource1.publicSuccess, Messages(main, "lvMessage").Last());
                 Assert.Equal("0", (string)XDocument.Load(file).Root.Attribute("ClockOffset"));
             }
         }
@@ -108,17 +108,17 @@ namespace Attend.Tests
         [Fact]
         public void DownloadRecordsFillsTheGridAndRecordTable()
         {
-            PlaceSample(44);
-            using (var main = OpenMain(44))
+            PlaceSample(734);
+            using (var main = OpenMain(734))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item3_Click")));
                 var grid = Ui.Get<DataGridView>(main, "dgvEnroll");
                 Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("Alice", grid["colEmpName", 0].Value);
                 Assert.Equal("2024-03-15 08:30:00", grid["colKqDate", 0].Value);
-                Assert.Equal("Device 44", grid["colDeviceName", 0].Value);
+                Assert.Equal("Device 734", grid["colDeviceName", 0].Value);
 
-                DataTable rows = DBHelp.ExecuteDataTable("select EnrollId, empName, kqdate from RecordTable where DeviceId='44' order by kqdate");
+                DataTable rows = DBHelp.ExecuteDataTable("select EnrollId, empName, kqdate from RecordTable where DeviceId='734' order by kqdate");
                 Assert.Equal(new[] { "1 Alice 2024-03-15 08:30:00", "2 Bob 2024-03-15 08:45:10", "1 Alice 2024-03-15 17:30:00" },
                     rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + ((DateTime)r[2]).ToString("yyyy-MM-dd HH:mm:ss")).ToArray());
             }
@@ -155,55 +155,55 @@ namespace Attend.Tests
         [Fact]
         public void EnrollDownloadSavesTheUsersWithTheFingerprint()
         {
-            string file = PlaceOwnUsers(45);
-            using (var main = OpenMain(45))
+            string file = PlaceOwnUsers(735);
+            using (var main = OpenMain(735))
             {
-                string[] rows = DownloadUsers(45);
-                Assert.Contains("4501 Alice 0 ", rows);
-                Assert.Contains("4502 Bob 11 12345678", rows);
+                string[] rows = DownloadUsers(735);
+                Assert.Contains("73501 Alice 0 ", rows);
+                Assert.Contains("73502 Bob 11 12345678", rows);
 
                 // The template comes back in the program's 5-bytes-per-int form of the device's ints.
                 byte[] data = Convert.FromBase64String((string)XDocument.Load(file).Root.Element("User").Element("Enroll").Attribute("Data"));
                 int[] ints = new int[data.Length / 4];
                 Buffer.BlockCopy(data, 0, ints, 0, data.Length);
-                var template = (byte[])DBHelp.ExecuteObject("select Template from Enroll where EnrollId=4501 and FingerNumber='0'");
+                var template = (byte[])DBHelp.ExecuteObject("select Template from Enroll where EnrollId=73501 and FingerNumber='0'");
                 Assert.Equal(DeviceHelp.DATASIZE_FACE * 5, template.Length);
                 for (int i = 0; i < ints.Length; i++)
                 {
                     long v = ((long)template[i * 5 + 1] << 24) | ((long)template[i * 5 + 2] << 16) | ((long)template[i * 5 + 3] << 8) | template[i * 5 + 4];
                     Assert.Equal(ints[i], template[i * 5] == 0 ? -(int)v : (int)v);
                 }
-                Assert.Equal("Alice", DBHelp.ExecuteObject("select EmpName from Employee where EnrollId=4501"));
+                Assert.Equal("Alice", DBHelp.ExecuteObject("select EmpName from Employee where EnrollId=73501"));
             }
         }
 
         [Fact]
         public void EnrollUploadComesBackUnchangedOnDownload()
         {
-            PlaceOwnUsers(46);
-            string target = Path.Combine(Folder, "47.xml");
+            PlaceOwnUsers(736);
+            string target = Path.Combine(Folder, "737.xml");
             File.WriteAllText(target, "<Device />");
-            using (var main = OpenMain(46))
+            using (var main = OpenMain(736))
             {
-                AddMachine(main, 47);
-                DownloadUsers(46);
-                const string enroll = "select EmpName, Privilege, Template from Enroll where EnrollId=4601 and FingerNumber='0'";
+                AddMachine(main, 737);
+                DownloadUsers(736);
+                const string enroll = "select EmpName, Privilege, Template from Enroll where EnrollId=73601 and FingerNumber='0'";
                 DataRow before = DBHelp.ExecuteDataTable(enroll).Rows[0];
 
                 using (var dlg = new frmEnrollUpload())
                 {
                     dlg.Show();
                     foreach (ListViewItem item in Ui.Get<ListView>(dlg, "lvDevice").Items)
-                        item.Checked = item.Text == "47";
+                        item.Checked = item.Text == "737";
                     foreach (DataGridViewRow row in Ui.Get<DataGridView>(dlg, "dgvEmp").Rows)
-                        row.Cells["colSelected"].Value = row.Cells["colEnrollId"].Value.ToString() == "4601";
+                        row.Cells["colSelected"].Value = row.Cells["colEnrollId"].Value.ToString() == "73601";
                     Assert.Empty(Ui.Run(() => Ui.Call(dlg, "butUpload_Click")));
-                    Assert.Equal("Uploading[4601]Info success!", Messages(dlg, "lvMess").Last());
+                    Assert.Equal("Uploading[73601]Info success!", Messages(dlg, "lvMess").Last());
                 }
                 XElement user = XDocument.Load(target).Root.Elements("User").Single();
                 Assert.Equal("Alice", (string)user.Attribute("Name"));
 
-                Assert.Contains("4601 Alice 0 ", DownloadUsers(47));
+                Assert.Contains("73601 Alice 0 ", DownloadUsers(737));
                 DataRow after = DBHelp.ExecuteDataTable(enroll).Rows[0];
                 Assert.Equal(before["EmpName"], after["EmpName"]);
                 Assert.Equal(before["Privilege"], after["Privilege"]);
@@ -214,8 +214,8 @@ namespace Attend.Tests
         [Fact]
         public void ClearDeviceLogsEmptiesTheLogs()
         {
-            string file = PlaceSample(48);
-            using (var main = OpenMain(48))
+            string file = PlaceSample(738);
+            using (var main = OpenMain(738))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item6_Click")));
                 Assert.Equal(Resource1.frmMainClearKeeperDataSuccess, Messages(main, "lvMessage").Last());
@@ -228,11 +228,11 @@ namespace Attend.Tests
         [Fact]
         public void MachineWithoutDeviceFileShowsTheConnectError()
         {
-            File.Delete(Path.Combine(Folder, "49.xml"));
-            using (var main = OpenMain(49))
+            File.Delete(Path.Combine(Folder, "739.xml"));
+            using (var main = OpenMain(739))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item1_Click")));
-                Assert.Equal(new[] { "49" + Resource1.publlicConnecting, "49" + Resource1.publicConnectFaile }, Messages(main, "lvMessage"));
+                Assert.Equal(new[] { "739" + Resource1.publlicConnecting, "739" + Resource1.publicConnectFaile }, Messages(main, "lvMessage"));
                 Assert.NotEqual(Ui.Get<ImageList>(main, "imglistDevice").Images.IndexOfKey("2.ico"), Ui.Get<ListView>(main, "lvDevice").SelectedItems[0].ImageIndex);
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,35 +8,6 @@ namespace Attend.Tests
 {
     public class RecordTests
     {
-        /// <summary>Answers a save-file dialog with the path, as a user types it and presses Save.</summary>
-        public static void SaveAs(Form dialog, string path)
-        {
-            var controls = All(dialog).ToList();
-            var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
-            var save = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
-            if (name == null || save == null) return;
-            name.Text = path;
-            save.PerformClick();
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (var child in All(c)) yield return child;
-            }
-        }
-
-        /// <summary>Picks one employee in the form's employee list as a user does: opens the list, ticks him and leaves it.</summary>
-        public static void PickEmployee(Form form, int enrollId)
-        {
-            Ui.Call(form, "txtEmp_Click");
-            Ui.Get<ListView>(form, "lvEmp").Items.Cast<ListViewItem>().First(i => i.Text == enrollId.ToString()).Checked = true;
-            Ui.Call(form, "lvEmp_Leave");
-            Assert.Equal(enrollId.ToString(), Ui.Get<TextBox>(form, "txtEmp").Text);
-        }
-
         static int Punches(string name)
         {
             int id = AttendData.NewId();
@@ -55,7 +25,7 @@ namespace Attend.Tests
             var form = new frmRecordTable();
             form.Show();
             Assert.Equal("Company", Ui.Get<TextBox>(form, "txtDept").Text);
-            PickEmployee(form, id);
+            AttendData.PickEmployee(form, id);
             AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateFrom"), new DateTime(2026, 8, 3));
             AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateTo"), new DateTime(2026, 8, 4));
             Ui.Get<DateTimePicker>(form, "dtpTimeFrom").Value = new DateTime(2026, 8, 3, 0, 0, 0);
@@ -105,7 +75,7 @@ namespace Attend.Tests
             {
                 Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Ui.Call(form, "butQuery_Click");
-                Ui.Run(() => Ui.Call(form, "butExport_Click"), dialog => SaveAs(dialog, file));
+                Ui.Run(() => Ui.Call(form, "butExport_Click"), dialog => AttendData.SaveAs(dialog, file));
             }
             var lines = File.ReadAllLines(file, System.Text.Encoding.Unicode);
             Assert.Equal(string.Join("\t", Resource1.frmEmployeelabEnrollID, Resource1.publicEmpName, Resource1.frmRecordkqdate, Resource1.frmEnrollDownloadcolTime), lines[0]);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -57,6 +58,35 @@ namespace Attend.Tests
         public static void PickDate(DateTimePicker picker, DateTime date)
         {
             picker.Value = date.Date + picker.Value.TimeOfDay;
+        }
+
+        /// <summary>Answers a save-file dialog with the path, as a user types it and presses Save.</summary>
+        public static void SaveAs(Form dialog, string path)
+        {
+            var controls = All(dialog).ToList();
+            var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+            var save = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+            if (name == null || save == null) return;
+            name.Text = path;
+            save.PerformClick();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in All(c)) yield return child;
+            }
+        }
+
+        /// <summary>Picks one employee in the form's employee list as a user does: opens the list, ticks him and leaves it.</summary>
+        public static void PickEmployee(Form form, int enrollId)
+        {
+            Ui.Call(form, "txtEmp_Click");
+            Ui.Get<ListView>(form, "lvEmp").Items.Cast<ListViewItem>().First(i => i.Text == enrollId.ToString()).Checked = true;
+            Ui.Call(form, "lvEmp_Leave");
+            Assert.Equal(enrollId.ToString(), Ui.Get<TextBox>(form, "txtEmp").Text);
         }
 
         /// <summary>Selects the root department in a form's department tree, which lists its employees.</summary>
