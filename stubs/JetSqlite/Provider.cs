@@ -231,18 +231,18 @@ namespace JetSqlite
             this.inner = inner;
             types = new Type[inner.FieldCount];
             names = new string[inner.FieldCount];
+            string list = Regex.Split(sql, @"\bfrom\b", RegexOptions.IgnoreCase)[0];
             for (int i = 0; i < types.Length; i++)
             {
                 types[i] = JetType(inner.GetDataTypeName(i), inner.GetFieldType(i));
-                names[i] = JetName(inner.GetName(i), sql);
+                names[i] = JetName(inner.GetName(i), list);
             }
         }
 
         // Jet names a column as the select list spells it (select EmpID gives EmpID), where SQLite
         // gives the table's spelling (EmpId); a grid's Columns["EmpID"] is case-sensitive on Mono.
-        private static string JetName(string name, string sql)
+        private static string JetName(string name, string list)
         {
-            string list = Regex.Split(sql, @"\bfrom\b", RegexOptions.IgnoreCase)[0];
             Match m = Regex.Match(list, @"(?<!\w)" + Regex.Escape(name) + @"(?!\w)", RegexOptions.IgnoreCase);
             return m.Success ? m.Value : name;
         }
