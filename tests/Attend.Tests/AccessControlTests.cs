@@ -17,31 +17,16 @@ namespace Attend.Tests
         // Machine numbers no other test uses.
         static int next = 61000 + (int)(DateTime.Now.Ticks / 10000 % 30000);
 
-        static string DeviceFile(string id)
-        {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices", id + ".xml");
-        }
-
-        static XElement Device(string id)
-        {
-            return XDocument.Load(DeviceFile(id)).Root;
-        }
-
         /// <summary>A stand-in controller of model A50 whose clock is an hour behind, with two users and two punches.</summary>
         static string NewDevice()
         {
             string id = (next++).ToString();
-            Directory.CreateDirectory(Path.GetDirectoryName(DeviceFile(id)));
-            File.WriteAllText(DeviceFile(id), "<Device ClockOffset=\"-3600\" ProductCode=\"A50\">"
+            Directory.CreateDirectory(Path.GetDirectoryName(Ui.DeviceFile(id)));
+            File.WriteAllText(Ui.DeviceFile(id), "<Device ClockOffset=\"-3600\" ProductCode=\"A50\">"
                 + "<User Id=\"1\" Name=\"Alice\"><Enroll Backup=\"0\" Privilege=\"1\" Data=\"AQID\" /></User>"
                 + "<User Id=\"2\" Name=\"Bob\"><Enroll Backup=\"11\" Privilege=\"0\" Value=\"12345678\" /></User>"
                 + "<Log EnrollId=\"1\" Time=\"2024-03-15 08:30:00\" /><Log EnrollId=\"2\" Time=\"2024-03-15 08:45:10\" /></Device>");
             return id;
-        }
-
-        static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
         }
 
         /// <summary>Runs the action; each dialog that opens meanwhile is handed to work once (answering the messages it shows), then closed. Gives the messages shown.</summary>
@@ -64,7 +49,7 @@ namespace Attend.Tests
         static List<string> Open(frmACMain ac, string tag, Action<Form> work)
         {
             TreeView tree = Ui.Get<TreeView>(ac, "tvMenu");
-            tree.SelectedNode = Nodes(tree.Nodes).First(n => (string)n.Tag == tag);
+            tree.SelectedNode = Ui.Nodes(tree.Nodes).First(n => (string)n.Tag == tag);
             return Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), work);
         }
 
@@ -96,12 +81,6 @@ namespace Attend.Tests
             frmACMain ac = new frmACMain();
             ac.Show();
             return ac;
-        }
-
-        /// <summary>The messages of a form's message list.</summary>
-        static string[] Messages(Form f, string list = "lvMess")
-        {
-            return Ui.Get<ListView>(f, list).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
         }
 
         static DataRow[] Rows(string sql, params object[] values)
@@ -163,10 +142,10 @@ namespace Attend.Tests
                 string id = AddController(ac);
                 Ui.Call(ac, "tsButOnline_Click");
                 Ui.Call(ac, "tsButTime_Click");
-                string[] mess = Messages(ac);
+                string[] mess = Ui.Messages(ac);
                 Assert.Equal("[" + id + "]" + Resource1.publicConnectSuccess, mess[mess.Length - 3]);
                 Assert.StartsWith("[" + id + "]->" + Resource1.ACCDeviceSetTime, mess[mess.Length - 1]);
-                Assert.Equal(0, (int)Device(id).Attribute("ClockOffset"));
+                Assert.Equal(0, (int)Ui.Device(id).Attribute("ClockOffset"));
             }
         }
 
@@ -190,7 +169,7 @@ namespace Attend.Tests
                     Ui.Call(f, "butSetInfo_Click");
                     Ui.Call(f, "butGetTime_Click");
                     Ui.Call(f, "butInit_Click");
-                    mess = Messages(f);
+                    mess = Ui.Messages(f);
                 }));
                 DataRow row = Rows("select AccessType,DoubleFp,DoubleFpDelay from Machines where DeviceId=@p0", id).Single();
                 Assert.Equal(new object[] { accessType, doubleFp, 45 }, row.ItemArray);
@@ -198,7 +177,7 @@ namespace Attend.Tests
                 Assert.Contains("[" + id + "]->" + Resource1.ACCDeviceDeviceLogs + ":2", mess);
                 Assert.Contains(mess, m => Regex.IsMatch(m, "^\\[" + id + "\\]->\\d{4}-\\d\\d-\\d\\d \\d\\d:\\d\\d:\\d\\d$"));
                 Assert.Equal("[" + id + "]->" + Resource1.ACCDeviceClear, mess.Last());
-                Assert.Empty(Device(id).Elements("Log"));
+                Assert.Empty(Ui.Device(id).Elements("Log"));
             }
         }
 

@@ -11,11 +11,6 @@ namespace Attend.Tests
     /// <summary>Bulk add of users, upload of departments to a device, import of punches and deletion of old data.</summary>
     public class DataTransferTests
     {
-        static string Unique(string prefix)
-        {
-            return prefix + DateTime.Now.Ticks % 1000000000;
-        }
-
         static int NextEnrollId()
         {
             object max = DBHelp.ExecuteObject("select Max(EnrollId) from Employee");
@@ -31,7 +26,7 @@ namespace Attend.Tests
         [Fact]
         public void UsersAreAddedInBulkFromTheCurrentEmployee()
         {
-            string dept = Unique("Bulk");
+            string dept = Ui.Unique("Bulk");
             int deptId = NewDepartment(dept, 0);
             int first = NextEnrollId();
             DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,Gender,City,WorkTime) values(@p0,@p1,'Cy Seed',@p2,'Male','Oslo',0)", "S" + first, first, deptId);
@@ -73,7 +68,7 @@ namespace Attend.Tests
         [Fact]
         public void DepartmentsAreUploadedToADevice()
         {
-            string dept = Unique("Up");
+            string dept = Ui.Unique("Up");
             NewDepartment(dept, 7);
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
             Directory.CreateDirectory(folder);
@@ -100,7 +95,7 @@ namespace Attend.Tests
         public void PunchesAreImportedFromADeviceTextFile()
         {
             int enrollId = NextEnrollId() + 500;
-            string path = Path.Combine(Path.GetTempPath(), Unique("glog") + ".txt");
+            string path = Path.Combine(Path.GetTempPath(), Ui.Unique("glog") + ".txt");
             File.WriteAllLines(path, new[]
             {
                 "No\tTMNo\tEnNo\tName\tGMNo\tMode\tIn/Out\tAntipass\tDateTime",

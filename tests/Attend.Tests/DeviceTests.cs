@@ -59,11 +59,6 @@ namespace Attend.Tests
             return main;
         }
 
-        static string[] Messages(Form form, string field)
-        {
-            return Ui.Get<ListView>(form, field).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
-        }
-
         [Fact]
         public void DeviceManagerAddsTheMachineToTheList()
         {
@@ -83,13 +78,13 @@ namespace Attend.Tests
             using (var main = OpenMain(732))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item1_Click")));
-                Assert.Equal(new[] { "732" + Resource1.publlicConnecting, "732" + Resource1.publicConnectSuccess }, Messages(main, "lvMessage"));
+                Assert.Equal(new[] { "732" + Resource1.publlicConnecting, "732" + Resource1.publicConnectSuccess }, Ui.Messages(main, "lvMessage"));
                 var imgs = Ui.Get<ImageList>(main, "imglistDevice");
                 Assert.Equal(imgs.Images.IndexOfKey("2.ico"), Ui.Get<ListView>(main, "lvDevice").SelectedItems[0].ImageIndex);
 
                 // Disconnect ends the connection and logs nothing of its own.
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item2_Click")));
-                Assert.Equal(2, Messages(main, "lvMessage").Length);
+                Assert.Equal(2, Ui.Messages(main, "lvMessage").Length);
             }
         }
 
@@ -100,7 +95,7 @@ namespace Attend.Tests
             using (var main = OpenMain(733))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item8_Click")));
-                Assert.Equal("[733]" + Resource1.publicSuccess, Messages(main, "lvMessage").Last());
+                Assert.Equal("[733]" + Resource1.publicSuccess, Ui.Messages(main, "lvMessage").Last());
                 Assert.Equal("0", (string)XDocument.Load(file).Root.Attribute("ClockOffset"));
             }
         }
@@ -198,7 +193,7 @@ namespace Attend.Tests
                     foreach (DataGridViewRow row in Ui.Get<DataGridView>(dlg, "dgvEmp").Rows)
                         row.Cells["colSelected"].Value = row.Cells["colEnrollId"].Value.ToString() == "73601";
                     Assert.Empty(Ui.Run(() => Ui.Call(dlg, "butUpload_Click")));
-                    Assert.Equal("Uploading[73601]Info success!", Messages(dlg, "lvMess").Last());
+                    Assert.Equal("Uploading[73601]Info success!", Ui.Messages(dlg, "lvMess").Last());
                 }
                 XElement user = XDocument.Load(target).Root.Elements("User").Single();
                 Assert.Equal("Alice", (string)user.Attribute("Name"));
@@ -218,7 +213,7 @@ namespace Attend.Tests
             using (var main = OpenMain(738))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item6_Click")));
-                Assert.Equal(Resource1.frmMainClearKeeperDataSuccess, Messages(main, "lvMessage").Last());
+                Assert.Equal(Resource1.frmMainClearKeeperDataSuccess, Ui.Messages(main, "lvMessage").Last());
                 XElement device = XDocument.Load(file).Root;
                 Assert.Empty(device.Elements("Log"));
                 Assert.Equal(2, device.Elements("User").Count());
@@ -232,7 +227,7 @@ namespace Attend.Tests
             using (var main = OpenMain(739))
             {
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "tsMenu4Item1_Click")));
-                Assert.Equal(new[] { "739" + Resource1.publlicConnecting, "739" + Resource1.publicConnectFaile }, Messages(main, "lvMessage"));
+                Assert.Equal(new[] { "739" + Resource1.publlicConnecting, "739" + Resource1.publicConnectFaile }, Ui.Messages(main, "lvMessage"));
                 Assert.NotEqual(Ui.Get<ImageList>(main, "imglistDevice").Images.IndexOfKey("2.ico"), Ui.Get<ListView>(main, "lvDevice").SelectedItems[0].ImageIndex);
             }
         }

@@ -10,27 +10,17 @@ namespace Attend.Tests
     /// <summary>Door-access jobs opened from frmMain, against stand-in devices in Devices/.</summary>
     public class DoorAccessTests
     {
-        static string DeviceFile(string id)
-        {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices", id + ".xml");
-        }
-
         /// <summary>An empty stand-in device with the given machine number.</summary>
         static void NewDevice(string id)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(DeviceFile(id)));
-            File.WriteAllText(DeviceFile(id), "<Device />");
-        }
-
-        static XElement Device(string id)
-        {
-            return XDocument.Load(DeviceFile(id)).Root;
+            Directory.CreateDirectory(Path.GetDirectoryName(Ui.DeviceFile(id)));
+            File.WriteAllText(Ui.DeviceFile(id), "<Device />");
         }
 
         /// <summary>The ints of a long info table the device holds.</summary>
         static int[] LongInfo(string id, int kind)
         {
-            byte[] bytes = Convert.FromBase64String((string)Device(id).Elements("LongInfo").Single(e => (int)e.Attribute("Kind") == kind).Attribute("Data"));
+            byte[] bytes = Convert.FromBase64String((string)Ui.Device(id).Elements("LongInfo").Single(e => (int)e.Attribute("Kind") == kind).Attribute("Data"));
             int[] data = new int[bytes.Length / 4];
             Buffer.BlockCopy(bytes, 0, data, 0, bytes.Length);
             return data;
@@ -52,12 +42,12 @@ namespace Attend.Tests
             using (Access.frmAccessDevice f = new Access.frmAccessDevice())
             {
                 f.Show();
-                Call(f, "tsBut1_Click");
+                Ui.Call(f, "tsBut1_Click");
                 Ui.Get<TextBox>(f, "txtId").Text = id;
                 Ui.Get<TextBox>(f, "txtName").Text = "Door " + id;
                 Ui.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = type;
                 Ui.Get<ComboBox>(f, "cmbConnect").SelectedItem = "TCPIP";
-                Assert.Empty(Ui.Run(() => Call(f, "tsBut3_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "tsBut3_Click")));
             }
         }
 
@@ -71,21 +61,13 @@ namespace Attend.Tests
         /// <summary>The fields of a general operation record the device keeps.</summary>
         static XElement Operation(string id, string name, Func<XElement, bool> where = null)
         {
-            return Device(id).Elements("Operation").Single(o => (string)o.Attribute("Name") == name && (where == null || where(o)));
+            return Ui.Device(id).Elements("Operation").Single(o => (string)o.Attribute("Name") == name && (where == null || where(o)));
         }
 
         static void Select(Form f, string id)
         {
             ListView lv = Ui.Get<ListView>(f, "lvDevice");
             lv.Items.Cast<ListViewItem>().Single(i => i.Text == id).Selected = true;
-        }
-
-        /// <summary>Calls a form's handler as Ui.Call does, keeping in the message where a failure came from.</summary>
-        static void Call(object target, string method, params object[] args)
-        {
-            var m = target.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            try { m.Invoke(target, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); }
-            catch (System.Reflection.TargetInvocationException e) { throw new Exception(method + ": " + e.InnerException, e.InnerException); }
         }
 
         static object Scalar(string sql, params object[] values)
@@ -105,19 +87,19 @@ namespace Attend.Tests
                 Ui.Get<ComboBox>(f, "cmbTimeZone0").SelectedIndex = 1;
                 DataGridView grid = Ui.Get<DataGridView>(f, "dgvTimeZone");
                 grid.CurrentCell = grid["StartTime", 1];
-                Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                Ui.Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 1));
                 Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0830";
                 Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "1745";
-                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
                 int id = Convert.ToInt32(Scalar("select Id from AccessTimeZone where DeviceId='41' and TimeNo=2 and SerialNo=2"));
                 Assert.Equal("08:30", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
 
-                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butWrite_Click")));
                 int[] zones = LongInfo("41", 3);
                 Assert.Equal(new[] { 8, 30, 17, 45 }, zones.Skip((8 + 1) * 5).Take(4));
 
                 DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where Id=@p0", id);
-                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butRead_Click")));
                 Assert.Equal("08:30", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
                 Assert.Equal("08:30", grid["StartTime", 1].Value);
             }
@@ -136,17 +118,17 @@ namespace Attend.Tests
                 PickEmployee(f, 4801);
                 for (int i = 1; i <= 5; i++)
                     Ui.Get<ComboBox>(f, "cmbTimeZone" + i).Text = (i + 1).ToString();
-                Assert.Empty(Ui.Run(() => Call(f, "butRefresh_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butRefresh_Click")));
                 Assert.Equal(2, Convert.ToInt32(Scalar("select TimeZone0 from Employee where EnrollId=4801")));
                 Assert.Equal(6, Convert.ToInt32(Scalar("select TimeZone4 from Employee where EnrollId=4801")));
 
-                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
-                XElement zones = Device("48").Elements("User").Single(u => (string)u.Attribute("Id") == "4801").Element("Enroll");
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butUpdown_Click")));
+                XElement zones = Ui.Device("48").Elements("User").Single(u => (string)u.Attribute("Id") == "4801").Element("Enroll");
                 Assert.Equal("14", (string)zones.Attribute("Backup"));
                 Assert.Equal(1 + 2 * 64 + 3 * 4096 + 4 * 262144 + 5 * 16777216, (int)zones.Attribute("Value"));
 
                 DBHelp.ExecuteSql("update Employee set TimeZone0=50 where EnrollId=4801");
-                Assert.Empty(Ui.Run(() => Call(f, "butReadPermis_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butReadPermis_Click")));
                 Assert.Equal(2, Convert.ToInt32(Scalar("select TimeZone0 from Employee where EnrollId=4801")));
             }
         }
@@ -164,26 +146,26 @@ namespace Attend.Tests
                 DataGridView grid = Ui.Get<DataGridView>(f, "dgvTimeZone");
                 Assert.Equal(8, grid.RowCount);
                 grid.CurrentCell = grid["StartTime", 2];
-                Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+                Ui.Call(f, "dgvTimeZone_CellClick", null, new DataGridViewCellEventArgs(0, 2));
                 Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0715";
                 Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "1900";
-                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
                 int id = Convert.ToInt32(Scalar("select Id from AccessTimeZone where DeviceId='42' and TimeNo=1 and SerialNo=3"));
                 Assert.Equal("07:15", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
 
-                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butWrite_Click")));
                 byte[] zones = Convert.FromBase64String(Operation("42", "Timezone").Element("TimezoneBinary").Value);
                 Assert.Equal(new byte[] { 7, 15, 19, 0 }, zones.Skip(2 * 5).Take(4));
 
                 DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where Id=@p0", id);
-                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butRead_Click")));
                 Assert.Equal("07:15", Scalar("select StartTime from AccessTimeZone where Id=@p0", id));
 
                 Ui.Get<TextBox>(f, "txtDuressDelay").Text = "12";
-                Assert.Empty(Ui.Run(() => Call(f, "butOtherWrite_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butOtherWrite_Click")));
                 Assert.Equal("12", Operation("42", "AccessSetting").Element("DuressDelay").Value);
                 Ui.Get<TextBox>(f, "txtDuressDelay").Text = "0";
-                Assert.Empty(Ui.Run(() => Call(f, "butOtherRead_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butOtherRead_Click")));
                 Assert.Equal("12", Ui.Get<TextBox>(f, "txtDuressDelay").Text);
             }
         }
@@ -197,7 +179,7 @@ namespace Attend.Tests
                 Select(f, id);
                 Ui.Get<ComboBox>(f, "cmbAccessType").SelectedIndex = 2;
                 Ui.Get<ComboBox>(f, "cmbReaderNo").SelectedItem = readerNo;
-                Assert.Empty(Ui.Run(() => Call(f, "butAdd_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butAdd_Click")));
             }
         }
 
@@ -222,7 +204,7 @@ namespace Attend.Tests
                     for (int i = 1; i <= 8; i++)
                         Ui.Get<MaskedTextBox>(f, "mktOpenTime" + i).Text = "08001800";
                     Ui.Get<ComboBox>(f, "cmbTime1").SelectedIndex = 7;
-                    Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
                 }
                 Assert.Equal("Front door", Scalar("select DoorName from DoorBasic where DoorNo=3"));
                 XElement basic = Operation("43", "DoorParam", o => o.Element("DoorNo").Value == "3" && o.Element("SubType").Value == "1");
@@ -274,19 +256,19 @@ namespace Attend.Tests
                 Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 3;
                 Ui.Get<ComboBox>(f, "cmbTimeZone2").SelectedIndex = 4;
                 Ui.Get<ComboBox>(f, "cmbTimeZone3").SelectedIndex = 51;
-                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "buttSelect_Click")));
                 Assert.Equal(3, Convert.ToInt32(Scalar("select TimeZone1 from UserPermission where EnrollId=4401")));
                 DataGridView permissions = Ui.Get<DataGridView>(f, "dgvPermission");
                 Assert.Equal(2, permissions.RowCount);
 
                 // Only the ticked row goes to the controller.
                 permissions.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colEnrollId"].Value == "4401").Cells["colSelected"].Value = true;
-                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butUpdown_Click")));
                 XElement user = Operation("44", "UserInfo", o => o.Element("UserID").Value == "4401");
                 Assert.Equal("3", user.Element("Timezone1").Value);
                 Assert.Equal("4", user.Element("Timezone2").Value);
                 Assert.Equal("51", user.Element("Timezone3").Value);
-                Assert.DoesNotContain(Device("44").Elements("Operation"), o => (string)o.Element("UserID") == "4402");
+                Assert.DoesNotContain(Ui.Device("44").Elements("Operation"), o => (string)o.Element("UserID") == "4402");
             }
         }
     
@@ -306,9 +288,9 @@ namespace Attend.Tests
                 Select(f, "49");
                 PickEmployee(f, 4901);
                 Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 5;
-                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "buttSelect_Click")));
                 Ui.Get<DataGridView>(f, "dgvPermission").Rows[0].Cells["colSelected"].Value = true;
-                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butUpdown_Click")));
                 XElement user = Operation("49", "UserInfo", o => o.Element("UserID").Value == "4901");
                 Assert.Equal("5", user.Element("Timezone1").Value);
                 Assert.Null(user.Element("Timezone3"));
@@ -329,15 +311,15 @@ namespace Attend.Tests
                 grid.CurrentCell = grid["StartTime", 0];
                 Ui.Get<MaskedTextBox>(f, "mtbStartTime").Text = "0600";
                 Ui.Get<MaskedTextBox>(f, "mtbEndTime").Text = "2200";
-                Assert.Empty(Ui.Run(() => Call(f, "butSave_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
                 Assert.Equal("06:00", Scalar("select StartTime from AccessTimeZone where DeviceId='45' and TimeNo=1 and SerialNo=1"));
 
-                Assert.Empty(Ui.Run(() => Call(f, "butWrite_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butWrite_Click")));
                 Assert.Equal(new[] { 6, 0, 22, 0 }, LongInfo("45", 3).Take(4));
 
                 DBHelp.ExecuteSql("update AccessTimeZone set StartTime='00:00' where DeviceId='45' and TimeNo=1 and SerialNo=1");
-                Call(f, "cmbTimeZone0_SelectedIndexChanged", null, EventArgs.Empty);
-                Assert.Empty(Ui.Run(() => Call(f, "butRead_Click")));
+                Ui.Call(f, "cmbTimeZone0_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butRead_Click")));
                 Assert.Equal("06:00", grid["StartTime", 0].Value);
 
                 Ui.Get<ComboBox>(f, "cmbReaderNo").SelectedItem = "2";
@@ -346,7 +328,7 @@ namespace Attend.Tests
                 Ui.Get<ComboBox>(f, "cmbAccessType").SelectedIndex = 0;
                 Ui.Get<TextBox>(f, "txtLockTime").Text = "4";
                 Ui.Get<TextBox>(f, "txtWarnTime").Text = "15";
-                Assert.Empty(Ui.Run(() => Call(f, "butDoorNoSave_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butDoorNoSave_Click")));
                 Assert.Equal("Side door", Scalar("select DoorName from DoorBasic where DoorNo=2"));
                 Assert.Equal("4", Operation("45", "DoorParam", o => o.Element("DoorNo").Value == "2").Element("LockReleaseTime").Value);
                 Assert.Equal("Side door", Ui.Get<DataGridView>(f, "dgvReader")["DoorName", 0].Value);
@@ -367,13 +349,13 @@ namespace Attend.Tests
                 PickEmployee(f, 4601);
                 Ui.Get<ComboBox>(f, "cmbTimeZone1").SelectedIndex = 2;
                 Ui.Get<ComboBox>(f, "cmbTimeZone2").SelectedIndex = 9;
-                Assert.Empty(Ui.Run(() => Call(f, "buttSelect_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "buttSelect_Click")));
                 Assert.Equal(9, Convert.ToInt32(Scalar("select TimeZone2 from UserPermission where EnrollId=4601")));
                 DataGridView permissions = Ui.Get<DataGridView>(f, "dgvPermission");
                 Assert.Equal("4601", permissions.Rows[0].Cells["colEnrollId"].Value);
 
                 permissions.Rows[0].Cells["colSelected"].Value = true;
-                Assert.Empty(Ui.Run(() => Call(f, "butUpdown_Click")));
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butUpdown_Click")));
                 XElement user = Operation("46", "UserInfo", o => o.Element("UserID").Value == "4601");
                 Assert.Equal("2", user.Element("Timezone1").Value);
                 Assert.Equal("9", user.Element("Timezone2").Value);
@@ -392,7 +374,7 @@ namespace Attend.Tests
             new XElement("Device", new XAttribute("ClockOffset", -3600),
                 new XElement("User", new XAttribute("Id", 1), new XAttribute("Name", "Ann"),
                     new XElement("Enroll", new XAttribute("Backup", 0), new XAttribute("Privilege", 1), new XAttribute("Data", "AQID"))),
-                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes)))).Save(DeviceFile("47"));
+                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes)))).Save(Ui.DeviceFile("47"));
 
             using (frmMain main = OpenMain())
             using (Access.frmAccessDevice manager = new Access.frmAccessDevice())
@@ -403,17 +385,17 @@ namespace Attend.Tests
                 Exception failure = null;
                 string[] log = null;
                 bool done = false;
-                var shown = Ui.Run(() => Call(manager, "tsBut2_Click"), dialog =>
+                var shown = Ui.Run(() => Ui.Call(manager, "tsBut2_Click"), dialog =>
                 {
                     if (done || !(dialog is Access.frmProperty))
                         return;
                     done = true;
                     try
                     {
-                        Call(dialog, "butGetInfo_Click");
-                        Call(dialog, "butSetTime_Click");
+                        Ui.Call(dialog, "butGetInfo_Click");
+                        Ui.Call(dialog, "butSetTime_Click");
                         Ui.Get<ComboBox>(dialog, "cmbTimeZone0").Text = "1";
-                        Call(dialog, "butInOutRead_Click");
+                        Ui.Call(dialog, "butInOutRead_Click");
                         log = Ui.Get<ListView>(dialog, "lvMess").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                     }
                     catch (Exception e)
@@ -426,7 +408,7 @@ namespace Attend.Tests
                 Assert.Empty(shown);
                 Assert.Contains(Resource1.publicUserTotal + ":1", log);
                 Assert.Contains(Resource1.publicFingerTotal + ":1", log);
-                Assert.Equal("0", (string)Device("47").Attribute("ClockOffset"));
+                Assert.Equal("0", (string)Ui.Device("47").Attribute("ClockOffset"));
                 Assert.Equal("07:45", Scalar("select StartTime from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
                 Assert.Equal(DeviceHelp.VerifyMode(1), Scalar("select Verification from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
             }

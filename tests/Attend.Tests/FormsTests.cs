@@ -92,7 +92,7 @@ namespace Attend.Tests
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "1.xml"), Path.Combine(dir, id + ".xml"), true);
             var tree = Ui.Get<TreeView>(ac, "tvMenu");
-            tree.SelectedNode = Nodes(tree).First(n => (string)n.Tag == "frmACControl");
+            tree.SelectedNode = Ui.Nodes(tree.Nodes).First(n => (string)n.Tag == "frmACControl");
             var shown = WithDialog<frmACControl>(() => Ui.Call(ac, "tvMenu_DoubleClick"), f =>
             {
                 Ui.Get<TextBox>(f, "txtDeviceId").Text = id;
@@ -114,13 +114,6 @@ namespace Attend.Tests
                 i.Selected = i.SubItems[1].Text == id;
         }
 
-        static TreeNode[] Nodes(TreeView tree)
-        {
-            Func<TreeNodeCollection, TreeNode[]> all = null;
-            all = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))).ToArray();
-            return all(tree.Nodes);
-        }
-
         [Fact]
         public void AccessControlMainOpensEachFormOfItsTree()
         {
@@ -130,7 +123,7 @@ namespace Attend.Tests
                 ac.Show();
                 string id = AddController(ac);
                 var tree = Ui.Get<TreeView>(ac, "tvMenu");
-                foreach (TreeNode node in Nodes(tree).Where(n => n.Tag != null))
+                foreach (TreeNode node in Ui.Nodes(tree.Nodes).Where(n => n.Tag != null))
                 {
                     string opened = null;
                     Select(ac, id);
@@ -159,7 +152,7 @@ namespace Attend.Tests
                 DBHelp.ExecuteSql("insert into ACDoor(DeviceId,DoorNo,DoorName,DoorSensor,Lock,Delay) values(@p0,1,'Front','常开',5,30)", id);
                 DBHelp.ExecuteSql("insert into ACUserPermission(DeviceId,EnrollId,TimeZone1,TimeZone2) values(@p0,7,2,3)", id);
                 var tree = Ui.Get<TreeView>(ac, "tvMenu");
-                tree.SelectedNode = Nodes(tree).First(t => (string)t.Tag == "frmACDownParms");
+                tree.SelectedNode = Ui.Nodes(tree.Nodes).First(t => (string)t.Tag == "frmACDownParms");
                 string[] results = null;
                 var shown = WithDialog<frmACDownParms>(() => Ui.Call(ac, "tvMenu_DoubleClick"), f =>
                 {

@@ -11,11 +11,6 @@ namespace Attend.Tests
     /// <summary>Departments, employees and administrators, through the forms frmMain opens for them.</summary>
     public class PeopleTests
     {
-        static string Unique(string prefix)
-        {
-            return prefix + DateTime.Now.Ticks % 1000000000;
-        }
-
         /// <summary>Like Ui.Run, but answers each message box with its Yes button (a confirmation the job needs).</summary>
         internal static List<string> RunYes(Action action)
         {
@@ -60,7 +55,7 @@ namespace Attend.Tests
         public void DepartmentIsAddedUnderTheSelectionRenamedAndDeleted()
         {
             Ui.Login();
-            string name = Unique("Dept");
+            string name = Ui.Unique("Dept");
             using (var form = new frmDepartment())
             {
                 form.Show();
@@ -105,7 +100,7 @@ namespace Attend.Tests
         [Fact]
         public void EmployeeIsAddedEditedAndDeleted()
         {
-            string dept = Unique("EmpDept");
+            string dept = Ui.Unique("EmpDept");
             int deptId = NewDepartment(dept);
             using (var form = new frmEmployee())
             {
@@ -142,7 +137,7 @@ namespace Attend.Tests
         [Fact]
         public void EmployeeChangesDepartment()
         {
-            string from = Unique("From"), to = Unique("To");
+            string from = Ui.Unique("From"), to = Ui.Unique("To");
             NewDepartment(from);
             int toId = NewDepartment(to);
             using (var form = new frmEmployee())
@@ -171,8 +166,8 @@ namespace Attend.Tests
         [Fact]
         public void AdministratorIsAddedAndChangesItsPassword()
         {
-            string dept = Unique("AdmDept");
-            string empId = Unique("E");
+            string dept = Ui.Unique("AdmDept");
+            string empId = Ui.Unique("E");
             DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values(@p0,@p1,'Bo Admin',@p2,0)", empId, (int)(DBHelp.ExecuteObject("select Max(EnrollId) from Employee") ?? 0) + 1, NewDepartment(dept));
             Ui.Login();
             using (var form = new frmLoginUser())

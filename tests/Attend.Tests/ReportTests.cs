@@ -62,7 +62,7 @@ namespace Attend.Tests
                 calc.Show();
                 Ui.Call(calc, "txtDept_Click");
                 var tree = Ui.Get<TreeView>(calc, "tvDept");
-                tree.SelectedNode = Nodes(tree).First(t => t.Text == d.Dept);
+                tree.SelectedNode = Ui.Nodes(tree.Nodes).First(t => t.Text == d.Dept);
                 Ui.Call(calc, "txtEmp_Click");
                 foreach (ListViewItem item in Ui.Get<ListView>(calc, "lvEmp").Items)
                     item.Checked = true;
@@ -79,13 +79,6 @@ namespace Attend.Tests
         {
             foreach (string time in times)
                 DBHelp.ExecuteSql("insert into RecordTable(EnrollId,KqDate,Status,DeviceId,VerifyMode) values(@p0,@p1,'0','1','1')", enrollId, day.ToString("yyyy-MM-dd") + " " + time + ":00");
-        }
-
-        static TreeNode[] Nodes(TreeView tree)
-        {
-            Func<TreeNodeCollection, TreeNode[]> all = null;
-            all = c => c.Cast<TreeNode>().SelectMany(t => new[] { t }.Concat(all(t.Nodes))).ToArray();
-            return all(tree.Nodes);
         }
 
         // Opens the report from frmMain's menu item and filters it in frmFilter for the given
@@ -113,7 +106,7 @@ namespace Attend.Tests
                             boxes.AddRange(Ui.Run(() =>
                             {
                                 var tree = Ui.Get<TreeView>(g, "tvDepart");
-                                tree.SelectedNode = Nodes(tree).First(t => t.Text == d.Dept);
+                                tree.SelectedNode = Ui.Nodes(tree.Nodes).First(t => t.Text == d.Dept);
                                 foreach (ListViewItem item in Ui.Get<ListView>(g, "lvEmployee").Items)
                                     item.Checked = empIds.Contains(item.Text);
                                 Ui.Get<DateTimePicker>(g, "dtpStDate").Value = from;

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,6 +52,36 @@ namespace Attend.Tests
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>A name no other test uses: the prefix and the clock's ticks.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + DateTime.Now.Ticks % 1000000000;
+        }
+
+        /// <summary>Every node of a tree, each followed by its descendants.</summary>
+        public static TreeNode[] Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
+        }
+
+        /// <summary>The messages of a form's message list (the text after each line's number).</summary>
+        public static string[] Messages(Form f, string list = "lvMess")
+        {
+            return Get<ListView>(f, list).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+        }
+
+        /// <summary>The file of the stand-in device with this machine number, beside the test assembly.</summary>
+        public static string DeviceFile(string id)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices", id + ".xml");
+        }
+
+        /// <summary>The stand-in device's state as its file holds it.</summary>
+        public static XElement Device(string id)
+        {
+            return XDocument.Load(DeviceFile(id)).Root;
         }
 
         /// <summary>Logs in as admin through frmLogin, as Program.Main does before the main window opens.</summary>
