@@ -67,7 +67,8 @@ CREATE TABLE AccessTimeZone (
     Week TEXT,
     StartTime TEXT,
     EndTime TEXT,
-    Verification TEXT
+    Verification TEXT,
+    UNIQUE (DeviceId, TimeNo, SerialNo)
 );
 
 CREATE TABLE AccessVerify (
@@ -76,7 +77,8 @@ CREATE TABLE AccessVerify (
     SerialNo INTEGER DEFAULT 0,
     StTime TEXT,
     EdTime TEXT,
-    Verify TEXT
+    Verify TEXT,
+    UNIQUE (DeviceId, SerialNo)
 );
 
 CREATE TABLE ACDoor (
@@ -340,7 +342,7 @@ CREATE TABLE Holiday (
 
 CREATE TABLE Machines (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
-    DeviceId TEXT,
+    DeviceId TEXT UNIQUE,
     DeviceName TEXT,
     DeviceType TEXT,
     ConnectType TEXT,

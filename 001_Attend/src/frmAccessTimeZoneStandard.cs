@@ -1343,11 +1343,11 @@ namespace Attend
 
             for (int i = 0; i < iCount; i++)
             {
-                // The stored date is sliced by position: characters 5-6 are the month and 8-9 the
-                // day, which fits text shaped like yyyy-MM-dd. Only month, day and value go to the
-                // device, three ints per holiday; row i fills elements i × 3 to i × 3 + 2.
-                holidayInfo[i * 3 + 0] = int.Parse(dgvHoliday.Rows[i].Cells["colHolidayDate"].Value.ToString().Substring(5, 2));
-                holidayInfo[i * 3 + 1] = int.Parse(dgvHoliday.Rows[i].Cells["colHolidayDate"].Value.ToString().Substring(8, 2));
+                // The stored date is the "00/00" masked text: the month sits at character 0 and the
+                // day at 3. Only month, day and value go to the device, three ints per holiday; row i
+                // fills elements i × 3 to i × 3 + 2.
+                holidayInfo[i * 3 + 0] = int.Parse(dgvHoliday.Rows[i].Cells["colHolidayDate"].Value.ToString().Substring(0, 2));
+                holidayInfo[i * 3 + 1] = int.Parse(dgvHoliday.Rows[i].Cells["colHolidayDate"].Value.ToString().Substring(3, 2));
                 holidayInfo[i * 3 + 2] = int.Parse(dgvHoliday.Rows[i].Cells["colHolidayValue"].Value.ToString());
             }
             int iMachineNumber = DeviceHelp.ConnectDevice(lvItem, lvMess);

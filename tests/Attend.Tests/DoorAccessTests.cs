@@ -332,7 +332,41 @@ namespace Attend.Tests
                 Assert.Equal("Side door", Scalar("select DoorName from DoorBasic where DoorNo=2"));
                 Assert.Equal("4", Operation("45", "DoorParam", o => o.Element("DoorNo").Value == "2").Element("LockReleaseTime").Value);
                 Assert.Equal("Side door", Ui.Get<DataGridView>(f, "dgvReader")["DoorName", 0].Value);
+
+                // Holidays are typed as month/day in the "00/00" box.
+                foreach (string[] holiday in new[] { new[] { "1", "1225", "2" }, new[] { "2", "0501", "3" } })
+                {
+                    Ui.Get<ComboBox>(f, "cmbHoliday").Text = holiday[0];
+                    Ui.Get<MaskedTextBox>(f, "mtbHolidayDate").Text = holiday[1];
+                    Ui.Get<TextBox>(f, "txtHolidayValue").Text = holiday[2];
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butAntiSave_Click")));
+                }
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "butWriteHoliday_Click")));
+                Assert.Equal(new[] { 12, 25, 2, 5, 1, 3 }, LongInfo("45", 6).Take(6));
             }
+        }
+
+        [Fact]
+        public void SavingADeviceAgainOrItsNumberTwiceKeepsOneSetOfRows()
+        {
+            AddDevice("50", Resource1.publicDeviceTypeDoorStr);
+            DBHelp.ExecuteSql("update AccessTimeZone set StartTime='06:30' where DeviceId='50' and TimeNo=1 and SerialNo=1");
+            using (Access.frmAccessDevice f = new Access.frmAccessDevice())
+            {
+                f.Show();
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Get<ListView>(f, "lvDevice").Items.Cast<ListViewItem>().Single(r => r.Text == "50").Selected = true;
+                    Ui.Call(f, "tsBut4_Click");
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "tsBut3_Click")));
+                }
+            }
+            AddDevice("50", Resource1.publicDeviceTypeBlue);
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from Machines where DeviceId='50'")));
+            Assert.Equal(Resource1.publicDeviceTypeDoorStr, Scalar("select DeviceType from Machines where DeviceId='50'"));
+            Assert.Equal(400, Convert.ToInt32(Scalar("select count(*) from AccessTimeZone where DeviceId='50'")));
+            Assert.Equal(10, Convert.ToInt32(Scalar("select count(*) from AccessVerify where DeviceId='50'")));
+            Assert.Equal("06:30", Scalar("select StartTime from AccessTimeZone where DeviceId='50' and TimeNo=1 and SerialNo=1"));
         }
 
         [Fact]
@@ -371,10 +405,16 @@ namespace Attend.Tests
             Array.Copy(section, zones, section.Length);
             byte[] bytes = new byte[zones.Length * 4];
             Buffer.BlockCopy(zones, 0, bytes, 0, bytes.Length);
+            // Two verify zones as frmAccessTimeZoneStandard writes them: mode, start and end hour and minute.
+            int[] verify = new int[50];
+            Array.Copy(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, verify, 10);
+            byte[] verifyBytes = new byte[200];
+            Buffer.BlockCopy(verify, 0, verifyBytes, 0, 200);
             new XElement("Device", new XAttribute("ClockOffset", -3600),
                 new XElement("User", new XAttribute("Id", 1), new XAttribute("Name", "Ann"),
                     new XElement("Enroll", new XAttribute("Backup", 0), new XAttribute("Privilege", 1), new XAttribute("Data", "AQID"))),
-                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes)))).Save(Ui.DeviceFile("47"));
+                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes))),
+                new XElement("LongInfo", new XAttribute("Kind", 4), new XAttribute("Data", Convert.ToBase64String(verifyBytes)))).Save(Ui.DeviceFile("47"));
 
             using (frmMain main = OpenMain())
             using (Access.frmAccessDevice manager = new Access.frmAccessDevice())
@@ -384,6 +424,7 @@ namespace Attend.Tests
                 devices.FocusedItem = devices.Items.Cast<ListViewItem>().Single(i => i.Text == "47");
                 Exception failure = null;
                 string[] log = null;
+                object[] verifyRows = null;
                 bool done = false;
                 var shown = Ui.Run(() => Ui.Call(manager, "tsBut2_Click"), dialog =>
                 {
@@ -396,6 +437,9 @@ namespace Attend.Tests
                         Ui.Call(dialog, "butSetTime_Click");
                         Ui.Get<ComboBox>(dialog, "cmbTimeZone0").Text = "1";
                         Ui.Call(dialog, "butInOutRead_Click");
+                        Ui.Call(dialog, "butReadVerityTime_Click");
+                        DataGridView grid = Ui.Get<DataGridView>(dialog, "dgVerifyTime");
+                        verifyRows = new[] { 0, 1 }.SelectMany(r => new[] { grid["StTime", r].Value, grid["EdTime", r].Value, grid["Verify", r].Value }).ToArray();
                         log = Ui.Get<ListView>(dialog, "lvMess").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                     }
                     catch (Exception e)
@@ -411,6 +455,7 @@ namespace Attend.Tests
                 Assert.Equal("0", (string)Ui.Device("47").Attribute("ClockOffset"));
                 Assert.Equal("07:45", Scalar("select StartTime from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
                 Assert.Equal(DeviceHelp.VerifyMode(1), Scalar("select Verification from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
+                Assert.Equal(new object[] { "07:00", "09:30", DeviceHelp.VerifyMode(1), "12:00", "13:00", DeviceHelp.VerifyMode(3) }, verifyRows);
             }
         }
     }

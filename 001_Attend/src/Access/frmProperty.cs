@@ -2276,9 +2276,42 @@ namespace Attend.Access
             dgVerifyTime.CurrentCell = this.dgVerifyTime[3, n];
         }
 
+        ///读取机器验证时间段
         private void butReadVerityTime_Click(object sender, EventArgs e)
         {
+            bool flag;
+            int ret;
+            // Ten verify zones of five ints: mode, start hour, start minute, end hour, end minute.
+            int[] verifyInfo = new int[50];
 
+            labMess.Text = "";
+            System.Windows.Forms.Application.DoEvents();
+
+            ret = DeviceHelp.ConnectDevice(_sDeviceId, this._ConnectType, this._Ipaddress, this._Baute, this._BautePort, this._IpPort, this._pwd, lvMess);
+            if (ret == 0)
+            {
+                MessageBox.Show(Resource1.publicConnectFaile);
+                return;
+            }
+            flag = bpc.EnableDevice(ret, 0);
+            System.Runtime.InteropServices.GCHandle mm = System.Runtime.InteropServices.GCHandle.Alloc(verifyInfo, System.Runtime.InteropServices.GCHandleType.Pinned);
+            System.IntPtr addr = mm.AddrOfPinnedObject();
+            flag = bpc.GetDeviceLongInfo(ret, 4, ref addr);
+            mm.Free();
+            bpc.EnableDevice(ret, 1);
+            DeviceHelp.DisConnectDevice();
+            if (flag)
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    DBHelp.ExecuteSql("Update AccessVerify Set StTime=@p0, EdTime=@p1, Verify=@p2 where DeviceId=@p3 and SerialNo=@p4",
+                        verifyInfo[i * 5 + 1].ToString("00") + ":" + verifyInfo[i * 5 + 2].ToString("00"),
+                        verifyInfo[i * 5 + 3].ToString("00") + ":" + verifyInfo[i * 5 + 4].ToString("00"),
+                        DeviceHelp.VerifyMode(verifyInfo[i * 5]), _sDeviceId, i + 1);
+                }
+                labMess.Text = Resource1.publicSuccess;
+            }
+            LoadAccessVerify();
         }
 
         #region Form_Load
