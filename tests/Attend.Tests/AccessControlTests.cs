@@ -104,19 +104,18 @@ namespace Attend.Tests
                 Assert.Equal("A50", row["DeviceType"]);
                 Assert.Equal("Gate " + id + " [" + id + "][127.0.0.1]", Ui.Get<ListView>(ac, "lvDevice").SelectedItems.Cast<ListViewItem>().Single().Text);
 
+                // Only the port is changed: the stored name and model stay, and the list shows the new port.
                 string shownId = null;
                 Assert.Empty(Run(() => Ui.Call(ac, "tsMenuDeviceEdit_Click"), f =>
                 {
                     shownId = Ui.Get<TextBox>(f, "txtDeviceId").Text;
-                    Ui.Get<TextBox>(f, "txtName").Text = "Gate East";
                     Ui.Get<TextBox>(f, "txtPort").Text = "5006";
-                    Ui.Call(f, "butReadType_Click");
                     Ui.Call(f, "butSave_Click");
                 }));
                 Assert.Equal(id, shownId);
                 row = Rows("select * from Machines where DeviceId=@p0", id).Single();
-                Assert.Equal("Gate East", row["DeviceName"]);
-                Assert.Equal(5006, row["Port"]);
+                Assert.Equal(new object[] { "Gate " + id, "A50", 5006 }, new[] { row["DeviceName"], row["DeviceType"], row["Port"] });
+                Assert.Equal("5006", Ui.Get<ListView>(ac, "lvDevice").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == id).SubItems[4].Text);
             }
         }
 
@@ -275,14 +274,19 @@ namespace Attend.Tests
                     Ui.Get<TextBox>(f, "txtLock").Text = "8";
                     Ui.Get<TextBox>(f, "txtDelay").Text = "20";
                     Ui.Call(f, "butEdit_Click");
+                    // Picking the other door shows its own sensor, which a save of its new name keeps.
+                    lv.Items[1].Selected = true;
+                    Ui.Call(f, "lvDoor_Click");
+                    Ui.Get<TextBox>(f, "txtDoorName").Text = "Rear";
+                    Ui.Call(f, "butEdit_Click");
                     edited = Rows("select DoorNo,DoorName,DoorSensor,Lock,Delay from ACDoor where DeviceId=@p0 order by DoorNo", id);
                     lv.Items[1].Selected = true;
                     Ui.Call(f, "lvDoor_Click");
                     Ui.Call(f, "butDele_Click");
                 });
-                Assert.Equal(new[] { Resource1.publicSuccess }, shown);
+                Assert.Equal(new[] { Resource1.publicSuccess, Resource1.publicSuccess }, shown);
                 Assert.Equal(new object[] { 1, "Front", "常闭", 8, 20 }, edited[0].ItemArray);
-                Assert.Equal(new object[] { 2, "Back", "常开", 5, 10 }, edited[1].ItemArray);
+                Assert.Equal(new object[] { 2, "Rear", "常开", 5, 10 }, edited[1].ItemArray);
                 Assert.Equal(new object[] { 1 }, Rows("select DoorNo from ACDoor where DeviceId=@p0", id).Select(r => r[0]));
             }
         }
@@ -365,6 +369,48 @@ namespace Attend.Tests
         }
 
         [Fact]
+        public void FingerprintDownloadStoresTheTickedOrAllUsersOfTheController()
+        {
+            using (frmACMain ac = OpenClient())
+            {
+                string id = AddController(ac);
+                int a = next++, b = next++;
+                XElement dev = Ui.Device(id);
+                dev.Elements("User").Remove();
+                foreach (int u in new[] { a, b })
+                    dev.Add(new XElement("User", new XAttribute("Id", u), new XAttribute("Name", "User " + u),
+                        new XElement("Enroll", new XAttribute("Backup", 0), new XAttribute("Privilege", 1), new XAttribute("Data", "AQID")),
+                        new XElement("Enroll", new XAttribute("Backup", 11), new XAttribute("Value", u))));
+                dev.Save(Ui.DeviceFile(id));
+                DBHelp.ExecuteSql("insert into Employee(EmpId,EnrollId,EmpName,deptId) values(@p0,@p1,'Known',1)", a.ToString(), a);
+                Func<int, string[]> enrolls = u => Rows("select FingerNumber,CardNo from Enroll where EnrollId=@p0 order by FingerNumber", u).Select(r => r[0] + "/" + r[1]).ToArray();
+                string[][] selected = null;
+                string[] mess = null;
+                bool listed = false;
+                Assert.Empty(Open(ac, "frmACDownFinger", f =>
+                {
+                    Ui.Get<CheckBox>(f, "chkFinger").Checked = true;
+                    Ui.Get<CheckBox>(f, "chkCard").Checked = true;
+                    Ui.Get<RadioButton>(f, "rbDownSelect").Checked = true;
+                    ListView lv = Ui.Get<ListView>(f, "lvFinger");
+                    lv.Items.Cast<ListViewItem>().Single(i => i.Text == a.ToString()).Checked = true;
+                    Ui.Call(f, "butDownInfo_Click");
+                    selected = new[] { enrolls(a), enrolls(b) };
+                    Ui.Get<RadioButton>(f, "rbAllDown").Checked = true;
+                    Ui.Call(f, "butDownInfo_Click");
+                    listed = lv.Items.Cast<ListViewItem>().Any(i => i.Text == b.ToString());
+                    mess = Ui.Messages(f);
+                }));
+                Assert.Equal(new[] { new[] { "0/", "11/" + a }, new string[0] }, selected);
+                Assert.Equal(new[] { "0/", "11/" + a }, enrolls(a));
+                Assert.Equal(new[] { "0/", "11/" + b }, enrolls(b));
+                Assert.Equal("User " + b, Rows("select EmpName from Employee where EnrollId=@p0", b).Single()[0]);
+                Assert.True(listed);
+                Assert.Contains(Resource1.publicDown + "[" + b + "]" + Resource1.publicInfo, mess);
+            }
+        }
+
+        [Fact]
         public void FingerprintUploadListsTheEmployeesOfTheChosenDepartment()
         {
             using (frmACMain ac = OpenClient())
@@ -389,12 +435,13 @@ namespace Attend.Tests
         }
 
         [Fact]
-        public void UserPermissionGivesTheListedEmployeesTheirTimeZones()
+        public void UserPermissionGivesTheTickedEmployeesTheirTimeZones()
         {
             using (frmACMain ac = OpenClient())
             {
                 string id = AddController(ac);
-                string enrollId = NewEnrolledEmployee(id);
+                string enrollId = NewEnrolledEmployee(id), other = NewEnrolledEmployee(id);
+                NewEnrolledEmployee(id);
                 string[] chosen = null;
                 Assert.Empty(Open(ac, "frmACUserPermission", f =>
                 {
@@ -403,11 +450,13 @@ namespace Attend.Tests
                     tree.SelectedNode = tree.Nodes[0];
                     Ui.Get<ComboBox>(f, "cmbTimeZone0").Text = "2";
                     Ui.Get<ComboBox>(f, "cmbTimeZone1").Text = "3";
+                    foreach (ListViewItem i in Ui.Get<ListView>(f, "lvEmployee").Items)
+                        i.Checked = i.Text == enrollId || i.Text == other;
                     Ui.Call(f, "butSelecEmp_Click");
-                    chosen = Ui.Get<ListView>(f, "lvSelecEmp").Items.Cast<ListViewItem>().Where(i => i.SubItems[1].Text == enrollId)
+                    chosen = Ui.Get<ListView>(f, "lvSelecEmp").Items.Cast<ListViewItem>()
                         .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
                 }));
-                Assert.Equal(new[] { id + " " + enrollId + " " + enrollId.PadLeft(12, '0') + " Finger " + enrollId + " 2 3" }, chosen);
+                Assert.Equal(new[] { enrollId, other }.Select(e => id + " " + e + " " + e.PadLeft(12, '0') + " Finger " + e + " 2 3"), chosen);
                 DataRow row = Rows("select TimeZone1,TimeZone2 from ACUserPermission where DeviceId=@p0 and EnrollId=@p1", id, int.Parse(enrollId)).Single();
                 Assert.Equal(new object[] { 2, 3 }, row.ItemArray);
             }

@@ -148,6 +148,8 @@ namespace Attend.Tests
                 ac.Show();
                 string id = AddController(ac);
                 Select(ac, id);
+                DBHelp.ExecuteSql("insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values(@p0,1,'07:00','09:30','卡+指纹')", id);
+                DBHelp.ExecuteSql("insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values(@p0,2,'12:00','13:00','卡+密码')", id);
                 DBHelp.ExecuteSql("insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values(@p0,1,'10-01',3)", id);
                 DBHelp.ExecuteSql("insert into ACDoor(DeviceId,DoorNo,DoorName,DoorSensor,Lock,Delay) values(@p0,1,'Front','常开',5,30)", id);
                 DBHelp.ExecuteSql("insert into ACUserPermission(DeviceId,EnrollId,TimeZone1,TimeZone2) values(@p0,7,2,3)", id);
@@ -160,7 +162,7 @@ namespace Attend.Tests
                     results = Ui.Get<ListView>(f, "lvMess").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text))).ToArray();
                 });
                 Assert.Empty(shown);
-                Assert.Equal(new[] { "[" + id + "]" + Resource1.publicConnectSuccess, "[" + id + "]->假日 " + Resource1.publicSuccess,
+                Assert.Equal(new[] { "[" + id + "]" + Resource1.publicConnectSuccess, "[" + id + "]->验证时间段 " + Resource1.publicSuccess, "[" + id + "]->假日 " + Resource1.publicSuccess,
                     "[" + id + "]->门1 " + Resource1.publicSuccess, "[" + id + "]->用户权限7 " + Resource1.publicSuccess }, results.Select(r => r.Substring(r.IndexOf(' ') + 1)));
 
                 int n = int.Parse(id);
@@ -172,6 +174,13 @@ namespace Attend.Tests
                 Assert.True(Global.bpc.GetDeviceLongInfo(n, 6, ref p));
                 gch.Free();
                 Assert.Equal(new[] { 10, 1, 3 }, holidays.Take(3));
+                // Each verify zone goes with its own mode: the position of its text in frmACVerifyTimeZone's list.
+                int[] verify = new int[50];
+                gch = GCHandle.Alloc(verify, GCHandleType.Pinned);
+                p = gch.AddrOfPinnedObject();
+                Assert.True(Global.bpc.GetDeviceLongInfo(n, 4, ref p));
+                gch.Free();
+                Assert.Equal(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, verify.Take(10));
                 string door = "";
                 DeviceHelp.MakeXMLRequestHeader(Global.bpc, n, ref door, "GetDoorParam");
                 Global.bpc.XML_AddInt(ref door, "DoorNo", 1);

@@ -185,8 +185,12 @@ namespace Attend.AccessControl
                 dr["EmpName"] = name;
                 dr["FingerNumber"] = Global.FingerNumString(dwfinger);
                 GetEnrollData(deviceId, enrollId, dwfinger, dr, lvMessage);
+                table.Rows.Add(dr);
+                // The new row replaces the stored one of the same person and kind.
+                DBHelp.ExecuteSql("delete from Enroll where EnrollId=@p0 and FingerNumber=@p1", enrollId, Global.FingerNumString(dwfinger));
             }
             #endregion
+            DBHelp.SaveEnrolls(ds, "Enroll");
         }
 
         //dwfinger 0-9指纹,11-卡,15-密码,16|17-人脸

@@ -211,7 +211,8 @@ namespace Attend.AccessControl
             {
                 txtDeviceId.Enabled = false;
                 txtDeviceId.Text = pDeviceId;
-
+                txtName.Text = pDeviceName;
+                cmbType.Text = pDeviceType;
                 txtIp.Text = pIpaddress;
                 txtPort.Text = pPort;
                 txtPassword.Text = pPasswrod;

@@ -395,6 +395,7 @@ namespace Attend.AccessControl
             lockTime = int.Parse(lvDoor.Items[selectItemIndex].SubItems[4].Text);
             delay = int.Parse(lvDoor.Items[selectItemIndex].SubItems[5].Text);
             txtDoorName.Text = doorName;
+            combSensor.Text = doorSensor;
             txtDelay.Text = delay.ToString();
             txtLock.Text = lockTime.ToString();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -98,13 +99,48 @@ namespace Attend.AccessControl
 
         private void butDownInfo_Click(object sender, EventArgs e)
         {
-            if (rbDownSelect.Checked)
-            {
-               
-                
+            int enrollId = 0, machineNo = 0, backNumber = 0, privilege = 0, enable = 0;
+            string name = "";
+            // The ticked kinds: fingerprint (0-9), card (11), password (15), face (16/17).
+            dwfinger[0] = chkFinger.Checked ? 1 : 0;
+            dwfinger[1] = chkCard.Checked ? 1 : 0;
+            dwfinger[2] = chkPassword.Checked ? 1 : 0;
+            dwfinger[3] = chkFace.Checked ? 1 : 0;
+            List<string> selected = new List<string>();
+            foreach (ListViewItem lvi in lvFinger.CheckedItems)
+                selected.Add(lvi.Text);
 
+            foreach (ListViewItem lvItem in Global.lvView.Items)
+            {
+                int deviceId = ACCDevice.ConnectDevice(lvItem, lvMess);
+                if (deviceId == 0) continue;
+                // The ticked records of each user, gathered before the reads start.
+                Dictionary<int, List<int>> users = new Dictionary<int, List<int>>();
+                Global.bpc.ReadAllUserID(deviceId);
+                while (Global.bpc.GetAllUserID(deviceId, ref enrollId, ref machineNo, ref backNumber, ref privilege, ref enable))
+                {
+                    int kind = backNumber < 10 ? 0 : backNumber == 11 ? 1 : backNumber == 15 ? 2 : backNumber == 16 || backNumber == 17 ? 3 : -1;
+                    if (kind == -1 || dwfinger[kind] == 0) continue;
+                    if (rbDownSelect.Checked && !selected.Contains(enrollId.ToString())) continue;
+                    if (!users.ContainsKey(enrollId))
+                        users.Add(enrollId, new List<int>());
+                    users[enrollId].Add(backNumber);
+                }
+                foreach (KeyValuePair<int, List<int>> user in users)
+                {
+                    Global.AddLvMessage(lvMess, Resource1.publicDown + "[" + user.Key + "]" + Resource1.publicInfo);
+                    if (chkEmployee.Checked)
+                    {
+                        name = "";
+                        Global.bpc.GetUserName1(deviceId, user.Key, ref name);
+                        ACCDevice.EmployeeExit(user.Key, name);
+                    }
+                    ACCDevice.GetEnrollDatas(deviceId, user.Key, user.Value.ToArray(), lvMess);
+                }
+                ACCDevice.EnableDevice(deviceId, 1);
+                ACCDevice.DisConnect();
             }
-            
+            LoadData();
         }
     }
 }

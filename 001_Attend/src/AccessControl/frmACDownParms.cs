@@ -62,7 +62,8 @@ namespace Attend.AccessControl
             int[] data = new int[50];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                data[i * 5 + 0] = DeviceHelp.VerifyModeToInt(dt.Rows[i]["Verify"].ToString());
+                // The mode is the position of its text in frmACVerifyTimeZone's list.
+                data[i * 5 + 0] = Array.IndexOf(new string[] { "指纹|卡|密码", "卡+指纹", "指纹+密码", "卡+密码", "指纹+卡+密码" }, dt.Rows[i]["Verify"].ToString());
                 data[i * 5 + 1] = int.Parse(dt.Rows[i]["TimeSt"].ToString().Substring(0, 2));
                 data[i * 5 + 2] = int.Parse(dt.Rows[i]["TimeSt"].ToString().Substring(3, 2));
                 data[i * 5 + 3] = int.Parse(dt.Rows[i]["TimeEnd"].ToString().Substring(0, 2));

@@ -114,6 +114,7 @@ namespace Attend.AccessControl
           break;
         case "frmACDownFinger":
           // Opens without a selection check, unlike most other entries.
+          LoadLVItem();
           frmACDownFinger actionDF = new frmACDownFinger();
           actionDF.ShowDialog();
           break;
@@ -341,7 +342,11 @@ namespace Attend.AccessControl
         frm.pIpaddress = Global.lvView.Items[0].SubItems[1].Text;
         frm.pPort = Global.lvView.Items[0].SubItems[2].Text;
         frm.pPasswrod = Global.lvView.Items[0].SubItems[3].Text;
+        System.Data.DataTable dt = DBHelp.ExecuteDataTable("select DeviceName,DeviceType from Machines where DeviceId=@p0", deviceId);
+        frm.pDeviceName = dt.Rows[0]["DeviceName"].ToString();
+        frm.pDeviceType = dt.Rows[0]["DeviceType"].ToString();
         frm.ShowDialog();
+        LoadMachine();
       }
     }
     #endregion

@@ -615,6 +615,7 @@ namespace Attend.AccessControl
           
             for (int i = 0; i < Lrow; i++)
             {
+                if (!lvEmployee.Items[i].Checked) continue;
                 // Throws if the enroll number is not an integer.
                 EnrollId = int.Parse(lvEmployee.Items[i].Text);  
                 EmpId = lvEmployee.Items[i].SubItems[1].Text;
