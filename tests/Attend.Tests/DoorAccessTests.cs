@@ -403,18 +403,20 @@ namespace Attend.Tests
             int[] zones = new int[2000];
             int[] section = { 7, 45, 16, 30, 1 };
             Array.Copy(section, zones, section.Length);
-            byte[] bytes = new byte[zones.Length * 4];
-            Buffer.BlockCopy(zones, 0, bytes, 0, bytes.Length);
             // Two verify zones as frmAccessTimeZoneStandard writes them: mode, start and end hour and minute.
             int[] verify = new int[50];
             Array.Copy(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, verify, 10);
-            byte[] verifyBytes = new byte[200];
-            Buffer.BlockCopy(verify, 0, verifyBytes, 0, 200);
+            Func<int[], string> data = ints =>
+            {
+                byte[] bytes = new byte[ints.Length * 4];
+                Buffer.BlockCopy(ints, 0, bytes, 0, bytes.Length);
+                return Convert.ToBase64String(bytes);
+            };
             new XElement("Device", new XAttribute("ClockOffset", -3600),
                 new XElement("User", new XAttribute("Id", 1), new XAttribute("Name", "Ann"),
                     new XElement("Enroll", new XAttribute("Backup", 0), new XAttribute("Privilege", 1), new XAttribute("Data", "AQID"))),
-                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", Convert.ToBase64String(bytes))),
-                new XElement("LongInfo", new XAttribute("Kind", 4), new XAttribute("Data", Convert.ToBase64String(verifyBytes)))).Save(Ui.DeviceFile("47"));
+                new XElement("LongInfo", new XAttribute("Kind", 3), new XAttribute("Size", 2000), new XAttribute("Data", data(zones))),
+                new XElement("LongInfo", new XAttribute("Kind", 4), new XAttribute("Data", data(verify)))).Save(Ui.DeviceFile("47"));
 
             using (frmMain main = OpenMain())
             using (Access.frmAccessDevice manager = new Access.frmAccessDevice())

@@ -168,19 +168,19 @@ namespace Attend.Tests
                 int n = int.Parse(id);
                 string ip = "127.0.0.1";
                 Assert.True(Global.bpc.ConnectTcpip(n, ref ip, 5005, 0));
-                int[] holidays = new int[768];
-                GCHandle gch = GCHandle.Alloc(holidays, GCHandleType.Pinned);
-                IntPtr p = gch.AddrOfPinnedObject();
-                Assert.True(Global.bpc.GetDeviceLongInfo(n, 6, ref p));
-                gch.Free();
-                Assert.Equal(new[] { 10, 1, 3 }, holidays.Take(3));
+                // A long info table of the given kind and size, read through the control.
+                Func<int, int, int[]> longInfo = (kind, size) =>
+                {
+                    int[] data = new int[size];
+                    GCHandle gch = GCHandle.Alloc(data, GCHandleType.Pinned);
+                    IntPtr p = gch.AddrOfPinnedObject();
+                    Assert.True(Global.bpc.GetDeviceLongInfo(n, kind, ref p));
+                    gch.Free();
+                    return data;
+                };
+                Assert.Equal(new[] { 10, 1, 3 }, longInfo(6, 768).Take(3));
                 // Each verify zone goes with its own mode: the position of its text in frmACVerifyTimeZone's list.
-                int[] verify = new int[50];
-                gch = GCHandle.Alloc(verify, GCHandleType.Pinned);
-                p = gch.AddrOfPinnedObject();
-                Assert.True(Global.bpc.GetDeviceLongInfo(n, 4, ref p));
-                gch.Free();
-                Assert.Equal(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, verify.Take(10));
+                Assert.Equal(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, longInfo(4, 50).Take(10));
                 string door = "";
                 DeviceHelp.MakeXMLRequestHeader(Global.bpc, n, ref door, "GetDoorParam");
                 Global.bpc.XML_AddInt(ref door, "DoorNo", 1);

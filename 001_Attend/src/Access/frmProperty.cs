@@ -2293,7 +2293,7 @@ namespace Attend.Access
                 MessageBox.Show(Resource1.publicConnectFaile);
                 return;
             }
-            flag = bpc.EnableDevice(ret, 0);
+            bpc.EnableDevice(ret, 0);
             System.Runtime.InteropServices.GCHandle mm = System.Runtime.InteropServices.GCHandle.Alloc(verifyInfo, System.Runtime.InteropServices.GCHandleType.Pinned);
             System.IntPtr addr = mm.AddrOfPinnedObject();
             flag = bpc.GetDeviceLongInfo(ret, 4, ref addr);
