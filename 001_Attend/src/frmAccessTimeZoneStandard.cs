@@ -502,7 +502,9 @@ namespace Attend
                 dgvVerify.Rows[i].Cells["colSerialNo"].Value = int.Parse(mytable.Rows[i]["SerialNo"].ToString());
                 dgvVerify.Rows[i].Cells["colStTime"].Value = mytable.Rows[i]["StTime"].ToString();
                 dgvVerify.Rows[i].Cells["colEdTime"].Value = mytable.Rows[i]["EdTime"].ToString();
-                dgvVerify.Rows[i].Cells["colVerify"].Value = DeviceHelp.VerifyMode(int.Parse(mytable.Rows[i]["Verify"].ToString()));
+                string sVerify = mytable.Rows[i]["Verify"].ToString();
+                int iVerify;
+                dgvVerify.Rows[i].Cells["colVerify"].Value = int.TryParse(sVerify, out iVerify) ? DeviceHelp.VerifyMode(iVerify) : sVerify;
             }
         }
 

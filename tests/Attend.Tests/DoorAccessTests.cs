@@ -458,6 +458,20 @@ namespace Attend.Tests
                 Assert.Equal("07:45", Scalar("select StartTime from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
                 Assert.Equal(DeviceHelp.VerifyMode(1), Scalar("select Verification from AccessTimeZone where DeviceId='47' and TimeNo=1 and SerialNo=1"));
                 Assert.Equal(new object[] { "07:00", "09:30", DeviceHelp.VerifyMode(1), "12:00", "13:00", DeviceHelp.VerifyMode(3) }, verifyRows);
+
+                // The standard form loads the modes frmProperty stored as text and writes them back as codes.
+                MakeController("47", "A30");
+                XElement device = Ui.Device("47");
+                device.Elements("LongInfo").Where(i => (int)i.Attribute("Kind") == 4).Remove();
+                device.Save(Ui.DeviceFile("47"));
+                using (frmAccessTimeZoneStandard f = new frmAccessTimeZoneStandard())
+                {
+                    f.Show();
+                    Select(f, "47");
+                    Assert.Equal(DeviceHelp.VerifyMode(3), Ui.Get<DataGridView>(f, "dgvVerify")["colVerify", 1].Value);
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butWriteVerifyTime_Click")));
+                    Assert.Equal(new[] { 1, 7, 0, 9, 30, 3, 12, 0, 13, 0 }, LongInfo("47", 4).Concat(new int[10]).Take(10));
+                }
             }
         }
     }
