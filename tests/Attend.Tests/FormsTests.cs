@@ -72,14 +72,19 @@ namespace Attend.Tests
                     Ui.Get<ComboBox>(f, "cmbConnect").Text = "TCPIP";
                     Ui.Get<TextBox>(f, "txtIp").Text = "127.0.0.1";
                     Ui.Call(f, "tsBut3_Click");
+                });
+                // Reopened, the manager's connection box is empty until the row is picked.
+                shown.AddRange(WithDialog<Access.frmAccessDevice>(() => Ui.Call(main, "tsBut4_Click"), f =>
+                {
                     Find(Ui.Get<ListView>(f, "lvDevice"), id).Selected = true;
                     Ui.Call(f, "tsBut4_Click");
                     Ui.Get<TextBox>(f, "txtName").Text = "Gate East";
                     Ui.Call(f, "tsBut3_Click");
-                });
+                }));
                 Assert.Empty(shown);
                 var item = Find(Ui.Get<ListView>(main, "lvDevice"), id);
                 Assert.Equal("Gate East", item.SubItems[1].Text);
+                Assert.Equal("127.0.0.1", item.SubItems[3].Text);
                 Assert.Equal(model, item.SubItems[8].Text);
             }
         }

@@ -908,11 +908,12 @@ namespace Attend.Access
         }
 
         /// <summary>
-        /// Edits the row last selected in the list. txtIndexId must hold that row's id, which only
-        /// lvDevice_SelectedIndexChanged sets, or the save's int.Parse throws.
+        /// Edits the row last selected in the list. Does nothing until lvDevice_SelectedIndexChanged
+        /// has put that row's id in txtIndexId.
         /// </summary>
         private void tsBut4_Click(object sender, System.EventArgs e)
         {
+            if (txtIndexId.Text.Trim() == "") return;
             //允许用户修改设备属性
             gbDevice.Enabled = true;
 
@@ -978,9 +979,9 @@ namespace Attend.Access
                 if (chkReader.Checked)
                 {
                     str = "Yes";
-                    // A count must be chosen when the reader box is checked, because int.Parse
-                    // throws on an empty selection. With no reader the row stores "No" and 0.
-                    num = int.Parse(cmbNum.Text);
+                    // With no count chosen the count stays 0. With no reader the row stores "No"
+                    // and 0.
+                    int.TryParse(cmbNum.Text, out num);
                 }
                 if (cmbDept.Text == "")
                 {
@@ -1094,8 +1095,8 @@ namespace Attend.Access
                         }
                         else if (cmbConnect.Text == "RS485")
                         {
-                            // Here int.Parse is used instead of SqlNumber, so the password must be
-                            // an integer or the save throws before any SQL runs.
+                            // The password goes through SqlNumber, so an empty box is written as
+                            // NULL.
                             strSql = "Update Machines Set DeviceId='" +
                             Quote(txtId.Text) + "',DeviceName='" +
                             Quote(txtName.Text) + "',DeviceType='" +
@@ -1103,7 +1104,7 @@ namespace Attend.Access
                             cmbConnect.Text + "',Loaction='" +
                             Quote(txtLoaction.Text) + "',DeptId=" +
                             cmbDept.SelectedValue + ",Baudrate=" + int.Parse(cmbBaudrate.Text) + ",SerialPort='" +
-                            cmbPort.Text + "',CommPassword=" + int.Parse(txtPassword.Text) + "," +
+                            cmbPort.Text + "',CommPassword=" + SqlNumber(txtPassword.Text) + "," +
                             "IpAddress='',Port=0 ," +
                             "UserReader='" + str + "',ReaderNum=" + num + ",Enabled=" + strNum +
                             " Where id=" + int.Parse(txtIndexId.Text.Trim());
@@ -1111,14 +1112,14 @@ namespace Attend.Access
                         }
                         else if (cmbConnect.Text == "TCPIP" || cmbConnect.Text == "P2P")
                         {
-                            // Port and password must be integers here. An empty box throws rather
-                            // than writing NULL.
+                            // Port and password go through SqlNumber, so an empty box is written
+                            // as NULL.
                             strSql = "Update Machines Set DeviceId='" +
                         Quote(txtId.Text) + "',DeviceName='" +
                         Quote(txtName.Text) + "',DeviceType='" +
                         Quote(cmbDeviceType.Text) + "',ConnectType='" +
                         cmbConnect.Text + "',IpAddress='" +
-                        Quote(txtIp.Text) + "',Port=" + int.Parse(txtPort.Text) + ",CommPassword=" + int.Parse(txtPassword.Text) + "," +
+                        Quote(txtIp.Text) + "',Port=" + SqlNumber(txtPort.Text) + ",CommPassword=" + SqlNumber(txtPassword.Text) + "," +
                         "Baudrate=0" + ",SerialPort=''" + ",Enabled=" + strNum + ",Loaction='" +
                         Quote(txtLoaction.Text) + "'," + "UserReader='" + str + "',ReaderNum=" + num + ",DeptId=" +
                         cmbDept.SelectedValue + " Where id=" + int.Parse(txtIndexId.Text.Trim());
@@ -1126,7 +1127,18 @@ namespace Attend.Access
                         }
                     }
 
-                    DBHelp.ExecuteSql(strSql);
+                    string oldDeviceId = txtId.Text;
+                    if (_AddOrModify == "Modify")
+                    {
+                        DataTable dtOld = DBHelp.ExecuteDataTable("select DeviceId from Machines where id=@p0", int.Parse(txtIndexId.Text.Trim()));
+                        if (dtOld != null && dtOld.Rows.Count > 0) oldDeviceId = dtOld.Rows[0]["DeviceId"].ToString();
+                    }
+                    // A Modify that changes the DeviceId moves the device's rows to the new one.
+                    if (DBHelp.ExecuteSql(strSql) > 0 && oldDeviceId != txtId.Text)
+                    {
+                        DBHelp.ExecuteSql("Update AccessTimeZone Set DeviceId=@p0 Where DeviceId=@p1", txtId.Text, oldDeviceId);
+                        DBHelp.ExecuteSql("Update AccessVerify Set DeviceId=@p0 Where DeviceId=@p1", txtId.Text, oldDeviceId);
+                    }
                     // Runs after both Add and Modify and is keyed by the DeviceId text as typed.
                     InsertAccessTimeZone(txtId.Text);
                     InsertAccessVerify(txtId.Text);
@@ -1295,10 +1307,10 @@ namespace Attend.Access
                 txtId.Text = lvDevice.Items[indexes[0]].Text;
                 txtName.Text = lvDevice.Items[indexes[0]].SubItems[1].Text;
                 txtLoaction.Text = lvDevice.Items[indexes[0]].SubItems[3].Text;
+                cmbConnect.Text = lvDevice.Items[indexes[0]].SubItems[5].Text;
                 txtIp.Text = lvDevice.Items[indexes[0]].SubItems[6].Text;
                 txtPassword.Text = lvDevice.Items[indexes[0]].SubItems[10].Text;
                 txtPort.Text = lvDevice.Items[indexes[0]].SubItems[7].Text;
-                cmbConnect.Text = lvDevice.Items[indexes[0]].SubItems[5].Text;
                 cmbDeviceType.Text = lvDevice.Items[indexes[0]].SubItems[2].Text;
 
                 // Baud rate 0 is what non-RS485 saves store. It is shown here as no selection.
