@@ -2565,17 +2565,17 @@ namespace Attend.Access
 
             if (isRead == false)
             {
-                // DBtype 0 uses #date# literals and other databases use a quoted string. Both use
-                // ToShortDateString, so the stored text follows the current culture.
+                // DBtype 0 uses #date# literals as year-month-day and other databases a quoted
+                // string from ToShortDateString, which follows the current culture.
                 if (Global.DBtype == 0)
-                    sSql = "Insert Into AccessHoliday(HolidayNo,HolidayDate,HolidayValue,MachineId) Values(" + int.Parse(cmbHoliday.Text) + ",#" + dtpHoliday.Value.ToShortDateString() + "#," + int.Parse(txtHolidayValue.Text) + "," + SqlNumber(_sDeviceId) + ")";
+                    sSql = "Insert Into AccessHoliday(HolidayNo,HolidayDate,HolidayValue,MachineId) Values(" + int.Parse(cmbHoliday.Text) + ",#" + dtpHoliday.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#," + int.Parse(txtHolidayValue.Text) + "," + SqlNumber(_sDeviceId) + ")";
                 else
                     sSql = "Insert Into AccessHoliday(HolidayNo,HolidayDate,HolidayValue,MachineId) Values(" + int.Parse(cmbHoliday.Text) + ",'" + dtpHoliday.Value.ToShortDateString() + "'," + int.Parse(txtHolidayValue.Text) + "," + SqlNumber(_sDeviceId) + ")";
             }
             else
             {
                 if (Global.DBtype == 0)
-                    sSql = "Update AccessHoliday set HolidayNo=" + int.Parse(cmbHoliday.Text) + ",HolidayDate=#" + dtpHoliday.Value.ToShortDateString() + "#,HolidayValue=" + int.Parse(txtHolidayValue.Text) + " where id =" + id;
+                    sSql = "Update AccessHoliday set HolidayNo=" + int.Parse(cmbHoliday.Text) + ",HolidayDate=#" + dtpHoliday.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#,HolidayValue=" + int.Parse(txtHolidayValue.Text) + " where id =" + id;
                 else
                     sSql = "Update AccessHoliday set HolidayNo=" + int.Parse(cmbHoliday.Text) + ",HolidayDate='" + dtpHoliday.Value.ToShortDateString() + "',HolidayValue=" + int.Parse(txtHolidayValue.Text) + " where id =" + id;
             }
@@ -2991,6 +2991,7 @@ namespace Attend.Access
                     num = DeviceHelp.DeviceStatus(iRet, 17, lvMess);
                     Global.AddLvMessage(lvMess, Resource1.publicFingerTotal + ":" + num);
                 }
+                DeviceHelp.DeviceEnable(iRet, 1, lvMess);
                 DeviceHelp.DisConnectDevice();
             }
 
@@ -3058,7 +3059,7 @@ namespace Attend.Access
                 // Info kind 3 fills the table for all zones in one call. Only the selected zone is
                 // read back below.
                 flag = bpc.GetDeviceLongInfo(ret, 3, ref addr);
-                flag = bpc.EnableDevice(ret, 1);
+                bpc.EnableDevice(ret, 1);
                 DeviceHelp.DisConnectDevice();
                 if (flag)
                 {
