@@ -219,8 +219,9 @@ namespace Attend.AccessControl
             IntPtr numequal = pbuff;
 
             // pbuff's address goes to the SDK as an IntPtr through numequal, and the template is
-            // then read from the pinned data array.
+            // then read from the data array.
             flag = Global.bpc.GetEnrollData1(deviceId, enrollId, dwfinger, ref dwprivlege, ref numequal, ref pdwEnrollNumber);
+            gch.Free();
 
             dr["Privilege"] = dwprivlege;
             // dwfinger selects the record kind: 11 card, 15 password, 16/17 face, any other value
