@@ -56,7 +56,7 @@ namespace Attend.AccessControl
         private void butAdd_Click(object sender, EventArgs e)
         { 
             int TimeNum = 0; 
-            if (lvBell.Items.Count > 257)
+            if (lvBell.Items.Count >= 42)
             {
                 MessageBox.Show("最多添加42个响铃时间段!");
                 return;
