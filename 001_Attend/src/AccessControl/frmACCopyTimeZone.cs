@@ -66,9 +66,9 @@ namespace Attend.AccessControl
                 return alist;
             }
             string str4 = "delete from ACBell where deviceId='" + SqlText(this.DeviceId) + "'";
-            // This delete runs immediately. The inserts below are only queued, and butCopy_Click
-            // later runs them through ExecuteSqlTran.
-            DBHelp.ExecuteSql(str4);
+            // This delete is queued ahead of the inserts below, and butCopy_Click later runs
+            // them all through ExecuteSqlTran.
+            alist.Add(str4);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 // A value that int.Parse rejects throws here and is not caught in this method.
@@ -144,7 +144,7 @@ namespace Attend.AccessControl
                 return alist;
             }
             string str3 = "delete from ACHoliday where deviceId='" + SqlText(this.DeviceId) + "'";
-            DBHelp.ExecuteSql(str3);
+            alist.Add(str3);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 int num3 = int.Parse(table.Rows[i]["HolidayNo"].ToString());
@@ -200,7 +200,7 @@ namespace Attend.AccessControl
                 return alist;
             }
             string str18 = "delete from ACTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
-            DBHelp.ExecuteSql(str18);
+            alist.Add(str18);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 int num3 = int.Parse(table.Rows[i]["TimeNo"].ToString());
@@ -259,7 +259,7 @@ namespace Attend.AccessControl
                 return alist;
             }
             string str5 = "delete from ACVerifyTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
-            DBHelp.ExecuteSql(str5);
+            alist.Add(str5);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 // SerialNo is kept from the source, so the next add in frmACVerifyTimeZone
