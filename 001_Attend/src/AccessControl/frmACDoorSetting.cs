@@ -291,9 +291,16 @@ namespace Attend.AccessControl
                 return;
             }
             doorName = txtDoorName.Text;
-            // A non-numeric entry makes int.Parse throw before anything is written.
-            lockTime = int.Parse(txtLock.Text);
-            delay = int.Parse(txtDelay.Text);
+            if (!int.TryParse(txtLock.Text, out lockTime))
+            {
+                txtLock.Focus();
+                return;
+            }
+            if (!int.TryParse(txtDelay.Text, out delay))
+            {
+                txtDelay.Focus();
+                return;
+            }
             doorSensor = combSensor.Text;
             string sql = "Update ACDoor Set DoorName='" + SqlText(doorName) + "',DoorSensor='" + SqlText(doorSensor) + "',Lock="
                          + lockTime + ",Delay=" + delay + " where DeviceId='"
@@ -357,8 +364,16 @@ namespace Attend.AccessControl
             if (lvDoor.Items.Count <= 10)
             {
                 doorName = txtDoorName.Text;
-                lockTime = int.Parse(txtLock.Text);
-                delay = int.Parse(txtDelay.Text);
+                if (!int.TryParse(txtLock.Text, out lockTime))
+                {
+                    txtLock.Focus();
+                    return;
+                }
+                if (!int.TryParse(txtDelay.Text, out delay))
+                {
+                    txtDelay.Focus();
+                    return;
+                }
                 doorSensor = combSensor.Text;
             }
             // New numbers are always one above the highest stored, so gaps are not reused: with
