@@ -64,7 +64,11 @@ namespace Attend.AccessControl
             if (lvHoliday.Items.Count <= 256)
             {
                 HolidayDate = dtpHolidayDate.Value.ToString("yyyy-MM-dd").Substring(5, 5);
-                HolidayDay = Int32.Parse(txtHolidayDay.Text);
+                if (!Int32.TryParse(txtHolidayDay.Text, out HolidayDay))
+                {
+                    MessageBox.Show("天数无效!");
+                    return;
+                }
             }
             lnHolidayNo = lnHolidayNo + 1;
             sql = "Insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values('"
@@ -81,7 +85,11 @@ namespace Attend.AccessControl
                 return;
             }
             HolidayDate = dtpHolidayDate.Value.ToString("yyyy-MM-dd").Substring(5, 5);
-            HolidayDay = Int32.Parse(txtHolidayDay.Text);
+            if (!Int32.TryParse(txtHolidayDay.Text, out HolidayDay))
+            {
+                MessageBox.Show("天数无效!");
+                return;
+            }
 
             string sql = "Update ACHoliday Set HolidayDate='" + HolidayDate + "',HolidayDay=" + HolidayDay +" where DeviceId='" + SqlText(DeviceId) + "' and HolidayNo="+ lvHoliday.Items[selectItemIndex].SubItems[1].Text;
             if (DBHelp.ExecuteSql(sql) > 0)
