@@ -57,9 +57,9 @@ namespace Attend.AccessControl
 
         private void butOnline_Click(object sender, EventArgs e)
         {
-            // Replaces the id read on load with the number ConnectDevice returns. The save matches
-            // Machines rows on this value.
-            DeviceId = ACCDevice.ConnectDevice(Global.lvView.Items[0], lvMess).ToString();
+            // Keeps the id read on load, which the save matches Machines rows on; ConnectDevice
+            // returns 0 when the connect fails.
+            ACCDevice.ConnectDevice(Global.lvView.Items[0], lvMess);
             ACCDevice.DisConnect();
 
         }
