@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -62,7 +63,7 @@ namespace Attend.AccessControl
         private void butAdd_Click(object sender, EventArgs e)
         {
             int no;
-            if (lvTimeZone.Items.Count > 50)
+            if (lvTimeZone.Items.Count >= 50)
             {
                 MessageBox.Show("最多添加50个时间段!");
             }
@@ -82,25 +83,24 @@ namespace Attend.AccessControl
 
                 if (lvTimeZone.Items.Count <= 49)
                 {
-                    // Takes the first five characters of the long time string, e.g. 08:30:00 gives
-                    // 08:30. This relies on the current culture's long time pattern starting with
-                    // two-digit hours and minutes.
-                    sunSt = dtpSunSt.Value.ToLongTimeString().Substring(0, 5);
-                    sunEnd = dtpSunEnd.Value.ToLongTimeString().Substring(0, 5);
-                    monSt = dtpMonSt.Value.ToLongTimeString().Substring(0, 5);
-                    monEnd = dtpMonEnd.Value.ToLongTimeString().Substring(0, 5);
-                    thuesSt = dtpThuesSt.Value.ToLongTimeString().Substring(0, 5);
-                    thuesEnd = dtpThuesEnd.Value.ToLongTimeString().Substring(0, 5);
-                    wedSt = dtpWedSt.Value.ToLongTimeString().Substring(0, 5);
-                    wedEnd = dtpWedEnd.Value.ToLongTimeString().Substring(0, 5);
-                    thuSt = dtpThuSt.Value.ToLongTimeString().Substring(0, 5);
-                    thuEnd = dtpThuEnd.Value.ToLongTimeString().Substring(0, 5);
-                    friSt = dtpFriSt.Value.ToLongTimeString().Substring(0, 5);
-                    friEnd = dtpFriEnd.Value.ToLongTimeString().Substring(0, 5);
-                    satSt = dtpStaSt.Value.ToLongTimeString().Substring(0, 5);
-                    satEnd = dtpStaEnd.Value.ToLongTimeString().Substring(0, 5);
-                    holiSt = dtpHoliSt.Value.ToLongTimeString().Substring(0, 5);
-                    holiEnd = dtpHoliEnd.Value.ToLongTimeString().Substring(0, 5);
+                    // Formats each time as two-digit hours and minutes, e.g. 08:30, whatever the
+                    // current culture's long time pattern is.
+                    sunSt = dtpSunSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    sunEnd = dtpSunEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    monSt = dtpMonSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    monEnd = dtpMonEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    thuesSt = dtpThuesSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    thuesEnd = dtpThuesEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    wedSt = dtpWedSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    wedEnd = dtpWedEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    thuSt = dtpThuSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    thuEnd = dtpThuEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    friSt = dtpFriSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    friEnd = dtpFriEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    satSt = dtpStaSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    satEnd = dtpStaEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    holiSt = dtpHoliSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    holiEnd = dtpHoliEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                 }
 
                 // The new number is always one above the highest stored, e.g. highest 7 gives 8;
@@ -230,22 +230,22 @@ namespace Attend.AccessControl
             else
             {
 
-                sunSt = dtpSunSt.Value.ToLongTimeString().Substring(0, 5);
-                sunEnd = dtpSunEnd.Value.ToLongTimeString().Substring(0, 5);
-                monSt = dtpMonSt.Value.ToLongTimeString().Substring(0, 5);
-                monEnd = dtpMonEnd.Value.ToLongTimeString().Substring(0, 5);
-                thuesSt = dtpThuesSt.Value.ToLongTimeString().Substring(0, 5);
-                thuesEnd = dtpThuesEnd.Value.ToLongTimeString().Substring(0, 5);
-                wedSt = dtpWedSt.Value.ToLongTimeString().Substring(0, 5);
-                wedEnd = dtpWedEnd.Value.ToLongTimeString().Substring(0, 5);
-                thuSt = dtpThuSt.Value.ToLongTimeString().Substring(0, 5);
-                thuEnd = dtpThuEnd.Value.ToLongTimeString().Substring(0, 5);
-                friSt = dtpFriSt.Value.ToLongTimeString().Substring(0, 5);
-                friEnd = dtpFriEnd.Value.ToLongTimeString().Substring(0, 5);
-                satSt = dtpStaSt.Value.ToLongTimeString().Substring(0, 5);
-                satEnd = dtpStaEnd.Value.ToLongTimeString().Substring(0, 5);
-                holiSt = dtpHoliSt.Value.ToLongTimeString().Substring(0, 5);
-                holiEnd = dtpHoliEnd.Value.ToLongTimeString().Substring(0, 5);
+                sunSt = dtpSunSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                sunEnd = dtpSunEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                monSt = dtpMonSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                monEnd = dtpMonEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                thuesSt = dtpThuesSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                thuesEnd = dtpThuesEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                wedSt = dtpWedSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                wedEnd = dtpWedEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                thuSt = dtpThuSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                thuEnd = dtpThuEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                friSt = dtpFriSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                friEnd = dtpFriEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                satSt = dtpStaSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                satEnd = dtpStaEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                holiSt = dtpHoliSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                holiEnd = dtpHoliEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
 
                 // The row is matched by DeviceId and the TimeNo shown in sub-item 1 of the
                 // selected row. That row must still be at the same position it had when clicked.
