@@ -2,6 +2,7 @@ namespace Attend.AccessControl
 {
     using System;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
@@ -56,7 +57,7 @@ namespace Attend.AccessControl
             int num = 0;
             // The limit is counted from the rows shown in the list, so it depends on
             // LoadlvTimeZone having run for this DeviceId.
-            if (this.lvVerify.Items.Count > 10)
+            if (this.lvVerify.Items.Count >= 10)
             {
                 MessageBox.Show("最多添加10个验证时间段!");
             }
@@ -81,10 +82,10 @@ namespace Attend.AccessControl
                 {
                     if (this.lvVerify.Items.Count <= 10)
                     {
-                        // Keeps the first five characters of the long time string, e.g. "08:30:00"
-                        // becomes "08:30". This is the form lvVerify_Click parses back.
-                        this.timest = this.dtpSt.Value.ToLongTimeString().Substring(0, 5);
-                        this.timeend = this.dtpEnd.Value.ToLongTimeString().Substring(0, 5);
+                        // Formats the picked time as hours and minutes, e.g. 8:30 AM becomes
+                        // "08:30". This is the form lvVerify_Click parses back.
+                        this.timest = this.dtpSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                        this.timeend = this.dtpEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                         this.verfiy = this.comBoxVerify.Text;
                     }
                     // The new serial is one above the current maximum, e.g. existing 1, 2, 5 gives
@@ -122,8 +123,8 @@ namespace Attend.AccessControl
             }
             else
             {
-                this.timest = this.dtpSt.Value.ToLongTimeString().Substring(0, 5);
-                this.timeend = this.dtpEnd.Value.ToLongTimeString().Substring(0, 5);
+                this.timest = this.dtpSt.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                this.timeend = this.dtpEnd.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                 this.verfiy = this.comBoxVerify.Text;
                 // The row is matched by the SerialNo shown in column 1, not by its position in the
                 // list.
