@@ -3,6 +3,7 @@ namespace Attend
     using System;
     using System.Collections;
     using System.Data;
+    using System.Globalization;
     using System.Runtime.InteropServices;
     using System.IO;
     using System.Windows.Forms;
@@ -554,7 +555,7 @@ namespace Attend
             }
             else 
             {
-                vTimString = vYear.ToString().PadLeft(4,'0') + "-" + vMonth.ToString().PadLeft(2, '0') + "-" + vDay.ToString().PadLeft(2, '0') + " "+ vHour.ToString().PadLeft(2, '0') +":"+ vMinName.ToString().PadLeft(2, '0') +":"+ vSec.ToString().PadLeft(2, '0')+vTim;
+                vTimString = vYear.ToString().PadLeft(4,'0') + "-" + vMonth.ToString().PadLeft(2, '0') + "-" + vDay.ToString().PadLeft(2, '0') + " "+ vHour.ToString().PadLeft(2, '0') +":"+ vMinName.ToString().PadLeft(2, '0') +":"+ vSec.ToString().PadLeft(2, '0');
 
                 return vTimString; 
             }
@@ -1048,18 +1049,22 @@ namespace Attend
                 vDate2 = bpc.XML_ParseInt(ref vxml, "End");
                 // The device packs a date as year*65536 + month*256 + day, with the year stored as
                 // an offset from 2000 (see SetUserPeriod). For example, 2024-03-15 is stored as
-                // 24*65536 + 3*256 + 15 = 1573663. Here the year comes back as 24, not 2024, so
-                // only a year field of 0 is mapped onto 2000.
+                // 24*65536 + 3*256 + 15 = 1573663. Here the year comes back as 24, so 2000 is
+                // added back, and a zero month or day is read as 1.
                 year = vDate1 / 65536;
                 month = (vDate1 - (year * 65536)) / 256;
                 day = vDate1 & 255;
-                if (year == 0) year = 2000;
+                year = year + 2000;
+                if (month == 0) month = 1;
+                if (day == 0) day = 1;
                 vdt = new System.DateTime(year, month, day);
                 vdatestr = vdt.ToString("yyyy-MM-dd");
                 year = vDate2 / 65536;
                 month = (vDate2 - (year * 65536)) / 256;
                 day = vDate2 & 255;               
-                if (year == 0) year = 2000;
+                year = year + 2000;
+                if (month == 0) month = 1;
+                if (day == 0) day = 1;
                 vdt = new System.DateTime(year, month, day);
 
                 vdatestr = vdatestr + vdt.ToString("yyyy-MM-dd");
@@ -1122,12 +1127,12 @@ namespace Attend
                 if (Global.DBtype == 0)
                 {
                     // Global.DBtype 0 uses #date# literals, and any other value uses quoted
-                    // strings. The date text follows the current culture's short date format.
-                    strsql = "Update Enroll set Period=" + period + ",PeriodStDate =#" + stDate.ToShortDateString() + "#,PeriodEndDate=#" + endDate.ToShortDateString() + "# where EnrollId =" + dwEnrollId;
+                    // strings. The date text is written as yyyy-MM-dd.
+                    strsql = "Update Enroll set Period=" + period + ",PeriodStDate =#" + stDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#,PeriodEndDate=#" + endDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "# where EnrollId =" + dwEnrollId;
                 }
                 else
                 {
-                    strsql = "Update Enroll set Period=" + period + ",PeriodStDate ='" + stDate.ToShortDateString() + "',PeriodEndDate='" + endDate.ToShortDateString() + "' where EnrollId =" + dwEnrollId;
+                    strsql = "Update Enroll set Period=" + period + ",PeriodStDate ='" + stDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "',PeriodEndDate='" + endDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "' where EnrollId =" + dwEnrollId;
                 }
                 DBHelp.ExecuteSql(strsql);  
             }
@@ -1181,6 +1186,8 @@ namespace Attend
                     Global.AddLvMessage(lvMess, Resource1.publicConnectFaile);
                     return dtt;
                 }
+                try
+                {
                         //设置设备禁止操作
                   DeviceHelp.DeviceEnable(vdwmac ,0,lvMess );
                  // Status 2 (the total fingerprint count) sets the progress maximum. If more
@@ -1263,10 +1270,14 @@ namespace Attend
                     else
                         DBHelp.SaveEnrolls(dtns, "Enroll",Global.DBtype);              
                 }
-                // This is reached only if every step above succeeded. An exception in the loop
-                // leaves the device disabled and still connected.
+                }
+                finally
+                {
+                // This runs in a finally block, so the device is re-enabled and disconnected
+                // even if a step above throws.
                 DeviceHelp.DeviceEnable(vdwmac,1,lvMess );
                 DeviceHelp.DisConnectDevice();            
+                }
             return dtt;
         }
 
@@ -1410,9 +1421,13 @@ namespace Attend
 
             }
 
-            // If this fails, the method returns with the device still disabled and connected.
+            // If this fails, the device is re-enabled and disconnected before returning.
             if (! DeviceHelp.ReadGeneralLogData( vdwmac, newFlag,lvMess))
+            {
+                DeviceHelp.DeviceEnable(vdwmac ,1,lvMess );
+                DeviceHelp.DisConnectDevice();
                 return;
+            }
             while (DeviceHelp.GetGeneralLogData(vdwmac, newFlag,out vEnrollId ,out kqDate ,out vPhotoNumber ,out dwVerifyMode,lvMess))
             {
                 if (photoFlag)
