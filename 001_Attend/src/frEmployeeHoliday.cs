@@ -528,6 +528,20 @@ namespace Attend
         {
             chkSelectALL();//全选;
         }
+
+        private void chkUnAll_CheckedChanged(object sender, EventArgs e)//反选
+        {
+            for (int i = 0; i < dgvEmp.Rows.Count; i++)//dgv 行数
+            {
+                object v = dgvEmp["colSelected", i].Value;
+                dgvEmp["colSelected", i].Value = !(v != null && (v.ToString() == "True" || v.ToString() == "1"));
+            }
+        }
+
+        private void butClose_Click(object sender, EventArgs e)//关闭
+        {
+            this.Close();
+        }
         #region 删除
        
         private void butDel_Click(object sender, EventArgs e)
@@ -615,6 +629,7 @@ namespace Attend
             this.butClose.TabIndex = 12;
             this.butClose.Text = "关闭";
             this.butClose.UseVisualStyleBackColor = true;
+            this.butClose.Click += new System.EventHandler(this.butClose_Click);
             // 
             // butSave
             // 
@@ -815,6 +830,7 @@ namespace Attend
             this.chkUnAll.TabIndex = 20;
             this.chkUnAll.Text = "反选";
             this.chkUnAll.UseVisualStyleBackColor = true;
+            this.chkUnAll.CheckedChanged += new System.EventHandler(this.chkUnAll_CheckedChanged);
             // 
             // dtgHoliday
             // 
