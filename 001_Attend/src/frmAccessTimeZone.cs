@@ -136,8 +136,8 @@ namespace Attend
                             // disconnecting. Every device path in this form keeps this order.
                             flag = bpc.EnableDevice(num, 0);
                             // The array is pinned so that the address handed to the control stays
-                            // valid while the device fills it. The handle is freed only after the
-                            // grid refresh below.
+                            // valid while the device fills it. The handle is freed once the device
+                            // call and the disconnect have finished.
                             GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                             IntPtr ptr = handle.AddrOfPinnedObject();
                             IntPtr pDatStruct = ptr;
@@ -145,16 +145,17 @@ namespace Attend
                             // so both calls move the whole table of 2000 ints (50 zones * 8
                             // sections * 5).
                             flag = bpc.GetDeviceLongInfo(num, 3, ref pDatStruct);
-                            flag = bpc.EnableDevice(num, 1);
+                            bpc.EnableDevice(num, 1);
                             DeviceHelp.DisConnectDevice();
+                            handle.Free();
                             if (flag)
                             {
-                                for (int i = 0; i < 7; i++)
+                                for (int i = 0; i < 7 && i < this.dgvTimeZone.RowCount; i++)
                                 {
                                     // Grid row i is taken as section i of the chosen zone. The
                                     // grid must therefore be loaded for the same zone, in SerialNo
-                                    // order, with at least seven rows. Only sections 0..6 are read
-                                    // back.
+                                    // order. Only sections 0..6 are read back, and none past the
+                                    // grid's rows.
                                     num4 = int.Parse(this.dgvTimeZone["Id", i].Value.ToString());
                                     // timeZoneInfo holds five ints per section: start hour, start
                                     // minute, end hour, end minute and verify mode. A section's
@@ -188,7 +189,6 @@ namespace Attend
                             // This reloads the grid from the database so it shows the values just
                             // stored.
                             this.cmbTimeZone0_SelectedIndexChanged(sender, e);
-                            handle.Free();
                         }
                     }
                 }
