@@ -456,9 +456,13 @@ namespace Attend
             cmbAccessType.Enabled = true;
             gbBase.Enabled = true;
             gbTime.Enabled = true;
-            // Setting the index raises cmbTimeZone0_SelectedIndexChanged when the index changes,
-            // which loads the zone grid for the newly chosen device.
-            cmbTimeZone0.SelectedIndex = 0;
+            // Setting the index raises cmbTimeZone0_SelectedIndexChanged when the index changes;
+            // otherwise the handler is called directly. Either way the zone grid is loaded for the
+            // newly chosen device.
+            if (cmbTimeZone0.SelectedIndex == 0)
+                cmbTimeZone0_SelectedIndexChanged(sender, e);
+            else
+                cmbTimeZone0.SelectedIndex = 0;
             LoadDoorReder();
             LoadHoliday();
         }
@@ -488,6 +492,7 @@ namespace Attend
                                 "where MachineId=" + int.Parse(lvItem.SubItems[9].Text) +
                                 " order by DoorNo";
             DataTable dTable = DBHelp.ExecuteDataTable(sSqlString);
+            dgvReader.DataSource = null;
             
             if (dTable == null)
                 return;
@@ -619,7 +624,8 @@ namespace Attend
             //增加门禁模式的修改
 
             //防止读头编号重复添加，否则设备会白屏
-            sSqlString = "Select Count(*)  from DoorBasic where DoorNo=" + int.Parse(cmbReaderNo.Text);
+            sSqlString = "Select Count(*)  from DoorBasic where DoorNo=" + int.Parse(cmbReaderNo.Text) +
+                         " and MachineId=" + int.Parse(lvItem.SubItems[9].Text);
             Object readerReturnValue = DBHelp.ExecuteObject(sSqlString);
 
             if (readerReturnValue != null)
@@ -661,7 +667,8 @@ namespace Attend
 
             sAntiId = dgvReader.Rows[dgvReader.CurrentRow.Index].Cells["DoorNo"].Value.ToString();
 
-            sSqlString = "Delete From DoorBasic Where DoorNo=" + int.Parse(sAntiId);
+            sSqlString = "Delete From DoorBasic Where DoorNo=" + int.Parse(sAntiId) +
+                         " and MachineId=" + int.Parse(lvItem.SubItems[9].Text);
 
             // The reader grid is reloaded only when at least one row was deleted.
             if (DBHelp.ExecuteSql(sSqlString) > 0)
@@ -737,11 +744,11 @@ namespace Attend
 
         private void dgvHoliday_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvHoliday.Rows.Count == 0)
+            if (dgvHoliday.Rows.Count == 0 || e.RowIndex < 0)
                 return;
 
-            ModifyOrAdd = false;
             cmbHoliday.Text = dgvHoliday.Rows[e.RowIndex].Cells["colHolidayNo"].Value.ToString();
+            ModifyOrAdd = false;
             mtbHolidayDate.Text = dgvHoliday.Rows[e.RowIndex].Cells["colHolidayDate"].Value.ToString();
             txtHolidayValue.Text = dgvHoliday.Rows[e.RowIndex].Cells["colHolidayValue"].Value.ToString();
         }
@@ -787,6 +794,7 @@ namespace Attend
             }
 
             tf = bpc.EnableDevice(deviceHandle, 0);
+            HolidayInit();
             DrawHolidays(true);
 
             // The Int32 array is pinned and its address is passed by ref to the control, as an

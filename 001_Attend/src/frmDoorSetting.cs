@@ -267,7 +267,7 @@ namespace Attend
                  + "DoorOpenTimeZone5,DoorOpenTimeZone6,DoorOpenTimeZone7,DoorAccessTimeZone1,"
                  + "DoorAccessTimeZone2,DoorAccessTimeZone3,UserAcceptMode,AntiPassbackNo,"
                  + "AntiPassbackType,AntiUser "
-                 + "from DoorBasic where DoorNo="+doorNo ;
+                 + "from DoorBasic where DoorNo="+doorNo + " and MachineId=" + int.Parse(lvItem.SubItems[9].Text);
             DataTable dt = DBHelp.ExecuteDataTable(aSql);
             if (dt == null)
                 return;

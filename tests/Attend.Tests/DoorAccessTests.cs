@@ -221,6 +221,18 @@ namespace Attend.Tests
                     Assert.Equal("Front door", Ui.Get<TextBox>(f, "txtDoorName").Text);
                     Assert.Equal(7, Ui.Get<ComboBox>(f, "cmbTime1").SelectedIndex);
                 }
+
+                // Another controller takes reader 3 too, and deleting it there leaves this one's.
+                AddDevice("51", Resource1.publicDeviceTypeDoorPro);
+                MakeController("51", "A50");
+                AddReader("51", "3");
+                using (frmAccessTimeZonePro f = new frmAccessTimeZonePro())
+                {
+                    f.Show();
+                    Select(f, "51");
+                    Ui.Call(f, "butDel_Click");
+                }
+                Assert.Equal(new object[] { "Front door" }, DBHelp.ExecuteDataTable("select DoorName from DoorBasic where DoorNo=3").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
             }
         }
     
