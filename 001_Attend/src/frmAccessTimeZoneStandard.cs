@@ -185,14 +185,15 @@ namespace Attend
                 if (item.Selected)
                 {
                     item.BackColor = Color.YellowGreen;
-                    // AccessType is stored as display text, not an index, so it must match one of
-                    // the current cmbAccessType items for the selection to show. Setting Text
-                    // raises cmbAccessType_SelectedIndexChanged.
-                    cmbAccessType.Text = item.SubItems[10].Text;
                     // lvItem is the device every later handler acts on. Its Text (DeviceId) keys
                     // AccessTimeZone and AccessVerify, and SubItems[9] (the numeric Id) keys
                     // AccessHoliday, DoorBasic and Machines.
                     lvItem = item;
+                    LoadDoorBasic();
+                    // AccessType is stored as display text, not an index, so it must match one of
+                    // the current cmbAccessType items for the selection to show. Setting Text
+                    // raises cmbAccessType_SelectedIndexChanged.
+                    cmbAccessType.Text = item.SubItems[10].Text;
                 }
                 else
                 {
@@ -1219,9 +1220,14 @@ namespace Attend
             }
             sSql = "select StartTime,EndTime From AccessTimeZone Where Deviceid='" + lvItem.Text.Replace("'", "''") + "'  order by TimeNo,SerialNo";
             DataTable mydb = DBHelp.ExecuteDataTable(sSql);
-            int iRecodeCount = mydb.Rows.Count;
             // When the device has no time-zone rows, nothing is written to the terminal.
-            if (mydb == null || iRecodeCount == 0) return;
+            if (mydb == null || mydb.Rows.Count == 0)
+            {
+                bpc.EnableDevice(iMachineNumber, 1);
+                bpc.Disconnect();
+                return;
+            }
+            int iRecodeCount = mydb.Rows.Count;
 
             for (int i = 0; i < iRecodeCount; i++)
             {
@@ -1343,6 +1349,7 @@ namespace Attend
             // reporting anything.
             if (iCount > DBHOLIDAYS_MAX) return;
 
+            HolidayInit();
             for (int i = 0; i < iCount; i++)
             {
                 // The stored date is the "00/00" masked text: the month sits at character 0 and the
