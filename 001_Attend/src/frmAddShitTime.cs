@@ -212,7 +212,7 @@ namespace Attend
                     }
                     else
                     {
-                        list.Add("Update ShiftTime Set PeriodName='" + SqlText(lvPeriod.Items[i].Text) + "',TN1='" + SqlText(tn1) + "',TN2='" + SqlText(tn2) + "',TN3='" + SqlText(tn3) + "',TN4='" + SqlText(tn4) + "' Where shiftNo=" + shiftNo);
+                        list.Add("insert into ShiftTime(ShiftNo,OverTime,PeriodUnit,PeriodName,TN1,TN2,TN3,TN4) values (" + shiftNo + ",0,'"+ SqlText(periodUnit) + "','" +SqlText(lvPeriod.Items[i].Text) + "','" +SqlText(tn1)+ "','" + SqlText(tn2) + "','" + SqlText(tn3) + "','" + SqlText(tn4) +"')");
                     }
                 }
                 else
@@ -222,7 +222,7 @@ namespace Attend
                     list.Add("insert into ShiftTime(ShiftNo,OverTime,PeriodUnit,PeriodName,TN1,TN2,TN3,TN4) values (" + shiftNo + ",0,'" + SqlText(periodUnit) + "','" + SqlText(lvPeriod.Items[i].Text) + "','--','--','--','--')");
                 } 
             }
-            // All inserts or updates for the cycle go through one ExecuteSqlTran call.
+            // All inserts for the cycle go through one ExecuteSqlTran call.
             DBHelp.ExecuteSqlTran(list);
             this.Close();
 
