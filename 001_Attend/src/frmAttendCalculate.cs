@@ -89,8 +89,10 @@ namespace Attend
         {
             //直接获取
             txtDept.Text = tvDept.SelectedNode.Text;
-            // Picking a department leaves txtEmp untouched. Ids chosen under the previous
-            // department stay there until the employee list is opened and left again.
+            // Picking a department clears txtEmp and the employee list, so ids chosen under the
+            // previous department are not carried over.
+            txtEmp.Text = "";
+            lvEmp.Items.Clear();
             tvDept.Visible = false;
         }
 
@@ -211,10 +213,10 @@ namespace Attend
 
             string strWhere;
 
-            // txtEmp is read-only and is written only by txtEmp_Click (to empty) and lvEmp_Leave.
-            // It therefore holds a comma-separated list of checked EnrollIds or nothing. The list
-            // goes into IN(...) unquoted, so the ids are compared as numbers. Empty means the
-            // whole department.
+            // txtEmp is read-only and is written only by txtEmp_Click and tvDept_AfterSelect (to
+            // empty) and lvEmp_Leave. It therefore holds a comma-separated list of checked
+            // EnrollIds or nothing. The list goes into IN(...) unquoted, so the ids are compared as
+            // numbers. Empty means the whole department.
             strWhere = txtEmp.Text.Trim();
 
             if (strWhere.Length == 0)
@@ -279,16 +281,16 @@ namespace Attend
             dtEmp = DBHelp.ExecuteDataTable(sql);
 
             //先删除报表中的数据
-            if (Global.DBtype == 0)
+            string lsEnrollIds = EnrollIdList(dtEmp);
+            if (lsEnrollIds.Length > 0 && Global.DBtype == 0)
             {
-                // The whole date range is cleared for every employee, not only the selected ones.
-                // This runs before the null check on dtEmp, so the range is emptied even when no
-                // employee table comes back.
-                DBHelp.ExecuteSql("delete from AttendReport where KqDate>=#" + ldStart + "# and KqDate<=#" + ldEnd + "#");
+                // Only the range rows of the employees returned by sql are cleared. Nothing is
+                // cleared when no employee table or no employee comes back.
+                DBHelp.ExecuteSql("delete from AttendReport where KqDate>=#" + ldStart + "# and KqDate<=#" + ldEnd + "# and EnrollId in(" + lsEnrollIds + ")");
             }
-            else
+            else if (lsEnrollIds.Length > 0)
             {
-                DBHelp.ExecuteSql("delete from AttendReport where KqDate>='" + ldStart + "' and KqDate<='" + ldEnd + "'");
+                DBHelp.ExecuteSql("delete from AttendReport where KqDate>='" + ldStart + "' and KqDate<='" + ldEnd + "' and EnrollId in(" + lsEnrollIds + ")");
 
             }
 
@@ -363,11 +365,11 @@ namespace Attend
 
             if (Global.DBtype == 1)
             {
-                dtReport = DBHelp.ExecuteDataTable("select * from AttendReport where KqDate>='" + ldStart + "' and KqDate<='" + ldEnd + "' order by EmpId,KqDate");
+                dtReport = DBHelp.ExecuteDataTable("select * from AttendReport where KqDate>='" + ldStart + "' and KqDate<='" + ldEnd + "' and EnrollId in(" + lsEnrollIds + ") order by EmpId,KqDate");
             }
             else
             {
-                dtReport = DBHelp.ExecuteDataTable("select * from AttendReport where KqDate>=#" + ldStart + "# and KqDate<=#" + ldEnd + "# order by EmpId,KqDate");
+                dtReport = DBHelp.ExecuteDataTable("select * from AttendReport where KqDate>=#" + ldStart + "# and KqDate<=#" + ldEnd + "# and EnrollId in(" + lsEnrollIds + ") order by EmpId,KqDate");
             }
             if (dtReport == null)
                 return;
@@ -784,6 +786,13 @@ namespace Attend
                 dgvNornal.Columns["remark"].HeaderText = Resource1.publicInfo;
 
             }
+        }
+
+        private static string EnrollIdList(DataTable dt)
+        {
+            if (dt == null)
+                return "";
+            return string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["EnrollId"].ToString()).ToArray());
         }
 
         private void UserShift(DateTime ldtst, DateTime ldtEnd, string empId)

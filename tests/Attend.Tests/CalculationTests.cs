@@ -38,6 +38,8 @@ namespace Attend.Tests
                 AttendData.AddPunch(id, name, DateTime.Parse("2026-" + punch), Resource1.frmRecordlabWorkon);
             string file = Path.Combine(Path.GetTempPath(), "attend-" + id + ".xls");
             File.Delete(file);
+            int other = AttendData.NewId();
+            DBHelp.ExecuteSql("insert into AttendReport(EnrollId,KqDate) values(@p0,@p1)", other, "2026-03-03 00:00:00");
 
             using (var form = new frmAttendCalculate())
             {
@@ -64,6 +66,8 @@ namespace Attend.Tests
                 Assert.Equal(new[] { 2, 2, 2, 2, 2, 0, 0 }, column("ReqTime"));
                 Assert.Equal(new[] { 0, 0, 0, 1, 0, 0, 0 }, column("NoSignInTime"));
                 Assert.Equal(new[] { "07:55", "08:20", "08:00", "00:00", "07:50" }, days.Take(5).Select(r => r.Cells["ldtOn1"].Value));
+                // The result of an employee not picked stays.
+                Assert.Equal(1, AttendData.Rows("select * from AttendReport where EnrollId=@p0", other).Rows.Count);
 
                 tabs.SelectedIndex = 3;
                 Ui.Call(form, "butCalculate_Click");
