@@ -6,6 +6,9 @@ namespace Attend
 {
     public partial class frmAttendRule : Form
     {
+        // Id of the vacation item whose values CellClick last loaded into the editors, or -1.
+        private int selectedItemId = -1;
+
         public frmAttendRule()
         {
             InitializeComponent();
@@ -108,7 +111,7 @@ namespace Attend
                 rbOtCheck.Checked = true;
             }
             //计算项目
-            txtWorkingDay.Text = myData.Rows[0]["WorkingDay"].ToString();
+            txtWorkingDay.Text = System.Convert.ToString(myData.Rows[0]["WorkingDay"], System.Globalization.CultureInfo.InvariantCulture);
             numLate.Value = int.Parse(myData.Rows[0]["Late"].ToString());
             numEarly.Value = int.Parse(myData.Rows[0]["Early"].ToString());
             if (int.Parse(myData.Rows[0]["WorkOnFlag"].ToString()) == 1)
@@ -345,6 +348,7 @@ namespace Attend
             {
                 chkForVaca.Checked = false;
             }
+            selectedItemId = int.Parse(dgvItem.Rows[e.RowIndex].Cells["id"].Value.ToString());
         }
 
         #endregion
@@ -498,17 +502,17 @@ namespace Attend
                 tForVaca = 0;
             }
             mySql = "Update Vacation Set VacationName='" + SqlText(txtName.Text) + "',";
-            mySql += "MinUnit=" + numUpDown.Value + ",";
+            mySql += "MinUnit=" + numUpDown.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
             mySql += "MinUnitName='" + SqlText(cmbName.Text) + "',";
             mySql += "RoundOff=" + tRound + ",";
             mySql += "AddRoundOff=" + tAddRoundOff + ",";
             mySql += "Sign='" + SqlText(txtSign.Text) + "',";
             mySql += "ForVacation=" + tForVaca + ",";
             mySql += "CountTime=" + tCountTimes + "  ";
-            // The row id comes from CurrentRow, while the editors hold whatever CellClick last
-            // loaded. The two agree only when the row was chosen by clicking, and a current row
-            // must exist.
-            mySql += "where id=" + int.Parse(dgvItem.Rows[dgvItem.CurrentRow.Index].Cells["ID"].Value.ToString()) + "";
+            // The row id is the one whose values CellClick last loaded into the editors. Nothing
+            // is written until a row has been clicked.
+            if (selectedItemId < 0) return;
+            mySql += "where id=" + selectedItemId + "";
             DBHelp.ExecuteSql(mySql);
             LoadVacation();
         }
