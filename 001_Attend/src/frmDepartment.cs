@@ -333,7 +333,13 @@ namespace Attend
 			{
                 // Single quotes are doubled so a name containing an apostrophe stays inside the
                 // SQL string literal.
-                sql = "Insert Into department(deptName ,parentDeptId,deviceDeptId) values('" + txtDeptName.Text.Replace("'", "''") + "'," + parentDeptId + "," + int.Parse(txtDeviceDeptID.Text) + ")";
+				int newDeviceDeptId;
+				if(!int.TryParse(txtDeviceDeptID.Text, out newDeviceDeptId))
+				{
+                    Global.MessString(Resource1.frmDepartmentPublic, Resource1.publicPrompt);
+					return;
+				}
+                sql = "Insert Into department(deptName ,parentDeptId,deviceDeptId) values('" + txtDeptName.Text.Replace("'", "''") + "'," + parentDeptId + "," + newDeviceDeptId + ")";
 				if(DBHelp.ExecuteSql(sql)>0)
 				{
                     Global.MessString(Resource1.frmDepartmentMesInsert, Resource1.publicPrompt);
@@ -387,8 +393,8 @@ namespace Attend
 			// The Yes button is taken as a DialogResult.OK result.
 			if(Global.MessString(Resource1.frmDepartmentMesDelte,Resource1.publicPrompt,"Yes","NO")==DialogResult.OK)
 			{
-				// Removes the department together with the rows whose parent is this department.
-				sql="Delete from department where deptid ="+int.Parse(departID)+" or parentDeptID="+int.Parse(departID);
+				// Removes the department together with all departments below it in the tree.
+				sql="Delete from department where deptid in ("+CollectDeptIds(tvDepart.SelectedNode)+") or parentDeptID="+int.Parse(departID);
 				if(DBHelp.ExecuteSql(sql)>0)
 				{
                     Global.MessString(Resource1.frmDepartmentMesDel, Resource1.publicPrompt);
@@ -402,6 +408,17 @@ namespace Attend
 			frmDepartment_Load(new object(),new EventArgs());
 		}
 		#endregion
+
+		/// <summary>
+		/// Comma-separated ids of the given node and every node below it.
+		/// </summary>
+		private string CollectDeptIds(TreeNode node)
+		{
+			string ids=int.Parse(node.Tag.ToString().Split('#')[0]).ToString();
+			foreach(TreeNode child in node.Nodes)
+				ids+=","+CollectDeptIds(child);
+			return ids;
+		}
 
 		#region 开始拖拽
 		private void tvDepart_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
