@@ -1001,7 +1001,8 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
                 txtEnrollID.Focus();
                 return;
             }
-            ofgPicture.ShowDialog();
+            if (ofgPicture.ShowDialog() != DialogResult.OK)
+                return;
             string path = ofgPicture.FileName;
             if (path == "")
                 return;
@@ -1054,10 +1055,12 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
         /// </summary>
         private void AddDetial()
         {
-            // Expects the detail grid to be bound to the DataTable set by LoadEmployeeDetail. The
+            // Adds to the DataTable that LoadEmployeeDetail bound, and does nothing before that. The
             // rebind makes the grid show the added row.
             DataTable dt = new DataTable();
             dt = (DataTable)dgvDetail.DataSource;
+            if (dt == null)
+                return;
             dt.Rows.Add();
             dgvDetail.DataSource = null;
             dgvDetail.DataSource = dt;
@@ -1125,7 +1128,11 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
             if (nRet == 105)
             {
                 iRet = Global.RWGetSerialNumber(ref Params, iPort);
-                if (iRet == 250) return;
+                if (iRet == 250)
+                {
+                    Global.CloseComm(ref Params, (iPort));
+                    return;
+                }
 
                 strSnoutput = Encoding.Default.GetString(Params.mParams);
                 // The serial number text is reordered two characters (one byte) at a time, last
