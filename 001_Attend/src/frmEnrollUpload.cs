@@ -1147,7 +1147,7 @@ namespace Attend
                     // The template may be at most DATASIZE_FACE ints (DATASIZE_FACE*4 bytes). A
                     // shorter template leaves the trailing ints at 0, and they go out as flag 1
                     // with four zero bytes.
-                    if (Template != null && Template.Length > ITempFingerData.Length * sizeof(int))
+                    if (Template == null || Template.Length > ITempFingerData.Length * sizeof(int))
                     {
                         continue;//模板长度超出设备面部模板大小
                     }
