@@ -3809,6 +3809,12 @@ namespace Attend {
             }
         }
         
+        internal static string publicOTSignOff {
+            get {
+                return ResourceManager.GetString("publicOTSignOff", resourceCulture);
+            }
+        }
+        
         internal static string publicOTSignOn {
             get {
                 return ResourceManager.GetString("publicOTSignOn", resourceCulture);

@@ -36,7 +36,7 @@ namespace Attend
             cmbType.Items.Add(Resource1.publicWOSignOn);
             cmbType.Items.Add(Resource1.publicWOSignOff);
             cmbType.Items.Add(Resource1.publicOTSignOn);
-            cmbType.Items.Add(Resource1.publicOTSignOn);
+            cmbType.Items.Add(Resource1.publicOTSignOff);
             cmbType.Items.Add(Resource1.publicOutSignOn);
             cmbType.Items.Add(Resource1.publicOutSignOff);
             cmbType.Text = Resource1.publicWOSignOn;
@@ -263,16 +263,16 @@ namespace Attend
                         // 08:05:00 on that day.
                         xx = DateTime.Parse(timespan.ToShortDateString() + " " + time + ":00");
                         // For DBtype 0 the date goes between # delimiters. Other types insert it
-                        // without delimiters.
+                        // between single quotes.
                         if (Global.DBtype == 0)
                         {
-                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status ,VerifyMode) values ('" + empName + "'," + enrollId + ",#" + xx +
+                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status ,VerifyMode) values ('" + empName + "'," + enrollId + ",#" + xx.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                                   "#,'" + cmbType.Text.Replace("'", "''") + "','" + Resource1.publicRecard + "')";
                         }
                         else
                         {
-                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status,VerifyMode) values ('" + empName + "'," + enrollId + "," + xx +
-                                  ",'" + cmbType.Text.Replace("'", "''") + "','" + Resource1.publicRecard + "')";
+                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status,VerifyMode) values ('" + empName + "'," + enrollId + ",'" + xx +
+                                  "','" + cmbType.Text.Replace("'", "''") + "','" + Resource1.publicRecard + "')";
                         }
                         list.Add(sql);
                         timespan = timespan.AddDays(1);
