@@ -43,9 +43,9 @@ namespace Attend
             string sql = "";
 
             // The new GroupId is the row count plus one, e.g. 4 rows give 5. At 11 or more rows,
-            // Save shows the limit message for renames as well as adds.
+            // Save shows the limit message for adds.
             int Id = dgGroup.Rows.Count + 1;
-            if (Id > 11)
+            if (FlagAddOrModify && Id > 11)
             {
                 MessageBox.Show(Resource1.frmGroupSetting);
             }
