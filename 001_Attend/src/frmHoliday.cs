@@ -282,18 +282,19 @@ namespace Attend
             // Invariant formatting writes 1.5 as "1.5" whatever the user's culture, which keeps
             // the SQL number valid.
             string strDays = days.ToString(CultureInfo.InvariantCulture);
+            string strDate = dtpDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             if (ModifyOrAdd == "Add")
             {
                 // Type 0 wraps dates in # delimiters; the other database type takes a quoted
-                // string. In both cases dtpDate.Text is the short-format display text.
+                // string. In both cases the date is written as year-month-day.
                 if (Global.DBtype == 0)
                 {
-                    strSQL = "Insert into Holiday (HolidayName,HolidayDate,HolidayDay) values ('" + strName + "',#" + dtpDate.Text
+                    strSQL = "Insert into Holiday (HolidayName,HolidayDate,HolidayDay) values ('" + strName + "',#" + strDate
                                         + "#," + strDays + ") ";
                 }
                 else
                 {
-                    strSQL = "Insert into Holiday (HolidayName,HolidayDate,HolidayDay) values ('" + strName + "','" + dtpDate.Text
+                    strSQL = "Insert into Holiday (HolidayName,HolidayDate,HolidayDay) values ('" + strName + "','" + strDate
                                        + "'," + strDays + ") ";
                 }
         
@@ -304,12 +305,12 @@ namespace Attend
             {
                 if (Global.DBtype == 0)
                 {
-                    strSQL = "Update Holiday set HolidayName='" + strName + "',HolidayDate=#" + dtpDate.Text + "#,HolidayDay=" + strDays +
+                    strSQL = "Update Holiday set HolidayName='" + strName + "',HolidayDate=#" + strDate + "#,HolidayDay=" + strDays +
                         " where id=" + int.Parse(dgvHoliday.Rows[dgvHoliday.CurrentRow.Index].Cells["ID"].Value.ToString());
                 }
                 else
                 {
-                    strSQL = "Update Holiday set HolidayName='" + strName + "',HolidayDate='" + dtpDate.Text + "',HolidayDay=" + strDays +
+                    strSQL = "Update Holiday set HolidayName='" + strName + "',HolidayDate='" + strDate + "',HolidayDay=" + strDays +
                         " where id=" + int.Parse(dgvHoliday.Rows[dgvHoliday.CurrentRow.Index].Cells["ID"].Value.ToString());
                 }
               
