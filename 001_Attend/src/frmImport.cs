@@ -90,7 +90,7 @@ namespace Attend
                     // HH:mm:ss. Otherwise column 9 is used unchanged.
                     if (strTemp.Length == 9)
                     {
-                        dDate = DateTime.Parse(strTemp[8]).ToString("yyyy-MM-dd HH:mm:ss");
+                        dDate = DateTime.Parse(strTemp[8], cmbDateFormat.Text.StartsWith("DD") ? new System.Globalization.CultureInfo("en-GB") : cmbDateFormat.Text.StartsWith("MM") ? System.Globalization.CultureInfo.InvariantCulture : System.Globalization.CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     else
                     {
@@ -117,10 +117,10 @@ namespace Attend
                 }
                 sr.Close();
                 fs.Close();
-                // The deletes run as their own transaction before the inserts, in a separate call.
+                // The deletes run first, in the same transaction as the inserts.
                 if (sqlDelete.Count > 0)
                 {
-                    DBHelp.ExecuteSqlTran(sqlDelete);
+                    cmdList.InsertRange(0, sqlDelete);
                 }
                     //执行事物
                     if (cmdList.Count > 0)
