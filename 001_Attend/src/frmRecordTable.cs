@@ -156,15 +156,14 @@ namespace Attend
             if (Global.DBtype == 0)
             {
                 // For DBtype 0 the values are wrapped in '#', the Jet/Access date-literal
-                // delimiter. Both branches take the pickers' display text, so the literal follows
-                // their format.
-                strFromDateTime = "#" + dtpDateFrom.Text + " " + dtpTimeFrom.Text + "#";
-                strToDateTime = "#" + dtpDateTo.Text + " " + dtpTimeTo.Text + "#";
+                // delimiter, as year-month-day whatever the pickers' display format.
+                strFromDateTime = "#" + dtpDateFrom.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + " " + dtpTimeFrom.Value.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
+                strToDateTime = "#" + dtpDateTo.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + " " + dtpTimeTo.Value.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
             }
             else
             {
-                 strFromDateTime =  dtpDateFrom.Text + " " + dtpTimeFrom.Text ;
-                 strToDateTime =  dtpDateTo.Text + " " + dtpTimeTo.Text ;
+                 strFromDateTime =  "'" + dtpDateFrom.Text + " " + dtpTimeFrom.Text + "'";
+                 strToDateTime =  "'" + dtpDateTo.Text + " " + dtpTimeTo.Text + "'";
             }
             //获取Sql语句
 
@@ -345,19 +344,19 @@ namespace Attend
                 tempEmpName = mdbReader["EmpName"].ToString();
                 // Rows reach here sorted by EnrollId then Kqdate, so all punches of one person on
                 // one day arrive together; a change of either value closes the row being built.
-                // Substring assumes the text form of KqDate has the date in its first 10
-                // characters and HH:mm at 11–15, e.g. "2013-12-16 08:05:00" gives "2013-12-16" and
-                // "08:05".
-                kqDate = mdbReader["KqDate"].ToString().Substring(0, 10);
+                // KqDate gives the date in the culture's short form and the time as HH:mm, e.g.
+                // 2013-12-16 08:05:00 gives "2013-12-16" (in a culture whose short date is
+                // yyyy-MM-dd) and "08:05".
+                kqDate = Convert.ToDateTime(mdbReader["KqDate"]).ToShortDateString();
                 if (lastEmpID == tempEmpId && kqDate == lastkqDate)
                 {
                     if (tempKqTime == "")
                     {
-                        tempKqTime = mdbReader["KqDate"].ToString().Substring(11, 5);
+                        tempKqTime = Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
                     }
                     else
                     {
-                        tempKqTime = tempKqTime + " " + mdbReader["KqDate"].ToString().Substring(11, 5);
+                        tempKqTime = tempKqTime + " " + Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
                     }
                 }
                 else
@@ -377,11 +376,11 @@ namespace Attend
                     tempKqTime = "";
                     if (tempKqTime == "")
                     {
-                        tempKqTime = mdbReader["KqDate"].ToString().Substring(11, 5);
+                        tempKqTime = Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
                     }
                     else
                     {
-                        tempKqTime = tempKqTime + " " + mdbReader["KqDate"].ToString().Substring(11, 5);
+                        tempKqTime = tempKqTime + " " + Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
                     }
 
                 }
