@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Attend
@@ -65,11 +66,11 @@ namespace Attend
                 return;
 
             if (Global.DBtype == 0)
-                sql = sql + " and KqDate >=#" + DateTime.Parse(ldtStDate.ToShortDateString())
-                    + "# and KqDate<=#" + DateTime.Parse(ldtEndDate.ToShortDateString()) + "#";
+                sql = sql + " and KqDate >=#" + ldtStDate.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
+                    + "# and KqDate<#" + ldtEndDate.Date.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#";
             else
-                sql = sql + " and  KqDate >='" + DateTime.Parse(ldtStDate.ToShortDateString())
-                    + "' and KqDate<='" + DateTime.Parse(ldtEndDate.ToShortDateString()) + "'";
+                sql = sql + " and  KqDate >='" + ldtStDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                    + "' and KqDate<'" + ldtEndDate.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
 
             try
             {

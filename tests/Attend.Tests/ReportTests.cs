@@ -162,7 +162,8 @@ namespace Attend.Tests
             Assert.Equal(new[]
             {
                 d.Late + "|" + Day(d.Day1, 0) + "|08:20", d.Late + "|" + Day(d.Day1, 0) + "|17:05",
-                d.Work + "|" + Day(d.Day1, 0) + "|08:00", d.Work + "|" + Day(d.Day1, 0) + "|18:00"
+                d.Work + "|" + Day(d.Day1, 0) + "|08:00", d.Work + "|" + Day(d.Day1, 0) + "|18:00",
+                d.Work + "|" + Day(d.Day1, 1) + "|08:00", d.Work + "|" + Day(d.Day1, 1) + "|15:00"
             }, Rows(dt, "EmpId", "KqDate", "KqTime"));
         }
 
