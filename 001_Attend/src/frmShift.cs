@@ -70,9 +70,9 @@ namespace Attend
                 dgvShift.Rows.Add();
                 dgvShift.Rows[i].Cells["colShiftNo"].Value = int.Parse(dSet.Rows[i]["ShiftNo"].ToString());
                 dgvShift.Rows[i].Cells["colShiftName"].Value = dSet.Rows[i]["ShiftName"].ToString();
-                // Keeps only the first ten characters of the stored value's text, which is the
-                // date part. A shorter text throws here.
-                dgvShift.Rows[i].Cells["colStartTime"].Value = dSet.Rows[i]["StartTime"].ToString().Substring(0, 10);
+                // Keeps only the date part of the stored value, in the current culture's short
+                // date format.
+                dgvShift.Rows[i].Cells["colStartTime"].Value = Convert.ToDateTime(dSet.Rows[i]["StartTime"]).ToShortDateString();
                 dgvShift.Rows[i].Cells["colPeriod"].Value = dSet.Rows[i]["Period"].ToString();
                 dgvShift.Rows[i].Cells["colPeriodUnit"].Value = dSet.Rows[i]["PeriodUnit"].ToString();
                 
@@ -219,9 +219,15 @@ namespace Attend
             {
                 dgvShift[i, u].ReadOnly = false;
             }
-            // New shifts are numbered by row position plus one. The update in butSave relies on
-            // this same rule.
-            dgvShift[0, u].Value = u + 1;
+            // New shifts take the next number above the highest one already in the grid.
+            int maxNo = 0;
+            for (int i = 0; i < dgvShift.Rows.Count; i++)
+            {
+                int no;
+                if (i != u && int.TryParse(Convert.ToString(dgvShift[0, i].Value), out no) && no > maxNo)
+                    maxNo = no;
+            }
+            dgvShift[0, u].Value = maxNo + 1;
             dgvShift[1, u].Value = "New shift";
             dgvShift[2, u].Value = DateTime.Now.ToShortDateString();
             dgvShift[3, u].Value = 1;
@@ -233,6 +239,7 @@ namespace Attend
         {
             saveModify = false;
             int curow = dgvShift.CurrentRow.Index;
+            int.TryParse(Convert.ToString(dgvShift["colShiftNo", curow].Value), out modifyShiftNo);
             dgvShift.ReadOnly = false;
             for (int i = 0; i < dgvShift.Columns.Count; i++)
             {
@@ -242,6 +249,7 @@ namespace Attend
             Currows = curow;
         }
         private bool saveModify = false;
+        private int modifyShiftNo;
         private void butSave_Click(object sender, EventArgs e)
         {
             string isql="";
@@ -283,18 +291,18 @@ namespace Attend
             {
                 if (Global.DBtype == (int)Global.DBTYPE.ACCESS)
                 {
-                    // Matches ShiftNo on row position plus one. This hits the edited shift only
-                    // while each shift's number equals its row index + 1 in the reloaded list.
+                    // Matches the ShiftNo the row had when Modify was clicked.
                     isql = "update Shift set  ShiftName='" + shiftName + "',StartTime=#" + startTime + "#,Period=" + periodValue +
-                             ",PeriodUnit='" + periodUnit + "'  where ShiftNo=" + (Currows + 1);
+                             ",PeriodUnit='" + periodUnit + "'  where ShiftNo=" + modifyShiftNo;
                 }
                 else
                 {
                     isql = "update Shift set  ShiftName='" + shiftName + "',StartTime='" + startTime + "',Period=" + periodValue +
-                             ",PeriodUnit='" + periodUnit + "'  where ShiftNo=" + (Currows + 1);
+                             ",PeriodUnit='" + periodUnit + "'  where ShiftNo=" + modifyShiftNo;
                 }
             }
             DBHelp.ExecuteSql(isql);
+            saveFalg = false;
             butSave.Enabled = false;
             butModify.Enabled = false;
 

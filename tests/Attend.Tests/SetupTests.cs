@@ -224,6 +224,22 @@ namespace Attend.Tests
                 var shown = Ui.Run(() => Ui.Call(form, "butDel_Click"));
                 Assert.Equal(new[] { Resource1.frmShiftExit }, shown);
                 Assert.Equal(1, AttendData.Rows("select * from Shift where ShiftNo=@p0", shiftNo).Rows.Count);
+
+                // With the shift before it deleted, Modify changes the shift picked.
+                foreach (string name in new[] { "Gap", "Kept" })
+                {
+                    Ui.Call(form, "butAdd_Click");
+                    grid["colShiftName", grid.Rows.Count - 1].Value = name;
+                    Ui.Call(form, "butSave_Click");
+                }
+                AttendData.ClickRow(form, grid, "dgvShift_CellClick", AttendData.RowOf(grid, "colShiftName", "Gap"));
+                Ui.Call(form, "butDel_Click");
+                int kept = AttendData.RowOf(grid, "colShiftName", "Kept");
+                AttendData.ClickRow(form, grid, "dgvShift_CellClick", kept);
+                Ui.Call(form, "butModify_Click");
+                grid["colShiftName", kept].Value = "Kept on";
+                Ui.Call(form, "butSave_Click");
+                Assert.Equal(new[] { "Kept on" }, AttendData.Rows("select ShiftName from Shift where ShiftNo=@p0", grid["colShiftNo", kept].Value).Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 
