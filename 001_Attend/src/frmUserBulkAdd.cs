@@ -50,6 +50,8 @@ namespace Attend
         private void frmUserBulkAdd_Load(object sender, EventArgs e)
         {
             MuliLanguage();
+            if (HireDay == DateTime.MinValue)
+                HireDay = DateTime.Now;
             labTxt.Text = "[" + _sEmpId + "-" + _sEmpName + "]";
             try
             {
@@ -107,6 +109,14 @@ namespace Attend
                 HireDay = _HireDay;
             else
                 HireDay = DateTime.Now;
+        }
+
+        private void chkTelphone_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkTelphone.Checked)
+                telphone = _telphone;
+            else
+                telphone = "";
         }
 
         private void chkJob_CheckedChanged(object sender, EventArgs e)
@@ -172,7 +182,7 @@ namespace Attend
             for (int x = 0; x < iRows; x++)
             {
                 // Fields whose box was never toggled keep their defaults: null strings go in as ''
-                // and HireDay as DateTime.MinValue. HireDay is written with the current culture's
+                // and HireDay as the time the form loaded. HireDay is written with the current culture's
                 // date format.
                 strAdd = "Insert Into Employee( EmpID,EnrollID,DeptID,HireDay,Gender,  TelPhone,Nation,FamilyAddress,Duty,City,Marriage ) values ('" +
                     SqlText(lvEnroll.Items[x].SubItems[1].Text) + "'," + lvEnroll.Items[x].Text + "," + deptId + ",'" + HireDay + "','" + SqlText(sSex) + "','" + SqlText(telphone) + "','" +
@@ -589,6 +599,7 @@ namespace Attend
             this.chkTelphone.TabIndex = 8;
             this.chkTelphone.Text = "办公电话";
             this.chkTelphone.UseVisualStyleBackColor = true;
+            this.chkTelphone.CheckedChanged += new System.EventHandler(this.chkTelphone_CheckedChanged);
             // 
             // frmUserBulkAdd
             // 
