@@ -637,13 +637,13 @@ namespace Attend
                     if(Global.DBtype==0)
                     {
                         sql = "Insert into UserLeave (EmpNo,EmpName,LeaveStDate,LeaveEndDate,LeaveType,LeaveReason) values ('" 
-                            + SqlText(EmpNo) +"','" + SqlText(EmpName) +"',#" + dtSt + "#,#" + dtEnd +"#,'" + SqlText(cmbType.Text)  +"','"
+                            + SqlText(EmpNo) +"','" + SqlText(EmpName) +"',#" + dtSt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#,#" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"#,'" + SqlText(cmbType.Text)  +"','"
                             +  SqlText(txtReason.Text) + "')";
                     }
                     else
                     {
                         sql = "Insert into UserLeave (EmpNo,EmpName,LeaveStDate,LeaveEndDate,LeaveType,LeaveReason) values ('" 
-                            + SqlText(EmpNo) +"','" + SqlText(EmpName) +"'," + dtSt + "," + dtEnd +",'" + SqlText(cmbType.Text)  +"','"
+                            + SqlText(EmpNo) +"','" + SqlText(EmpName) +"','" + dtSt + "','" + dtEnd +"','" + SqlText(cmbType.Text)  +"','"
                             +  SqlText(txtReason.Text) + "')";
 
 
@@ -706,29 +706,29 @@ namespace Attend
                 {
                     // A record is shown only if it lies wholly inside the range. Records that
                     // overlap either edge are left out.
-                    sql = "select * from UserLeave where LeaveStDate>=#" + dtSt + "# and LeaveEndDate<=#" + dtEnd + "#";
+                    sql = "select * from UserLeave where LeaveStDate>=#" + dtSt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "# and LeaveEndDate<=#" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
                 }
                 else
                 {
-                    sql = "select * from UserLeave where LeaveStDate>=#" + dtSt + "# and LeaveEndDate<=#" + dtEnd + "# and  EmpNo in(" + EnNo + ")";
+                    sql = "select * from UserLeave where LeaveStDate>=#" + dtSt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "# and LeaveEndDate<=#" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "# and  EmpNo in(" + EnNo + ")";
                 }
             }
             else 
             {
                 if (EnNo.Length == 0)
                 {
-                    sql = "select * from UserLeave where LeaveStDate>=" + dtSt + " and LeaveEndDate<=" + dtEnd ;
+                    sql = "select * from UserLeave where LeaveStDate>='" + dtSt + "' and LeaveEndDate<='" + dtEnd + "'";
                 }
                 else
                 {
-                    sql = "select * from UserLeave where LeaveStDate>=" + dtSt + " and LeaveEndDate<=" + dtEnd + " and  EmpNo in(" + EnNo + ")";
+                    sql = "select * from UserLeave where LeaveStDate>='" + dtSt + "' and LeaveEndDate<='" + dtEnd + "' and  EmpNo in(" + EnNo + ")";
                 }
             }
             
 
             dt = DBHelp.ExecuteDataTable(sql);
-            // With no matching rows, the grid is not cleared and still shows the previous results.
-            if (dt.Rows.Count == 0) return;
+            // With no matching rows, the grid is cleared.
+            if (dt.Rows.Count == 0) { dgvLeave.DataSource = null; return; }
             dgvLeave.DataSource = dt;
 
             // The indexes assume UserLeave's column order: Id, EmpNo, EmpName, start, end, type,
@@ -812,13 +812,13 @@ namespace Attend
                         Id=int.Parse(dgvLeave.Rows[i].Cells["Id"].Value.ToString());
                     if (Global.DBtype == 0)
                     {
-                            sql = "Update UserLeave set LeaveStDate=#" + dtSt + "#,LeaveEndDate=#" + dtEnd +
+                            sql = "Update UserLeave set LeaveStDate=#" + dtSt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#,LeaveEndDate=#" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                                 "#,LeaveType='" + SqlText(cmbType.Text) + "',LeaveReason='" + SqlText(txtReason.Text) + "' where id=" + Id ;
                     }
                     else
                     {
-                            sql = "Update UserLeave set LeaveStDate=" + dtSt + ",LeaveEndDate=" + dtEnd +
-                                 ",LeaveType='" + SqlText(cmbType.Text) + "',LeaveReason='" + SqlText(txtReason.Text) + "' where id=" + Id ;
+                            sql = "Update UserLeave set LeaveStDate='" + dtSt + "',LeaveEndDate='" + dtEnd +
+                                 "',LeaveType='" + SqlText(cmbType.Text) + "',LeaveReason='" + SqlText(txtReason.Text) + "' where id=" + Id ;
                     }
                         aList.Add(sql);
                          
