@@ -595,16 +595,16 @@ namespace Attend
 
                     for (int j = 0; j <= intDate; j++) //针对dtpFrom和dtpTo之间的每一天
                     {
-                        // DBtype 1 takes a quoted date literal, the other type a #-delimited one.
-                        // The date uses the current culture's short format, so the database must
-                        // accept that format.
+                        // DBtype 1 takes a quoted date literal in the current culture's short
+                        // format, so the database must accept that format; the other type a
+                        // #-delimited one as year-month-day.
                         if (Global.DBtype == 1)
                         {
                             str = "'" + dtFrom.AddDays(j).ToShortDateString() + "'";
                         }
                         else
                         {
-                            str = "#" + dtFrom.AddDays(j).ToShortDateString() + "#";
+                            str = "#" + dtFrom.AddDays(j).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
                         }
                         // Counts generated statement pairs; zero means no row was checked or the
                         // range is empty.
@@ -634,8 +634,8 @@ namespace Attend
             }
             // All deletes run before any insert, so an earlier assignment for the same employee
             // and day is removed and not kept beside the new one.
+            arrylist0.AddRange(arrylist1);
             DBHelp.ExecuteSqlTran(arrylist0);
-            DBHelp.ExecuteSqlTran(arrylist1);
 
             LoadUserShift(LoadSQlWhere());
         }
@@ -654,13 +654,15 @@ namespace Attend
             }
             else
             {
-                dateFrom = "#" + dtpFrom.Value.ToShortDateString() + "#";
-                dateTo = "#" + dtpTo.Value.ToShortDateString() + "#";
+                dateFrom = "#" + dtpFrom.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
+                dateTo = "#" + dtpTo.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
 
             }
             // Both ends of the range are inclusive; sqlWhere must start with " and".
             strSql = "select EmpId,EmpName,ShiftDate,ShiftNo from UserShift where ShiftDate>=" + dateFrom + " and ShiftDate<=" + dateTo + sqlWhere + " Order by EmpId,ShiftDate";
             DataTable dt = DBHelp.ExecuteDataTable(strSql);
+            if (dt == null)
+                return;
             dgvShift.DataSource = dt;            
             // Headers are set by position, so they depend on the column order of the select above.
             dgvShift.Columns[0].HeaderText = Resource1.publicEmpID;
