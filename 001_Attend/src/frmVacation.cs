@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Attend
@@ -206,14 +207,14 @@ namespace Attend
 
             if(ModifyOrAdd == "Add")
             {
-                sql = "Insert into Vacation(VacationName,MinUnit,MinUnitName,RoundOff,CountTime,AddRoundOff,Sign,ForVacation) values ('" + SqlText(txtName.Text) + "'," + numUpDown.Value + ",'" + SqlText(cmbName.Text) + "'," + roundoff + "," + ctime + "," + addrongoff + ",'" + SqlText(txtSign.Text) + "'," + forvaca + ")"; 
+                sql = "Insert into Vacation(VacationName,MinUnit,MinUnitName,RoundOff,CountTime,AddRoundOff,Sign,ForVacation) values ('" + SqlText(txtName.Text) + "'," + numUpDown.Value.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(cmbName.Text) + "'," + roundoff + "," + ctime + "," + addrongoff + ",'" + SqlText(txtSign.Text) + "'," + forvaca + ")"; 
             }
 
             if (ModifyOrAdd == "Modify")
             {
                 // The id comes from the grid's current row, so the update applies to the row
                 // selected most recently.
-                sql = "Update Vacation Set VacationName='" + SqlText(txtName.Text) + "',MinUnit=" + numUpDown.Value + ",MinUnitName='" + SqlText(cmbName.Text) + "',RoundOff=" + roundoff + ",AddRoundOff=" + addrongoff + ",Sign='" + SqlText(txtSign.Text) + "',ForVacation="+forvaca+",CountTime=" + ctime + "  where id=" + int.Parse(dgvVacation.Rows[dgvVacation.CurrentRow.Index].Cells["ID"].Value.ToString());
+                sql = "Update Vacation Set VacationName='" + SqlText(txtName.Text) + "',MinUnit=" + numUpDown.Value.ToString(CultureInfo.InvariantCulture) + ",MinUnitName='" + SqlText(cmbName.Text) + "',RoundOff=" + roundoff + ",AddRoundOff=" + addrongoff + ",Sign='" + SqlText(txtSign.Text) + "',ForVacation="+forvaca+",CountTime=" + ctime + "  where id=" + int.Parse(dgvVacation.Rows[dgvVacation.CurrentRow.Index].Cells["ID"].Value.ToString());
             }
 
             DBHelp.ExecuteSql(sql);
@@ -232,6 +233,7 @@ namespace Attend
             string sql = "delete from Vacation where id =" + int.Parse(dgvVacation.Rows[dgvVacation.CurrentRow.Index].Cells["ID"].Value.ToString());
 
             DBHelp.ExecuteSql(sql);
+            ModifyOrAdd = "";
             LoadVacation();
         }
 
@@ -243,6 +245,7 @@ namespace Attend
             if (e.RowIndex < 0)
                 return;
 
+            ModifyOrAdd = "";
             this.txtName.Text = this.dgvVacation.Rows[e.RowIndex].Cells["VacationName"].Value.ToString();
             numUpDown.Value = Convert.ToDecimal(this.dgvVacation.Rows[e.RowIndex].Cells["MinUnit"].Value.ToString());
             cmbName.Text = this.dgvVacation.Rows[e.RowIndex].Cells["MinUnitName"].Value.ToString();
