@@ -481,7 +481,7 @@ namespace Attend
             else
             {
                 strHolidat = "select HolidayName,HolidayDate,HolidayDay from Holiday where HolidayDate=#" +
-                KqDate + "#";
+                KqDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
             }
             DataTable dt = DBHelp.ExecuteDataTable(strHolidat);
             if (dt != null)
