@@ -352,27 +352,25 @@ namespace Attend
             Global.AddLvMessage(lvMessage, vdevId + Resource1.publlicConnecting);
 
             // The sub-item columns are, in order: 2 connection type, 3 IP address or P2P number, 4
-            // rate, 5 port (blank means 0), 6 COM name, 7 password.
+            // port, 5 baud rate (blank means 0), 6 COM name, 7 password.
             string vconn = lvitem.SubItems[2].Text;
             string vIp = lvitem.SubItems[3].Text; ;
             string vcom;
-            int vport;
-            int vrate = int.Parse(lvitem.SubItems[4].Text);
+            int vrate;
+            int vport = int.Parse(lvitem.SubItems[4].Text);
 
             if (lvitem.SubItems[5].Text == "")
             {
-                vport = 0;
+                vrate = 0;
             }
             else
             {
-                vport = int.Parse(lvitem.SubItems[5].Text);
+                vrate = int.Parse(lvitem.SubItems[5].Text);
             }
             vcom = lvitem.SubItems[6].Text;
             int vpws = int.Parse(lvitem.SubItems[7].Text);
 
-            // The port and rate are passed in swapped positions relative to the parameter names:
-            // vport goes into rate and vrate goes into port.
-            vdwMachineNumber = DeviceHelp.ConnectDevice(vdevId, vconn, vIp, vport, vcom, vrate, vpws);
+            vdwMachineNumber = DeviceHelp.ConnectDevice(vdevId, vconn, vIp, vrate, vcom, vport, vpws);
 
             if (vdwMachineNumber > 0)
             {
