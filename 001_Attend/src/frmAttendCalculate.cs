@@ -792,7 +792,7 @@ namespace Attend
         {
             if (dt == null)
                 return "";
-            return string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["EnrollId"].ToString()).ToArray());
+            return string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["EnrollId"].ToString()));
         }
 
         private void UserShift(DateTime ldtst, DateTime ldtEnd, string empId)
