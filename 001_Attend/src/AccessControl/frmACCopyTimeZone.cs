@@ -53,8 +53,8 @@ namespace Attend.AccessControl
                 return null;
             }
             this.DeviceIdCopy = this.lvDevice.Items[index].Text;
-            string[] strArray ={ "select BellNo,BellUser,BellWeek,BellTime from ACBell where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
-            string strSql = string.Concat(strArray);
+            string[] selectPieces ={ "select BellNo,BellUser,BellWeek,BellTime from ACBell where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
+            string strSql = string.Concat(selectPieces);
             DataTable table = DBHelp.ExecuteDataTable(strSql);
             if (table == null)
             {
@@ -65,21 +65,21 @@ namespace Attend.AccessControl
                 MessageBox.Show(this.DeviceIdCopy + "号控制器无门铃设置，不能复制！");
                 return alist;
             }
-            string str4 = "delete from ACBell where deviceId='" + SqlText(this.DeviceId) + "'";
+            string deleteSql = "delete from ACBell where deviceId='" + SqlText(this.DeviceId) + "'";
             // This delete is queued ahead of the inserts below, and butCopy_Click later runs
             // them all through ExecuteSqlTran.
-            alist.Add(str4);
+            alist.Add(deleteSql);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 // A value that int.Parse rejects throws here and is not caught in this method.
-                int num3 = int.Parse(table.Rows[i]["BellNo"].ToString());
-                int num4 = int.Parse(table.Rows[i]["BellUser"].ToString());
-                string str5 = SqlText(table.Rows[i]["BellWeek"].ToString());
-                string str6 = SqlText(table.Rows[i]["BellTime"].ToString());
+                int bellNo = int.Parse(table.Rows[i]["BellNo"].ToString());
+                int bellUser = int.Parse(table.Rows[i]["BellUser"].ToString());
+                string bellWeek = SqlText(table.Rows[i]["BellWeek"].ToString());
+                string bellTime = SqlText(table.Rows[i]["BellTime"].ToString());
                 // Keeps the source's numbers and texts but writes them under the target DeviceId.
-                object[] strArray2 ={ "Insert into ACBell(DeviceId,BellNo,BellUser,BellWeek,BellTime) values('", SqlText(this.DeviceId), "',", num3, ",", num4, ",'", str5, "','", str6, "')" };
-                string item = string.Concat(strArray2);
-                alist.Add(item);
+                object[] insertPieces ={ "Insert into ACBell(DeviceId,BellNo,BellUser,BellWeek,BellTime) values('", SqlText(this.DeviceId), "',", bellNo, ",", bellUser, ",'", bellWeek, "','", bellTime, "')" };
+                string insertSql = string.Concat(insertPieces);
+                alist.Add(insertSql);
             }
             return alist;
         }
@@ -131,8 +131,8 @@ namespace Attend.AccessControl
             }
             int index = this.lvDevice.SelectedItems[0].Index;
             this.DeviceIdCopy = this.lvDevice.Items[index].Text;
-            string[] strArray ={ "select HolidayNo,HolidayDate,HolidayDay from ACHoliday where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
-            string strSql = string.Concat(strArray);
+            string[] selectPieces ={ "select HolidayNo,HolidayDate,HolidayDay from ACHoliday where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
+            string strSql = string.Concat(selectPieces);
             DataTable table = DBHelp.ExecuteDataTable(strSql);
             if (table == null)
             {
@@ -143,16 +143,16 @@ namespace Attend.AccessControl
                 MessageBox.Show(this.DeviceIdCopy + "号控制器无假日时段，不能复制！");
                 return alist;
             }
-            string str3 = "delete from ACHoliday where deviceId='" + SqlText(this.DeviceId) + "'";
-            alist.Add(str3);
+            string deleteSql = "delete from ACHoliday where deviceId='" + SqlText(this.DeviceId) + "'";
+            alist.Add(deleteSql);
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                int num3 = int.Parse(table.Rows[i]["HolidayNo"].ToString());
-                string str4 = SqlText(table.Rows[i]["HolidayDate"].ToString());
-                int num4 = int.Parse(table.Rows[i]["HolidayDay"].ToString());
-                object[] strArray2 ={ "Insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values('", SqlText(this.DeviceId), "',", num3, ",'", str4, "',", num4, ")" };
-                string item = string.Concat(strArray2);
-                alist.Add(item);
+                int holidayNo = int.Parse(table.Rows[i]["HolidayNo"].ToString());
+                string holidayDate = SqlText(table.Rows[i]["HolidayDate"].ToString());
+                int holidayDay = int.Parse(table.Rows[i]["HolidayDay"].ToString());
+                object[] insertPieces ={ "Insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values('", SqlText(this.DeviceId), "',", holidayNo, ",'", holidayDate, "',", holidayDay, ")" };
+                string insertSql = string.Concat(insertPieces);
+                alist.Add(insertSql);
             }
             return alist;
         }
@@ -170,25 +170,25 @@ namespace Attend.AccessControl
             }
             int index = this.lvDevice.SelectedItems[0].Index;
             this.DeviceIdCopy = this.lvDevice.Items[index].Text;
-            string[] strArray ={ "select TimeNo,SunST,SunEnd,MonSt,MonEnd,TuesSt,TuesEnd,WedSt,WedEnd,ThuSt,ThuEnd,FriSt,FriEnd,SatSt,SatEnd,HoliSt,HoliEnd from ACTimeZone where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
-            string strSql = string.Concat(strArray);
+            string[] selectPieces ={ "select TimeNo,SunST,SunEnd,MonSt,MonEnd,TuesSt,TuesEnd,WedSt,WedEnd,ThuSt,ThuEnd,FriSt,FriEnd,SatSt,SatEnd,HoliSt,HoliEnd from ACTimeZone where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
+            string strSql = string.Concat(selectPieces);
             // These defaults are overwritten from every row before use.
-            string str2 = "00:00";
-            string str3 = "00:00";
-            string str4 = "00:00";
-            string str5 = "00:00";
-            string str6 = "00:00";
-            string str7 = "00:00";
-            string str8 = "00:00";
-            string str9 = "00:00";
-            string str10 = "00:00";
-            string str11 = "00:00";
-            string str12 = "00:00";
-            string str13 = "00:00";
-            string str14 = "00:00";
-            string str15 = "00:00";
-            string str16 = "00:00";
-            string str17 = "00:00";
+            string sunStart = "00:00";
+            string sunEnd = "00:00";
+            string monStart = "00:00";
+            string monEnd = "00:00";
+            string tuesStart = "00:00";
+            string tuesEnd = "00:00";
+            string wedStart = "00:00";
+            string wedEnd = "00:00";
+            string thuStart = "00:00";
+            string thuEnd = "00:00";
+            string friStart = "00:00";
+            string friEnd = "00:00";
+            string satStart = "00:00";
+            string satEnd = "00:00";
+            string holiStart = "00:00";
+            string holiEnd = "00:00";
             DataTable table = DBHelp.ExecuteDataTable(strSql);
             if (table == null)
             {
@@ -199,42 +199,42 @@ namespace Attend.AccessControl
                 MessageBox.Show(this.DeviceIdCopy + "号控制器无时间段，不能复制！");
                 return alist;
             }
-            string str18 = "delete from ACTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
-            alist.Add(str18);
+            string deleteSql = "delete from ACTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
+            alist.Add(deleteSql);
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                int num3 = int.Parse(table.Rows[i]["TimeNo"].ToString());
+                int timeNo = int.Parse(table.Rows[i]["TimeNo"].ToString());
                 // The select names the column "SunST". The DataRow lookup by name falls back to a
                 // case-insensitive match, so "SunSt" still finds it.
-                str2 = SqlText(table.Rows[i]["SunSt"].ToString());
-                str3 = SqlText(table.Rows[i]["SunEnd"].ToString());
-                str4 = SqlText(table.Rows[i]["MonSt"].ToString());
-                str5 = SqlText(table.Rows[i]["MonEnd"].ToString());
-                str6 = SqlText(table.Rows[i]["TuesSt"].ToString());
-                str7 = SqlText(table.Rows[i]["TuesEnd"].ToString());
-                str8 = SqlText(table.Rows[i]["WedSt"].ToString());
-                str9 = SqlText(table.Rows[i]["WedEnd"].ToString());
-                str10 = SqlText(table.Rows[i]["ThuSt"].ToString());
-                str11 = SqlText(table.Rows[i]["ThuEnd"].ToString());
-                str12 = SqlText(table.Rows[i]["FriSt"].ToString());
-                str13 = SqlText(table.Rows[i]["FriEnd"].ToString());
-                str14 = SqlText(table.Rows[i]["SatSt"].ToString());
-                str15 = SqlText(table.Rows[i]["SatEnd"].ToString());
-                str16 = SqlText(table.Rows[i]["HoliSt"].ToString());
-                str17 = SqlText(table.Rows[i]["HoliEnd"].ToString());
+                sunStart = SqlText(table.Rows[i]["SunSt"].ToString());
+                sunEnd = SqlText(table.Rows[i]["SunEnd"].ToString());
+                monStart = SqlText(table.Rows[i]["MonSt"].ToString());
+                monEnd = SqlText(table.Rows[i]["MonEnd"].ToString());
+                tuesStart = SqlText(table.Rows[i]["TuesSt"].ToString());
+                tuesEnd = SqlText(table.Rows[i]["TuesEnd"].ToString());
+                wedStart = SqlText(table.Rows[i]["WedSt"].ToString());
+                wedEnd = SqlText(table.Rows[i]["WedEnd"].ToString());
+                thuStart = SqlText(table.Rows[i]["ThuSt"].ToString());
+                thuEnd = SqlText(table.Rows[i]["ThuEnd"].ToString());
+                friStart = SqlText(table.Rows[i]["FriSt"].ToString());
+                friEnd = SqlText(table.Rows[i]["FriEnd"].ToString());
+                satStart = SqlText(table.Rows[i]["SatSt"].ToString());
+                satEnd = SqlText(table.Rows[i]["SatEnd"].ToString());
+                holiStart = SqlText(table.Rows[i]["HoliSt"].ToString());
+                holiEnd = SqlText(table.Rows[i]["HoliEnd"].ToString());
                 // Verify is written as '1' for every copied row. It is not read from the source.
-                object[] strArray2 ={ "Insert into ACTimeZone(DeviceId,TimeNo,SunST,SunEnd,MonSt,MonEnd,TuesSt,TuesEnd,WedSt,WedEnd,ThuSt,ThuEnd,FriSt,FriEnd,SatSt,SatEnd,HoliSt,HoliEnd,Verify) values('", SqlText(this.DeviceId), "',", num3, ",'", str2, "','", str3, "','", str4, "','", str5, "','", str6, "','", str7, "','", str8, "','", str9, "','", str10, "','", str11, "','", str12, "','", str13, "','", str14, "','", str15, "','", str16, "','", str17, "','1')" };
-                string item = string.Concat(strArray2);
-                alist.Add(item);
+                object[] insertPieces ={ "Insert into ACTimeZone(DeviceId,TimeNo,SunST,SunEnd,MonSt,MonEnd,TuesSt,TuesEnd,WedSt,WedEnd,ThuSt,ThuEnd,FriSt,FriEnd,SatSt,SatEnd,HoliSt,HoliEnd,Verify) values('", SqlText(this.DeviceId), "',", timeNo, ",'", sunStart, "','", sunEnd, "','", monStart, "','", monEnd, "','", tuesStart, "','", tuesEnd, "','", wedStart, "','", wedEnd, "','", thuStart, "','", thuEnd, "','", friStart, "','", friEnd, "','", satStart, "','", satEnd, "','", holiStart, "','", holiEnd, "','1')" };
+                string insertSql = string.Concat(insertPieces);
+                alist.Add(insertSql);
             }
             return alist;
         }
 
         private ArrayList CopyVerifyTimeZone(ArrayList alist)
         {
-            string str = "00:00";
-            string str2 = "00:00";
-            string str3 = "";
+            string timeStart = "00:00";
+            string timeEnd = "00:00";
+            string verify = "";
             if (this.lvDevice.Items.Count == 0)
             {
                 return alist;
@@ -246,8 +246,8 @@ namespace Attend.AccessControl
             }
             int index = this.lvDevice.SelectedItems[0].Index;
             this.DeviceIdCopy = this.lvDevice.Items[index].Text;
-            string[] strArray ={ "select SerialNo,TimeSt,TimeEnd,Verify from ACVerifyTimeZone where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
-            string strSql = string.Concat(strArray);
+            string[] selectPieces ={ "select SerialNo,TimeSt,TimeEnd,Verify from ACVerifyTimeZone where DeviceId='", SqlText(this.DeviceIdCopy), "'" };
+            string strSql = string.Concat(selectPieces);
             DataTable table = DBHelp.ExecuteDataTable(strSql);
             if (table == null)
             {
@@ -258,20 +258,20 @@ namespace Attend.AccessControl
                 MessageBox.Show(this.DeviceIdCopy + "号控制器无验证时间段，不能复制！");
                 return alist;
             }
-            string str5 = "delete from ACVerifyTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
-            alist.Add(str5);
+            string deleteSql = "delete from ACVerifyTimeZone where deviceId='" + SqlText(this.DeviceId) + "'";
+            alist.Add(deleteSql);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 // SerialNo is kept from the source, so the next add in frmACVerifyTimeZone
                 // continues from the copied maximum.
-                int num3 = int.Parse(table.Rows[i]["SerialNo"].ToString());
-                str = SqlText(table.Rows[i]["TimeSt"].ToString());
-                str2 = SqlText(table.Rows[i]["TimeEnd"].ToString());
+                int serialNo = int.Parse(table.Rows[i]["SerialNo"].ToString());
+                timeStart = SqlText(table.Rows[i]["TimeSt"].ToString());
+                timeEnd = SqlText(table.Rows[i]["TimeEnd"].ToString());
                 // Same quote doubling as SqlText, written inline.
-                str3 = table.Rows[i]["Verify"].ToString().Replace("'", "''");
-                object[] strArray2 ={ "Insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values('", SqlText(this.DeviceId), "',", num3, ",'", str, "','", str2, "','", str3, "')" };
-                string item = string.Concat(strArray2);
-                alist.Add(item);
+                verify = table.Rows[i]["Verify"].ToString().Replace("'", "''");
+                object[] insertPieces ={ "Insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values('", SqlText(this.DeviceId), "',", serialNo, ",'", timeStart, "','", timeEnd, "','", verify, "')" };
+                string insertSql = string.Concat(insertPieces);
+                alist.Add(insertSql);
             }
             return alist;
         }
@@ -327,17 +327,17 @@ namespace Attend.AccessControl
         private void LoadMachine()
         {
             string strSql = "";
-            int num2 = 0;
+            int rowCount = 0;
             this.lvDevice.Items.Clear();
             // The current device is excluded so it cannot be chosen as its own source.
             strSql = "select DeviceId,DeviceName From Machines where DeviceId <>'" + SqlText(this.DeviceId) + "'";
             DataTable table = DBHelp.ExecuteDataTable(strSql);
             if (table != null)
             {
-                num2 = table.Rows.Count;
-                if (num2 != 0)
+                rowCount = table.Rows.Count;
+                if (rowCount != 0)
                 {
-                    for (int i = 0; i < num2; i++)
+                    for (int i = 0; i < rowCount; i++)
                     {
                         ListViewItem item = new ListViewItem();
                         // The item text must be the DeviceId, because the Copy methods read it
