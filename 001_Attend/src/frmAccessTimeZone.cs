@@ -100,14 +100,14 @@ namespace Attend
 
         private void butRead_Click(object sender, EventArgs e)
         {
-            bool flag;
-            int num;
-            int num2 = 5;
-            int num3 = 0;
-            int num4;
-            string str;
-            string str2;
-            string str3;
+            bool success;
+            int machineNumber;
+            int verifyMode = 5;
+            int zoneIndex = 0;
+            int rowId;
+            string startTime;
+            string endTime;
+            string updateSql;
             ArrayList sqlArray = new ArrayList();
             // Clearing the label and calling DoEvents let it repaint before the blocking device
             // call.
@@ -115,8 +115,8 @@ namespace Attend
             Application.DoEvents();
             if (this.cmbTimeZone0.Text != "")
             {
-                // cmbTimeZone0 lists 1..50, so num3 is the 0-based zone index.
-                num3 = int.Parse(this.cmbTimeZone0.Text) - 1;
+                // cmbTimeZone0 lists 1..50, so zoneIndex is the 0-based zone index.
+                zoneIndex = int.Parse(this.cmbTimeZone0.Text) - 1;
                 if (this.lvItem != null)
                 {
                     if (this.lvItem.Text == "")
@@ -125,8 +125,8 @@ namespace Attend
                     }
                     else
                     {
-                        num = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
-                        if (num == 0)
+                        machineNumber = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
+                        if (machineNumber == 0)
                         {
                             MessageBox.Show(Resource1.publicConnectFaile);
                         }
@@ -134,7 +134,7 @@ namespace Attend
                         {
                             // The device is disabled for the transfer and re-enabled before
                             // disconnecting. Every device path in this form keeps this order.
-                            flag = bpc.EnableDevice(num, 0);
+                            success = bpc.EnableDevice(machineNumber, 0);
                             // The array is pinned so that the address handed to the control stays
                             // valid while the device fills it. The handle is freed once the device
                             // call and the disconnect have finished.
@@ -144,11 +144,11 @@ namespace Attend
                             // Info type 3 is the same code butWrite passes to SetDeviceLongInfo,
                             // so both calls move the whole table of 2000 ints (50 zones * 8
                             // sections * 5).
-                            flag = bpc.GetDeviceLongInfo(num, 3, ref pDatStruct);
-                            bpc.EnableDevice(num, 1);
+                            success = bpc.GetDeviceLongInfo(machineNumber, 3, ref pDatStruct);
+                            bpc.EnableDevice(machineNumber, 1);
                             DeviceHelp.DisConnectDevice();
                             handle.Free();
-                            if (flag)
+                            if (success)
                             {
                                 for (int i = 0; i < 7 && i < this.dgvTimeZone.RowCount; i++)
                                 {
@@ -156,28 +156,28 @@ namespace Attend
                                     // grid must therefore be loaded for the same zone, in SerialNo
                                     // order. Only sections 0..6 are read back, and none past the
                                     // grid's rows.
-                                    num4 = int.Parse(this.dgvTimeZone["Id", i].Value.ToString());
+                                    rowId = int.Parse(this.dgvTimeZone["Id", i].Value.ToString());
                                     // timeZoneInfo holds five ints per section: start hour, start
                                     // minute, end hour, end minute and verify mode. A section's
                                     // first index is ((zone - 1) * 8 + section) * 5, so zone 3,
                                     // section 1 starts at ((2 * 8) + 1) * 5 = 85.
-                                    str = this.timeZoneInfo[((num3 * this.DBTIMESECTION_COUNT) + i) * 5].ToString("00") + ":" + this.timeZoneInfo[(((num3 * this.DBTIMESECTION_COUNT) + i) * 5) + 1].ToString("00");
-                                    str2 = this.timeZoneInfo[(((num3 * this.DBTIMESECTION_COUNT) + i) * 5) + 2].ToString("00") + ":" + this.timeZoneInfo[(((num3 * this.DBTIMESECTION_COUNT) + i) * 5) + 3].ToString("00");
+                                    startTime = this.timeZoneInfo[((zoneIndex * this.DBTIMESECTION_COUNT) + i) * 5].ToString("00") + ":" + this.timeZoneInfo[(((zoneIndex * this.DBTIMESECTION_COUNT) + i) * 5) + 1].ToString("00");
+                                    endTime = this.timeZoneInfo[(((zoneIndex * this.DBTIMESECTION_COUNT) + i) * 5) + 2].ToString("00") + ":" + this.timeZoneInfo[(((zoneIndex * this.DBTIMESECTION_COUNT) + i) * 5) + 3].ToString("00");
                                     // Only the first DBVMTIMEZONE_COUNT * 8 = 80 sections, that is
                                     // zones 1..10, take a verify mode from the device. Later zones
                                     // always get DBSYSTEMDEFAULT_VM. butWrite and
                                     // cmbTimeZone0_SelectedIndexChanged apply the same limit of 10
                                     // zones.
-                                    if (((num3 * this.DBTIMESECTION_COUNT) + i) < (this.DBVMTIMEZONE_COUNT * 8))
+                                    if (((zoneIndex * this.DBTIMESECTION_COUNT) + i) < (this.DBVMTIMEZONE_COUNT * 8))
                                     {
-                                        num2 = this.timeZoneInfo[(((num3 * this.DBTIMESECTION_COUNT) + i) * 5) + 4];
+                                        verifyMode = this.timeZoneInfo[(((zoneIndex * this.DBTIMESECTION_COUNT) + i) * 5) + 4];
                                     }
                                     else
                                     {
-                                        num2 = this.DBSYSTEMDEFAULT_VM;
+                                        verifyMode = this.DBSYSTEMDEFAULT_VM;
                                     }
-                                    str3 = "Update AccessTimeZone Set StartTime='" + str + "' ,EndTime='" + str2 + "', Verification='" + DeviceHelp.VerifyMode(num2) + "' where id=" + num4;
-                                    sqlArray.Add(str3);
+                                    updateSql = "Update AccessTimeZone Set StartTime='" + startTime + "' ,EndTime='" + endTime + "', Verification='" + DeviceHelp.VerifyMode(verifyMode) + "' where id=" + rowId;
+                                    sqlArray.Add(updateSql);
                                 }
                             }
                             if (sqlArray.Count > 0)
@@ -213,10 +213,10 @@ namespace Attend
             }
             else
             {
-                int num4;
-                string str;
-                int num2 = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
-                if (num2 == 0)
+                int enrollId;
+                string updateSql;
+                int machineNumber = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
+                if (machineNumber == 0)
                 {
                     MessageBox.Show(Resource1.publicConnectFaile);
                 }
@@ -224,21 +224,21 @@ namespace Attend
                 {
                     // The device stays disabled for the whole loop and for the database write, and
                     // is re-enabled only after both.
-                    bool flag = bpc.EnableDevice(num2, 0);
+                    bool success = bpc.EnableDevice(machineNumber, 0);
                     for (int i = 0; i < count; i++)
                     {
                         // Only checked rows are read. Unchecked rows keep their grid values and
                         // get no database update.
                         if ((bool)this.dgvEmp.Rows[i].Cells["colSelected"].Value)
                         {
-                            num4 = int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
+                            enrollId = int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
                             GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                             IntPtr ptr = handle.AddrOfPinnedObject();
                             IntPtr password = ptr;
                             // Backup number 14 must match the one butUpdown passes to
                             // SetEnrollData1, or reads and writes would address different data.
-                            flag = bpc.GetEnrollData1(num2, num4, 14, ref privilege, ref password, ref this.glngEnrollPData);
-                            if (flag)
+                            success = bpc.GetEnrollData1(machineNumber, enrollId, 14, ref privilege, ref password, ref this.glngEnrollPData);
+                            if (success)
                             {
                                 // The device packs the five zones into one int, six bits each
                                 // (base 0x40), TimeZone0 in the lowest bits, each stored as zone
@@ -255,8 +255,8 @@ namespace Attend
                                 this.glngEnrollPData /= 0x40;
                                 this.dgvEmp.Rows[i].Cells["colTimeZone4"].Value = 1 + int.Parse(Convert.ToString((int)(this.glngEnrollPData % 0x40)));
                                 this.glngEnrollPData /= 0x40;
-                                str = "Update Employee Set TimeZone0=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone0"].Value.ToString()) + ",TimeZone1=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone1"].Value.ToString()) + ",TimeZone2=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone2"].Value.ToString()) + ",TimeZone3=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone3"].Value.ToString()) + ",TimeZone4=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone4"].Value.ToString()) + " Where EnrollId=" + int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
-                                sqlArray.Add(str);
+                                updateSql = "Update Employee Set TimeZone0=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone0"].Value.ToString()) + ",TimeZone1=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone1"].Value.ToString()) + ",TimeZone2=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone2"].Value.ToString()) + ",TimeZone3=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone3"].Value.ToString()) + ",TimeZone4=" + int.Parse(this.dgvEmp.Rows[i].Cells["colTimeZone4"].Value.ToString()) + " Where EnrollId=" + int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
+                                sqlArray.Add(updateSql);
                             }
                             handle.Free();
                         }
@@ -266,7 +266,7 @@ namespace Attend
                         DBHelp.ExecuteSqlTran(sqlArray);
                         this.labMess.Text = Resource1.publicSuccess;
                     }
-                    flag = bpc.EnableDevice(num2, 1);
+                    success = bpc.EnableDevice(machineNumber, 1);
                     DeviceHelp.DisConnectDevice();
                 }
             }
@@ -279,24 +279,24 @@ namespace Attend
             // EndEdit commits a checkbox that is still being edited, so colSelected reflects the
             // user's last click.
             this.dgvEmp.EndEdit();
-            int num;
+            int rowIndex;
             ArrayList sqlArray = new ArrayList();
             if (rowCount != 0)
             {
-                for (num = 0; num < rowCount; num++)
+                for (rowIndex = 0; rowIndex < rowCount; rowIndex++)
                 {
-                    if ((bool)this.dgvEmp.Rows[num].Cells["colSelected"].Value)
+                    if ((bool)this.dgvEmp.Rows[rowIndex].Cells["colSelected"].Value)
                     {
                         // cmbTimeZone1..5 feed TimeZone0..4, one step apart, because cmbTimeZone0
                         // is the zone selector of the upper panel. This changes only the grid and
                         // the database; butUpdown sends the values to the device.
-                        this.dgvEmp.Rows[num].Cells["colTimeZone0"].Value = this.cmbTimeZone1.Text;
-                        this.dgvEmp.Rows[num].Cells["colTimeZone1"].Value = this.cmbTimeZone2.Text;
-                        this.dgvEmp.Rows[num].Cells["colTimeZone2"].Value = this.cmbTimeZone3.Text;
-                        this.dgvEmp.Rows[num].Cells["colTimeZone3"].Value = this.cmbTimeZone4.Text;
-                        this.dgvEmp.Rows[num].Cells["colTimeZone4"].Value = this.cmbTimeZone5.Text;
-                        string str = "Update Employee Set TimeZone0=" + int.Parse(this.cmbTimeZone1.Text) + ",TimeZone1=" + int.Parse(this.cmbTimeZone2.Text) + ",TimeZone2=" + int.Parse(this.cmbTimeZone3.Text) + ",TimeZone3=" + int.Parse(this.cmbTimeZone4.Text) + ",TimeZone4=" + int.Parse(this.cmbTimeZone5.Text) + " Where EnrollId=" + int.Parse(this.dgvEmp.Rows[num].Cells["colEnrollId"].Value.ToString());
-                        sqlArray.Add(str);
+                        this.dgvEmp.Rows[rowIndex].Cells["colTimeZone0"].Value = this.cmbTimeZone1.Text;
+                        this.dgvEmp.Rows[rowIndex].Cells["colTimeZone1"].Value = this.cmbTimeZone2.Text;
+                        this.dgvEmp.Rows[rowIndex].Cells["colTimeZone2"].Value = this.cmbTimeZone3.Text;
+                        this.dgvEmp.Rows[rowIndex].Cells["colTimeZone3"].Value = this.cmbTimeZone4.Text;
+                        this.dgvEmp.Rows[rowIndex].Cells["colTimeZone4"].Value = this.cmbTimeZone5.Text;
+                        string updateSql = "Update Employee Set TimeZone0=" + int.Parse(this.cmbTimeZone1.Text) + ",TimeZone1=" + int.Parse(this.cmbTimeZone2.Text) + ",TimeZone2=" + int.Parse(this.cmbTimeZone3.Text) + ",TimeZone3=" + int.Parse(this.cmbTimeZone4.Text) + ",TimeZone4=" + int.Parse(this.cmbTimeZone5.Text) + " Where EnrollId=" + int.Parse(this.dgvEmp.Rows[rowIndex].Cells["colEnrollId"].Value.ToString());
+                        sqlArray.Add(updateSql);
                     }
                 }
                 if (sqlArray.Count > 0)
@@ -330,14 +330,14 @@ namespace Attend
         private void butUpdown_Click(object sender, EventArgs e)
         {
             bool flag;
-            int num;
-            int num2;
-            int num4;
+            int rowCount;
+            int machineNumber;
+            int enrollId;
             int safecode = 0;
             this.glngEnrollPData = 0;
             Application.DoEvents();
-            num = this.dgvEmp.Rows.Count;
-            if (num != 0)
+            rowCount = this.dgvEmp.Rows.Count;
+            if (rowCount != 0)
             {
                 this.labMess.Text = "";
                 if (this.lvItem.Text == "")
@@ -346,20 +346,20 @@ namespace Attend
                 }
                 else
                 {
-                    num2 = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
-                    if (num2 == 0)
+                    machineNumber = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
+                    if (machineNumber == 0)
                     {
                         MessageBox.Show(Resource1.publicConnectFaile);
                         this.labMess.Text = Resource1.publicConnectFaile;
                     }
                     else
                     {
-                        flag = bpc.EnableDevice(num2, 0);
-                        for (int i = 0; i < num; i++)
+                        flag = bpc.EnableDevice(machineNumber, 0);
+                        for (int i = 0; i < rowCount; i++)
                         {
                             if ((bool)this.dgvEmp.Rows[i].Cells["colSelected"].Value)
                             {
-                                num4 = int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
+                                enrollId = int.Parse(this.dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
                                 // This is the inverse of the decoding in butReadPermis, built in
                                 // Horner form from TimeZone4 down, so the result is the sum of
                                 // (zone - 1) * 64^k for k = 0..4. Zones 1,2,50,50,50 give 0 + 1*64
@@ -374,11 +374,11 @@ namespace Attend
                                 GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                                 IntPtr ptr = handle.AddrOfPinnedObject();
                                 IntPtr password = ptr;
-                                bpc.SetEnrollData1(num2, num4, 14, safecode, ref password, this.glngEnrollPData);
+                                bpc.SetEnrollData1(machineNumber, enrollId, 14, safecode, ref password, this.glngEnrollPData);
                                 handle.Free();
                             }
                         }
-                        flag = bpc.EnableDevice(num2, 1);
+                        flag = bpc.EnableDevice(machineNumber, 1);
                         DeviceHelp.DisConnectDevice();
                     }
                 }
@@ -393,20 +393,20 @@ namespace Attend
             }
             else
             {
-                bool flag;
+                bool success;
                 // Row i is copied into slot i, so the rows, ordered by TimeNo then SerialNo, must
                 // cover every zone's sections in order, 8 per zone including SerialNo 8. A missing
                 // row shifts every later section into the wrong slot. More than 400 rows (50 * 8)
                 // run past the end of timeZoneInfo.
                 string strSql = "select StartTime,EndTime,Verification From AccessTimeZone Where Deviceid='" + this.lvItem.Text.Replace("'", "''") + "'  order by TimeNo,SerialNo";
-                int num;
+                int rowCount;
                 DataTable table = DBHelp.ExecuteDataTable(strSql);
-                num = (table == null) ? 0 : table.Rows.Count;
-                if ((table != null) && (num != 0))
+                rowCount = (table == null) ? 0 : table.Rows.Count;
+                if ((table != null) && (rowCount != 0))
                 {
                     // Slots past the last row keep whatever the buffer last held, either from
                     // TimeZoneInit or from an earlier read.
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < rowCount; i++)
                     {
                         // Times are taken as "HH:mm", with hours at positions 0-1 and minutes at
                         // 3-4.
@@ -425,19 +425,19 @@ namespace Attend
                             this.timeZoneInfo[(i * 5) + 4] = 0;
                         }
                     }
-                    int num3 = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
-                    if (num3 == 0)
+                    int machineNumber = DeviceHelp.ConnectDevice(this.lvItem, new ListView());
+                    if (machineNumber == 0)
                     {
                         MessageBox.Show(Resource1.publicConnectFaile);
                     }
                     else
                     {
-                        flag = bpc.EnableDevice(num3, 0);
+                        success = bpc.EnableDevice(machineNumber, 0);
                         GCHandle handle = GCHandle.Alloc(this.timeZoneInfo, GCHandleType.Pinned);
                         IntPtr ptr = handle.AddrOfPinnedObject();
                         IntPtr pDatStruct = ptr;
-                        flag = bpc.SetDeviceLongInfo(num3, 3, ref pDatStruct);
-                        if (flag)
+                        success = bpc.SetDeviceLongInfo(machineNumber, 3, ref pDatStruct);
+                        if (success)
                         {
                             this.labMess.Text = Resource1.publicSuccess;
                         }
@@ -445,7 +445,7 @@ namespace Attend
                         {
                             this.labMess.Text = Resource1.frmDoorSetingWriteBaseFaile;
                         }
-                        flag = bpc.EnableDevice(num3, 1);
+                        success = bpc.EnableDevice(machineNumber, 1);
                         DeviceHelp.DisConnectDevice();
                         // The handle is freed only after the device call and the disconnect have
                         // finished.
@@ -496,7 +496,7 @@ namespace Attend
         {
             int count;
             string sDeviceId = "";
-            string sFlag = "";
+            string deviceType = "";
 
             count = this.lvDevice.Items.Count;
             if (count != 0)
@@ -507,7 +507,7 @@ namespace Attend
                     {
                         sDeviceId = this.lvDevice.Items[i].Text;
                         // SubItems[8] is the device type, the ninth column filled by LoadDevice.
-                        sFlag = this.lvDevice.Items[i].SubItems[8].Text;
+                        deviceType = this.lvDevice.Items[i].SubItems[8].Text;
                         break;
                     }
                 }
@@ -524,7 +524,7 @@ namespace Attend
                 }
                 // LoadVerify rebuilds the choices for the device type. LoadTimeZone does nothing
                 // when no device is selected, because sDeviceId stays empty.
-                this.LoadVerify(sFlag);
+                this.LoadVerify(deviceType);
                 this.LoadTimeZone(sDeviceId);
             }
         }
@@ -557,14 +557,14 @@ namespace Attend
         {
             foreach (TreeNode node in childNodes.Nodes)
             {
-                string[] strArray = node.Tag.ToString().Split(new char[] { '#' });
+                string[] tagParts = node.Tag.ToString().Split(new char[] { '#' });
                 if (this._deptID == "")
                 {
-                    this._deptID = strArray[0];
+                    this._deptID = tagParts[0];
                 }
                 else
                 {
-                    this._deptID = this._deptID + "," + strArray[0];
+                    this._deptID = this._deptID + "," + tagParts[0];
                 }
                 this.FindDeptID(node);
             }
@@ -1120,62 +1120,62 @@ namespace Attend
             this.dgvEmp.Columns.Clear();
             if (table != null)
             {
-                DataGridViewCheckBoxColumn column = new DataGridViewCheckBoxColumn();
-                column.HeaderText = Resource1.publicSelect;
-                column.Width = 40;
-                column.Name = "colSelected";
-                column.ReadOnly = false;
-                column.ThreeState = false;
-                this.dgvEmp.Columns.Add(column);
+                DataGridViewCheckBoxColumn selectedColumn = new DataGridViewCheckBoxColumn();
+                selectedColumn.HeaderText = Resource1.publicSelect;
+                selectedColumn.Width = 40;
+                selectedColumn.Name = "colSelected";
+                selectedColumn.ReadOnly = false;
+                selectedColumn.ThreeState = false;
+                this.dgvEmp.Columns.Add(selectedColumn);
 
-                DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
-                column2.HeaderText = Resource1.frmEmployeelabEnrollID;
-                column2.Width = 80;
-                column2.Name = "colEnrollId";
-                column2.ReadOnly = false;
-                this.dgvEmp.Columns.Add(column2);
+                DataGridViewTextBoxColumn enrollIdColumn = new DataGridViewTextBoxColumn();
+                enrollIdColumn.HeaderText = Resource1.frmEmployeelabEnrollID;
+                enrollIdColumn.Width = 80;
+                enrollIdColumn.Name = "colEnrollId";
+                enrollIdColumn.ReadOnly = false;
+                this.dgvEmp.Columns.Add(enrollIdColumn);
 
-                DataGridViewTextBoxColumn column3 = new DataGridViewTextBoxColumn();
-                column3.HeaderText = Resource1.publicEmpName;
-                column3.Width = 80;
-                column3.ReadOnly = true;
-                column3.Name = "colEmpName";
-                this.dgvEmp.Columns.Add(column3);
+                DataGridViewTextBoxColumn empNameColumn = new DataGridViewTextBoxColumn();
+                empNameColumn.HeaderText = Resource1.publicEmpName;
+                empNameColumn.Width = 80;
+                empNameColumn.ReadOnly = true;
+                empNameColumn.Name = "colEmpName";
+                this.dgvEmp.Columns.Add(empNameColumn);
 
-                DataGridViewTextBoxColumn column4 = new DataGridViewTextBoxColumn();
-                column4.HeaderText = Resource1.frmShiftTN1;
-                column4.Width = 80;
-                column4.ReadOnly = true;
-                column4.Name = "colTimeZone0";
-                this.dgvEmp.Columns.Add(column4);
+                DataGridViewTextBoxColumn timeZone0Column = new DataGridViewTextBoxColumn();
+                timeZone0Column.HeaderText = Resource1.frmShiftTN1;
+                timeZone0Column.Width = 80;
+                timeZone0Column.ReadOnly = true;
+                timeZone0Column.Name = "colTimeZone0";
+                this.dgvEmp.Columns.Add(timeZone0Column);
 
-                DataGridViewTextBoxColumn column5 = new DataGridViewTextBoxColumn();
-                column5.HeaderText = Resource1.frmShiftTN2;
-                column5.Width = 80;
-                column5.ReadOnly = true;
-                column5.Name = "colTimeZone1";
-                this.dgvEmp.Columns.Add(column5);
+                DataGridViewTextBoxColumn timeZone1Column = new DataGridViewTextBoxColumn();
+                timeZone1Column.HeaderText = Resource1.frmShiftTN2;
+                timeZone1Column.Width = 80;
+                timeZone1Column.ReadOnly = true;
+                timeZone1Column.Name = "colTimeZone1";
+                this.dgvEmp.Columns.Add(timeZone1Column);
 
-                DataGridViewTextBoxColumn column6 = new DataGridViewTextBoxColumn();
-                column6.HeaderText = Resource1.frmShiftTN3;
-                column6.Width = 80;
-                column6.ReadOnly = true;
-                column6.Name = "colTimeZone2";
-                this.dgvEmp.Columns.Add(column6);
+                DataGridViewTextBoxColumn timeZone2Column = new DataGridViewTextBoxColumn();
+                timeZone2Column.HeaderText = Resource1.frmShiftTN3;
+                timeZone2Column.Width = 80;
+                timeZone2Column.ReadOnly = true;
+                timeZone2Column.Name = "colTimeZone2";
+                this.dgvEmp.Columns.Add(timeZone2Column);
 
-                DataGridViewTextBoxColumn column7 = new DataGridViewTextBoxColumn();
-                column7.HeaderText = Resource1.frmShiftTN4;
-                column7.Width = 80;
-                column7.ReadOnly = true;
-                column7.Name = "colTimeZone3";
-                this.dgvEmp.Columns.Add(column7);
+                DataGridViewTextBoxColumn timeZone3Column = new DataGridViewTextBoxColumn();
+                timeZone3Column.HeaderText = Resource1.frmShiftTN4;
+                timeZone3Column.Width = 80;
+                timeZone3Column.ReadOnly = true;
+                timeZone3Column.Name = "colTimeZone3";
+                this.dgvEmp.Columns.Add(timeZone3Column);
 
-                DataGridViewTextBoxColumn column8 = new DataGridViewTextBoxColumn();
-                column8.HeaderText = Resource1.frmShiftTN5;
-                column8.Width = 80;
-                column8.ReadOnly = true;
-                column8.Name = "colTimeZone4";
-                this.dgvEmp.Columns.Add(column8);
+                DataGridViewTextBoxColumn timeZone4Column = new DataGridViewTextBoxColumn();
+                timeZone4Column.HeaderText = Resource1.frmShiftTN5;
+                timeZone4Column.Width = 80;
+                timeZone4Column.ReadOnly = true;
+                timeZone4Column.Name = "colTimeZone4";
+                this.dgvEmp.Columns.Add(timeZone4Column);
 
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
@@ -1201,13 +1201,13 @@ namespace Attend
         private void LoadDevice()
         {
             string strSql = "";
-            int num = 0;
+            int rowCount = 0;
             strSql = "select DeviceId,DeviceName,ConnectType,IpAddress,Port,BaudRate, SerialPort,CommPassword,DeviceType from Machines where Enabled = 1 and Access=1 and DeviceType<>'A30' and DeviceType<>'A50'";
             DataTable table = DBHelp.ExecuteDataTable(strSql);
-            num = table.Rows.Count;
-            if (num != 0)
+            rowCount = table.Rows.Count;
+            if (rowCount != 0)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     ListViewItem item = new ListViewItem();
                     item.Text = table.Rows[i]["DeviceId"].ToString();
@@ -1391,9 +1391,9 @@ namespace Attend
             string childNodes = "";
             this._deptID = "";
             this.sqlAll = "";
-            string[] strArray = this.tvTree.SelectedNode.Tag.ToString().Split(new char[] { '#' });
+            string[] tagParts = this.tvTree.SelectedNode.Tag.ToString().Split(new char[] { '#' });
 
-            this.deptID = int.Parse(strArray[0]);
+            this.deptID = int.Parse(tagParts[0]);
             // Department 1 with _allDept set applies no filter, so every employee is listed.
             if (this.deptID == 1)
             {
