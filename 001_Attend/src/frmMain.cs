@@ -219,12 +219,12 @@ namespace Attend
 		/// its "2" image. Each click flips the flag, so the flag and the visibility must always
 		/// change together.
 		/// </summary>
-		private bool flag1 = false, flag2 = false, flag3 = false, flag4 = false;
+		private bool gpBoxUp1Shown = false, gpBoxUp2Shown = false, gpBoxUp3Shown = false, gpBoxUp4Shown = false;
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             // Collapse branch: panel shown now, so hide it and switch to the "1" image. Any
             // language other than the three listed falls back to the English image.
-            if (flag1)
+            if (gpBoxUp1Shown)
             {
                 switch (Global.Language)
                 {
@@ -241,7 +241,7 @@ namespace Attend
                         picBoxUp1.Image = Attend.Properties.Resources.EnDevice1;
                         break;
                 }
-                flag1 = false;
+                gpBoxUp1Shown = false;
                 gpBoxUp1.Visible = false;
             }
             else
@@ -261,7 +261,7 @@ namespace Attend
                         picBoxUp1.Image = Attend.Properties.Resources.EnDevice2;
                         break;
                 }
-                flag1 = true;
+                gpBoxUp1Shown = true;
                 gpBoxUp1.Visible = true;
             }
         }
@@ -280,7 +280,7 @@ namespace Attend
         //系统设置列表图片的单击事件处理
         private void picBoxUp2_Click(object sender, EventArgs e)
         {
-            if (flag2)
+            if (gpBoxUp2Shown)
             {
                 switch (Global.Language)
                 {
@@ -298,7 +298,7 @@ namespace Attend
                         break;
                 }
                 gpBoxUp2.Visible = false;
-                flag2 = false;
+                gpBoxUp2Shown = false;
             }
             else
             {
@@ -318,13 +318,13 @@ namespace Attend
                         break;
                 }
                 gpBoxUp2.Visible = true;
-                flag2 = true;
+                gpBoxUp2Shown = true;
             }
         }
 
         private void picBoxUp3_Click(object sender, EventArgs e)
         {
-            if (flag3)
+            if (gpBoxUp3Shown)
             {
                 switch (Global.Language)
                 {
@@ -342,7 +342,7 @@ namespace Attend
                         break;
                 }
                 gpBoxUp3.Visible = false;
-                flag3 = false;
+                gpBoxUp3Shown = false;
             }
             else
             {
@@ -362,13 +362,13 @@ namespace Attend
                         break;
                 }
                 gpBoxUp3.Visible = true;
-                flag3 = true;
+                gpBoxUp3Shown = true;
             }
         }
 
         private void picBoxUp4_Click(object sender, EventArgs e)
         {
-            if (flag4)
+            if (gpBoxUp4Shown)
             {
                 switch (Global.Language)
                 {
@@ -386,7 +386,7 @@ namespace Attend
                         break;
                 }
                 gpBoxUp4.Visible = false;
-                flag4 = false;
+                gpBoxUp4Shown = false;
             }
             else
             {
@@ -406,7 +406,7 @@ namespace Attend
                         break;
                 }
                 gpBoxUp4.Visible = true;
-                flag4 = true;
+                gpBoxUp4Shown = true;
             }
         }
 
@@ -1283,8 +1283,8 @@ namespace Attend
                 if (lvDevice.Items[i].Selected)
                 {
                     iHandle = DeviceHelp.ConnectDevice(lvDevice.Items[i], lvMessage);
-                    bool flag = DeviceHelp.ClearKeeperData(iHandle, lvMessage);
-                    if (flag)
+                    bool cleared = DeviceHelp.ClearKeeperData(iHandle, lvMessage);
+                    if (cleared)
                     {
                         Global.AddLvMessage(lvMessage, Resource1.frmMainClearKeeperDataSuccess);
                     }
