@@ -561,7 +561,7 @@ namespace Attend
             DateTime dtFrom;
             DateTime dtTo;
             int checkCount;
-            int i1 = 0;
+            int pairCount = 0;
             if (cmbShift.Text == ""||cmbShift.Text.Length==0)
             {
                 Global.MessString(Resource1.frmUserScheduleShiftNull, Resource1.publicPrompt );
@@ -608,7 +608,7 @@ namespace Attend
                         }
                         // Counts generated statement pairs; zero means no row was checked or the
                         // range is empty.
-                        i1++;
+                        pairCount++;
 
                         // Single quotes are doubled so the value stays inside its SQL string
                         // literal.
@@ -627,7 +627,7 @@ namespace Attend
                 }
 
             }
-            if ( i1==0)
+            if ( pairCount==0)
             {
                 Global.MessString(Resource1.publicSelectOne, Resource1.publicPrompt);
                 return;
