@@ -506,9 +506,9 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
 
                 // Selection is cleared and then set on curRow so the saved record stays
                 // highlighted after the reload.
-                foreach (DataGridViewRow xx in dgvEmployee.SelectedRows)
+                foreach (DataGridViewRow row in dgvEmployee.SelectedRows)
                 {
-                    xx.Selected = false;
+                    row.Selected = false;
                 }
                 this._saveMode = "";
                 if (curRow >= 0)
@@ -734,9 +734,9 @@ CardID,TelPhone,Mobile,Nation,FamilyAddress,Permission,Duty,State,City,Marriage,
         private void tlSpFind_Click(object sender, EventArgs e)
         {
             int curRow;
-            foreach (DataGridViewRow xx in dgvEmployee.SelectedRows)
+            foreach (DataGridViewRow row in dgvEmployee.SelectedRows)
             {
-                xx.Selected = false;
+                row.Selected = false;
             }
             curRow = FindGrid(tlSpTxt.Text);
             // 0 is treated as no match, so nothing is loaded.

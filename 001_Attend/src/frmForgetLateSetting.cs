@@ -96,7 +96,7 @@ namespace Attend
 
         private void tvDepart_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string xx = "";
+            string childDeptIds = "";
             // Cleared so IDs from the previous selection do not carry into this walk.
             _deptID = "";
             sqlAll = "";
@@ -125,14 +125,14 @@ namespace Attend
                 }
                 else
                 {
-                    xx = FindDeptID(e.Node);
-                    if (xx == "")
+                    childDeptIds = FindDeptID(e.Node);
+                    if (childDeptIds == "")
                     {
                         sqlAll = " And ( a.deptID=" + deptID + ")";
                     }
                     else
                     {
-                        sqlAll = " And a.deptID in (" + deptID + "," + xx + ")";
+                        sqlAll = " And a.deptID in (" + deptID + "," + childDeptIds + ")";
                     }
                 }
             }
@@ -146,17 +146,17 @@ namespace Attend
         /// </summary>
         private string FindDeptID(TreeNode childNodes)
         {
-            string[] xx;
+            string[] tagParts;
             foreach (TreeNode subNode in childNodes.Nodes)
             {
-                xx = subNode.Tag.ToString().Split('#');
+                tagParts = subNode.Tag.ToString().Split('#');
                 if (_deptID == "")
                 {
-                    _deptID = xx[0];
+                    _deptID = tagParts[0];
                 }
                 else
                 {
-                    _deptID = _deptID + "," + xx[0];
+                    _deptID = _deptID + "," + tagParts[0];
                 }
                 FindDeptID(subNode);
             }
@@ -216,7 +216,7 @@ namespace Attend
             int count;
 
             DateTime st,end;
-            DateTime xx,timespan;
+            DateTime punchTime,timespan;
             int num;
             int sel = 0;
             ArrayList list = new ArrayList();
@@ -261,17 +261,17 @@ namespace Attend
                         if (time.Length == 0) return;
                         // The date part of the current day plus a time such as 08:05 gives
                         // 08:05:00 on that day.
-                        xx = DateTime.Parse(timespan.ToShortDateString() + " " + time + ":00");
+                        punchTime = DateTime.Parse(timespan.ToShortDateString() + " " + time + ":00");
                         // For DBtype 0 the date goes between # delimiters. Other types insert it
                         // between single quotes.
                         if (Global.DBtype == 0)
                         {
-                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status ,VerifyMode) values ('" + empName + "'," + enrollId + ",#" + xx.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
+                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status ,VerifyMode) values ('" + empName + "'," + enrollId + ",#" + punchTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                                   "#,'" + cmbType.Text.Replace("'", "''") + "','" + Resource1.publicRecard + "')";
                         }
                         else
                         {
-                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status,VerifyMode) values ('" + empName + "'," + enrollId + ",'" + xx +
+                            sql = "Insert into RecordTable (EmpName,EnrollId,KqDate,Status,VerifyMode) values ('" + empName + "'," + enrollId + ",'" + punchTime +
                                   "','" + cmbType.Text.Replace("'", "''") + "','" + Resource1.publicRecard + "')";
                         }
                         list.Add(sql);
