@@ -548,8 +548,8 @@ namespace Attend
         private void butOk_Click(object sender, EventArgs e)
         {
             //保存
-            string sql0 = "";
-            string sql1 = "";
+            string deleteSql = "";
+            string insertSql = "";
             string name = "";
             string id = "";
             string name1 = "";
@@ -579,8 +579,8 @@ namespace Attend
             // earlier than dtpFrom's, which would cost the last day.
             intDate = (dtTo.Date - dtFrom.Date).Days; //时间差
 
-            ArrayList arrylist0 = new ArrayList();
-            ArrayList arrylist1 = new ArrayList();
+            ArrayList deletes = new ArrayList();
+            ArrayList inserts = new ArrayList();
 
             // The local deptID holds the shift number, read back from the "ShiftNo[ShiftName]"
             // text that LoadShift puts in the combo; "3[Night]" gives 3. A shift number that is
@@ -615,13 +615,13 @@ namespace Attend
                         id = lvEmployee.Items[i].Text.Replace("'", "''");//取得lvEmployee当前行的工号到id
                         name = lvEmployee.Items[i].SubItems[1].Text.Replace("'", "''");//取得姓名
                         //删除数据库表中的时间数据
-                        sql0 = "Delete from UserShift Where EmpId ='" + id + "' and ShiftDate=" + str;
+                        deleteSql = "Delete from UserShift Where EmpId ='" + id + "' and ShiftDate=" + str;
 
-                        arrylist0.Add(sql0);
+                        deletes.Add(deleteSql);
 
                         //插入sql1数据
-                        sql1 = "Insert Into UserShift (EmpId,EmpName,ShiftDate,ShiftNo) values ('" + id + "','" + name + "'," + str + "," + deptID + ")";
-                        arrylist1.Add(sql1);
+                        insertSql = "Insert Into UserShift (EmpId,EmpName,ShiftDate,ShiftNo) values ('" + id + "','" + name + "'," + str + "," + deptID + ")";
+                        inserts.Add(insertSql);
                     }
 
                 }
@@ -634,8 +634,8 @@ namespace Attend
             }
             // All deletes run before any insert, so an earlier assignment for the same employee
             // and day is removed and not kept beside the new one.
-            arrylist0.AddRange(arrylist1);
-            DBHelp.ExecuteSqlTran(arrylist0);
+            deletes.AddRange(inserts);
+            DBHelp.ExecuteSqlTran(deletes);
 
             LoadUserShift(LoadSQlWhere());
         }

@@ -379,10 +379,10 @@ namespace Attend.AccessControl
             // New numbers are always one above the highest stored, so gaps are not reused: with
             // doors 1, 2 and 3, deleting 2 and adding again gives door 4.
             doorNoMax = doorNoMax + 1;
-            string sql1 = "Insert into ACDoor(DeviceId,DoorNo,DoorName,DoorSensor,Lock,Delay) values('"
+            string insertSql = "Insert into ACDoor(DeviceId,DoorNo,DoorName,DoorSensor,Lock,Delay) values('"
                           + SqlText(DeviceId) + "'," + doorNoMax + ",'" + SqlText(doorName) + "','"
                           + SqlText(doorSensor) + "'," + lockTime + "," + delay + ")";
-            DBHelp.ExecuteSql(sql1);
+            DBHelp.ExecuteSql(insertSql);
             LoadlvTimeZone();
         }
 
