@@ -347,16 +347,17 @@ namespace Attend
                 // KqDate gives the date in the culture's short form and the time as HH:mm, e.g.
                 // 2013-12-16 08:05:00 gives "2013-12-16" (in a culture whose short date is
                 // yyyy-MM-dd) and "08:05".
-                kqDate = Convert.ToDateTime(mdbReader["KqDate"]).ToShortDateString();
+                DateTime punch = Convert.ToDateTime(mdbReader["KqDate"]);
+                kqDate = punch.ToShortDateString();
                 if (lastEmpID == tempEmpId && kqDate == lastkqDate)
                 {
                     if (tempKqTime == "")
                     {
-                        tempKqTime = Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
+                        tempKqTime = punch.ToString("HH:mm");
                     }
                     else
                     {
-                        tempKqTime = tempKqTime + " " + Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
+                        tempKqTime = tempKqTime + " " + punch.ToString("HH:mm");
                     }
                 }
                 else
@@ -376,11 +377,11 @@ namespace Attend
                     tempKqTime = "";
                     if (tempKqTime == "")
                     {
-                        tempKqTime = Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
+                        tempKqTime = punch.ToString("HH:mm");
                     }
                     else
                     {
-                        tempKqTime = tempKqTime + " " + Convert.ToDateTime(mdbReader["KqDate"]).ToString("HH:mm");
+                        tempKqTime = tempKqTime + " " + punch.ToString("HH:mm");
                     }
 
                 }
