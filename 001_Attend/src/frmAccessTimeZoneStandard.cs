@@ -216,7 +216,6 @@ namespace Attend
 
             //显示时间段0
             cmbTimeZone0.SelectedIndex = 0;
-            LoadDoorBasic();
             LoadVerify();
             LoadVerify(true);
             LoadHoliday();
