@@ -53,7 +53,8 @@ namespace Attend.Tests
             return Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), work);
         }
 
-        static void Select(frmACMain ac, string id)
+        /// <summary>Selects the one controller in frmACMain's list, as a user clicks it.</summary>
+        internal static void Select(frmACMain ac, string id)
         {
             foreach (ListViewItem i in Ui.Get<ListView>(ac, "lvDevice").Items)
                 i.Selected = i.SubItems[1].Text == id;

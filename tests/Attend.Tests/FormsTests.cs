@@ -112,13 +112,6 @@ namespace Attend.Tests
             return id;
         }
 
-        // Selects the one controller in frmACMain's list, as a user clicks it.
-        static void Select(frmACMain ac, string id)
-        {
-            foreach (ListViewItem i in Ui.Get<ListView>(ac, "lvDevice").Items)
-                i.Selected = i.SubItems[1].Text == id;
-        }
-
         [Fact]
         public void AccessControlMainOpensEachFormOfItsTree()
         {
@@ -131,7 +124,7 @@ namespace Attend.Tests
                 foreach (TreeNode node in Ui.Nodes(tree.Nodes).Where(n => n.Tag != null))
                 {
                     string opened = null;
-                    Select(ac, id);
+                    AccessControlTests.Select(ac, id);
                     tree.SelectedNode = node;
                     var shown = Ui.Run(() => Ui.Call(ac, "tvMenu_DoubleClick"), f =>
                     {
@@ -152,7 +145,7 @@ namespace Attend.Tests
             {
                 ac.Show();
                 string id = AddController(ac);
-                Select(ac, id);
+                AccessControlTests.Select(ac, id);
                 DBHelp.ExecuteSql("insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values(@p0,1,'07:00','09:30','卡+指纹')", id);
                 DBHelp.ExecuteSql("insert into ACVerifyTimeZone(DeviceId,SerialNo,TimeSt,TimeEnd,Verify) values(@p0,2,'12:00','13:00','卡+密码')", id);
                 DBHelp.ExecuteSql("insert into ACHoliday(DeviceId,HolidayNo,HolidayDate,HolidayDay) values(@p0,1,'10-01',3)", id);

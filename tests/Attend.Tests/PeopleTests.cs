@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,37 +9,10 @@ namespace Attend.Tests
     /// <summary>Departments, employees and administrators, through the forms frmMain opens for them.</summary>
     public class PeopleTests
     {
-        /// <summary>Like Ui.Run, but answers each message box with its Yes button (a confirmation the job needs).</summary>
-        internal static List<string> RunYes(Action action)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm") continue;
-                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
         /// <summary>The tree node of a department by its name, at any depth.</summary>
         internal static TreeNode FindNode(TreeNodeCollection nodes, string text)
         {
-            foreach (TreeNode n in nodes)
-            {
-                if (n.Text == text) return n;
-                TreeNode c = FindNode(n.Nodes, text);
-                if (c != null) return c;
-            }
-            return null;
+            return Ui.Nodes(nodes).FirstOrDefault(n => n.Text == text);
         }
 
         /// <summary>A department under the root, for an employee test to start from.</summary>
@@ -75,7 +46,7 @@ namespace Attend.Tests
                 Assert.Equal(name + "R", DBHelp.ExecuteDataTable("select deptName from Department where deptId=@p0", dt.Rows[0]["deptId"]).Rows[0][0]);
 
                 tv.SelectedNode = FindNode(tv.Nodes, name + "R");
-                Assert.Equal(new[] { Resource1.frmDepartmentMesDelte, Resource1.frmDepartmentMesDel }, RunYes(() => Ui.Call(form, "tlSpButDel_Click")));
+                Assert.Equal(new[] { Resource1.frmDepartmentMesDelte, Resource1.frmDepartmentMesDel }, Ui.Run(() => Ui.Call(form, "tlSpButDel_Click"), yes: true));
                 Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Department where deptId=@p0", dt.Rows[0]["deptId"]).Rows.Count);
                 Assert.Null(FindNode(tv.Nodes, name + "R"));
             }
@@ -128,7 +99,7 @@ namespace Attend.Tests
                 Assert.Equal("Ann Smith", DBHelp.ExecuteDataTable("select EmpName from Enroll where EnrollId=@p0", int.Parse(enrollId)).Rows[0][0]);
 
                 dgv.Rows[0].Selected = true;
-                Assert.Equal(new[] { Resource1.frmEmployeeDel }, RunYes(() => Ui.Call(form, "tlSpDel_Click")));
+                Assert.Equal(new[] { Resource1.frmEmployeeDel }, Ui.Run(() => Ui.Call(form, "tlSpDel_Click"), yes: true));
                 Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Employee where EnrollID=@p0", int.Parse(enrollId)).Rows.Count);
                 Assert.Equal(0, DBHelp.ExecuteDataTable("select * from Enroll where EnrollId=@p0", int.Parse(enrollId)).Rows.Count);
             }

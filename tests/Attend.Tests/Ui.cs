@@ -16,8 +16,9 @@ namespace Attend.Tests
     {
         const string MessageBoxForm = "System.Windows.Forms.MessageBox+MessageBoxForm";
 
-        /// <summary>Runs the action; each message box shown meanwhile is answered with its default button and its text is returned.</summary>
-        public static List<string> Run(Action action, Action<Form> onDialog = null)
+        /// <summary>Runs the action; each message box shown meanwhile is answered with its default button (with yes, its Yes
+        /// button where it has one: a confirmation the job needs) and its text is returned.</summary>
+        public static List<string> Run(Action action, Action<Form> onDialog = null, bool yes = false)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -28,7 +29,8 @@ namespace Attend.Tests
                     if (f.GetType().FullName == MessageBoxForm)
                     {
                         texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
+                        Button button = yes ? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") : null;
+                        if (button != null) button.PerformClick(); else f.Close();
                     }
                     else if (f.Modal && onDialog != null)
                         onDialog(f);
