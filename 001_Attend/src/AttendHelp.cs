@@ -808,12 +808,12 @@ namespace Attend
             if (Global.DBtype == 0)
             {
                 sqlstring = "select LeaveStDate,LeaveEndDate,LeaveType from "
-                + "UserLeave where LeaveStDate<=#" + ldtKqtime + "# and LeaveStDate>=#" + ldtKqtime + "# and EmpNo='" + SqlText(EmpId) + "'";
+                + "UserLeave where LeaveStDate<=#" + ldtKqtime + "# and LeaveEndDate>=#" + ldtKqtime + "# and EmpNo='" + SqlText(EmpId) + "'";
             }
             else
             {
                 sqlstring = "select LeaveStDate,LeaveEndDate,LeaveType from "
-                + "UserLeave where LeaveStDate<='" + ldtKqtime + "' and LeaveStDate>='" + ldtKqtime + "' and EmpNo='" + SqlText(EmpId) + "'";
+                + "UserLeave where LeaveStDate<='" + ldtKqtime + "' and LeaveEndDate>='" + ldtKqtime + "' and EmpNo='" + SqlText(EmpId) + "'";
             }
 
             dt = DBHelp.ExecuteDataTable(sqlstring);

@@ -216,12 +216,16 @@ namespace Attend
             // txtEmp is read-only and is written only by txtEmp_Click and tvDept_AfterSelect (to
             // empty) and lvEmp_Leave. It therefore holds a comma-separated list of checked
             // EnrollIds or nothing. The list goes into IN(...) unquoted, so the ids are compared as
-            // numbers. Empty means the whole department.
+            // numbers. Empty means the whole department, whose ids then stand in the list; a
+            // department without employees shows nothing.
             strWhere = txtEmp.Text.Trim();
 
             if (strWhere.Length == 0)
             {
                 strSql = " select EnrollId,EmpName,EmpId,DeptName,workTime  from Employee a ,Department b where a.DeptId= b.deptid and b.DeptName='" + txtDept.Text.Trim().Replace("'", "''") + "'";
+                strWhere = EnrollIdList(DBHelp.ExecuteDataTable(strSql));
+                if (strWhere.Length == 0)
+                    return;
             }
             else
             {
@@ -241,12 +245,12 @@ namespace Attend
                 case 1:
                     // Dates arrive here after the # is trimmed off, so this gets the same values
                     // whatever the DBtype.
-                    Loadabnormal(DateTime.Parse(fromDate.Trim('#')), DateTime.Parse(toDate.Trim('#')));
+                    Loadabnormal(DateTime.Parse(fromDate.Trim('#')), DateTime.Parse(toDate.Trim('#')), strWhere);
                     break;
                 case 2:
                     // Result gets strSql, which already limits employees to the chosen department
-                    // and, when given, the chosen EnrollIds. Total and LoadDgvShift receive only
-                    // the id list.
+                    // and, when given, the chosen EnrollIds. Total, Loadabnormal and LoadDgvShift
+                    // receive only the id list.
                     Result(DateTime.Parse(fromDate.Trim('#')), DateTime.Parse(toDate.Trim('#')), strSql);
                     break;
                 case 3:
@@ -727,9 +731,10 @@ namespace Attend
         }
 
         /// <summary>
-        /// Builds its own id list from the checked items in lvEmp rather than reading txtEmp.
+        /// Builds its own id list from the checked items in lvEmp rather than reading txtEmp; with
+        /// none checked it takes the department's ids from the caller.
         /// </summary>
-        private void Loadabnormal(DateTime ldStart, DateTime ldEnd)
+        private void Loadabnormal(DateTime ldStart, DateTime ldEnd, string deptIds)
         {
             int iCount;
             string strEmp = "";
@@ -750,12 +755,10 @@ namespace Attend
 
             }
 
-            // With no checked employee there is no EnrollId filter, so anomalies for every
-            // employee in the range are shown.
+            // With no checked employee the department's employees are shown.
             if (strEmp == "")
-                strEmp = "";
-            else
-                strEmp = " and EnrollId in (" + strEmp + ")";
+                strEmp = deptIds;
+            strEmp = " and EnrollId in (" + strEmp + ")";
             string sql;
 
             // Dates here are written as fixed yyyy-MM-dd text in quotes for every DBtype. The

@@ -242,6 +242,8 @@ namespace Attend
         {
             LoadAntiType();
             LoadDoorBasic();
+            // The group lists are the new door's even when its mode is the one already shown.
+            cmbUserAcceptMode_SelectedIndexChanged(sender, e);
         }
 
         /// <summary>
@@ -486,10 +488,10 @@ namespace Attend
         private void butAddGroup_Click(object sender, EventArgs e)
         {
             string aSql = "";
-            // The check runs before the add/modify branch. With 11 rows, m is 12 and even an
-            // update is refused.
+            // Ten groups fill the 10-byte group buffer, so an eleventh is refused; an update of a
+            // listed group goes on.
             int m = dgvGroup.Rows.Count +1 ;
-            if (m > 11)
+            if (m > 10 && ModifyOrAdd)
             {
                 MessageBox.Show(Attend.Resource1.frmGroupSetting );
                 return;
@@ -901,7 +903,9 @@ namespace Attend
 
        private void LoadDbUserGroupArray()
        {
-           // Ids are written in grid order, which LoadAccessGroup sorts by GroupId.
+           // Ids are written in grid order, which LoadAccessGroup sorts by GroupId; the bytes
+           // after them are cleared of a door written before.
+           Array.Clear(DbUserGroupArray, 0, DbUserGroupArray.Length);
            for (int i = 0; i < dgvGroup.Rows.Count; i++)
            {
                DbUserGroupArray[i] = byte.Parse(dgvGroup.Rows[i].Cells["GroupId"].Value.ToString());
@@ -938,19 +942,18 @@ namespace Attend
 
         /// <summary>
         /// Combination row i fills bytes 3i, 3i+1 and 3i+2. For example, the second row (i = 1)
-        /// fills bytes 3, 4 and 5. Each cell must begin with a two-digit group number, as in
-        /// "12[Staff]", which gives 12.
+        /// fills bytes 3, 4 and 5. A cell that begins with a two-digit group number, as in
+        /// "12[Staff]", gives 12; the unused-slot marker "--" gives 0. The bytes after the rows
+        /// are cleared of a door written before.
         /// </summary>
         private void LoadDbUnlockGroupArray()
         {
+            Array.Clear(DbUnlockGroupArray, 0, DbUnlockGroupArray.Length);
             for (int i = 0; i < dgvGroupCom.RowCount; i++)
             {
-                this.DbUnlockGroupArray[i * 3] =
-                byte.Parse(this.dgvGroupCom.Rows[i].Cells["colGroup1"].Value.ToString().Substring(0, 2));
-                this.DbUnlockGroupArray[i * 3 + 1] =
-                    byte.Parse(this.dgvGroupCom.Rows[i].Cells["colGroup2"].Value.ToString().Substring(0, 2));
-                this.DbUnlockGroupArray[i * 3 + 2] =
-                    byte.Parse(this.dgvGroupCom.Rows[i].Cells["colGroup3"].Value.ToString().Substring(0, 2));
+                byte.TryParse(this.dgvGroupCom.Rows[i].Cells["colGroup1"].Value.ToString().Substring(0, 2), out this.DbUnlockGroupArray[i * 3]);
+                byte.TryParse(this.dgvGroupCom.Rows[i].Cells["colGroup2"].Value.ToString().Substring(0, 2), out this.DbUnlockGroupArray[i * 3 + 1]);
+                byte.TryParse(this.dgvGroupCom.Rows[i].Cells["colGroup3"].Value.ToString().Substring(0, 2), out this.DbUnlockGroupArray[i * 3 + 2]);
             }
         }
 

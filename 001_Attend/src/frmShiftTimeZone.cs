@@ -456,9 +456,10 @@ namespace Attend
             this.txtColor.BackColor=Color.FromArgb(int.Parse(this.txtColor.Text));
             
             this.txtDelayTime.Text=this.dgvShiftTZ.Rows[e.RowIndex].Cells[17].Value.ToString();
-            // Enables Save and the colour link for the selected row.
+            // Enables Save and the colour link for the selected row, and Save updates it.
             this.butSave.Enabled=true;
             this.llabColor.Enabled=true;
+            this._AddOrModify=false;
         }
         /// <summary>
         /// 删除

@@ -373,6 +373,7 @@ namespace Attend
                 {
                     if ((bool)dgvEmp.Rows[i].Cells["colSelected"].Value)
                     {
+                        q = 0;
                         num = Int32.Parse(dgvEmp.Rows[i].Cells["colEnrollId"].Value.ToString());
                         nam = dgvEmp.Rows[i].Cells["colEmpName"].Value.ToString();
                         spd = dgvEmp.Rows[i].Cells["colDeptName"].Value.ToString();

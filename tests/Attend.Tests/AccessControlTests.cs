@@ -117,6 +117,16 @@ namespace Attend.Tests
                 row = Rows("select * from Machines where DeviceId=@p0", id).Single();
                 Assert.Equal(new object[] { "Gate " + id, "A50", 5006 }, new[] { row["DeviceName"], row["DeviceType"], row["Port"] });
                 Assert.Equal("5006", Ui.Get<ListView>(ac, "lvDevice").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == id).SubItems[4].Text);
+
+                // Reading the model stops at an empty password, and with a message at an ID that is no number.
+                Assert.Single(Open(ac, "frmACControl", f =>
+                {
+                    Ui.Get<TextBox>(f, "txtPassword").Text = "";
+                    Ui.Call(f, "butReadType_Click");
+                    Ui.Get<TextBox>(f, "txtPassword").Text = "0";
+                    Ui.Get<TextBox>(f, "txtDeviceId").Text = "Gate";
+                    Ui.Call(f, "butReadType_Click");
+                }));
             }
         }
 

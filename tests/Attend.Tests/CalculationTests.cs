@@ -96,6 +96,39 @@ namespace Attend.Tests
             Assert.Equal(new[] { "0", "0", "0", "540", "0", "0", "0" }, lines.Skip(1).Select(l => l[absent]));
         }
 
+        [Fact]
+        public void WithNoEmployeeTickedTheTabsShowTheChosenDepartmentsEmployees()
+        {
+            DBHelp.ExecuteSql("Insert Into Department(deptName,parentDeptId,deviceDeptId) values('Calc Dept',1,0)");
+            int dept = Convert.ToInt32(AttendData.Rows("select deptId from Department where deptName='Calc Dept'").Rows[0][0]);
+            int id = AttendData.NewId(), other = AttendData.NewId();
+            DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values (@p0,@p1,'Dept Emp',@p2,0)", AttendData.EmpId(id), id, dept);
+            AttendData.AddEmployee(other, "Root Emp");
+            foreach (int e in new[] { id, other })
+            {
+                DBHelp.ExecuteSql("insert into AttendReport(EnrollId,KqDate,Late) values(@p0,'2026-05-04 00:00:00',5)", e);
+                DBHelp.ExecuteSql("insert into Abnornal(EmpId,EnrollId,KqDate,Remark) values(@p0,@p1,'2026-05-04',':Late')", AttendData.EmpId(e), e);
+                AttendData.AddPunch(e, "Emp", new DateTime(2026, 5, 4, 9, 0, 0), Resource1.frmRecordlabWorkon);
+            }
+            using (var form = new frmAttendCalculate())
+            {
+                form.Show();
+                Ui.Call(form, "txtDept_Click");
+                TreeView tree = Ui.Get<TreeView>(form, "tvDept");
+                tree.SelectedNode = Ui.Nodes(tree.Nodes).First(n => n.Text == "Calc Dept");
+                AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateFrom"), new DateTime(2026, 5, 4));
+                AttendData.PickDate(Ui.Get<DateTimePicker>(form, "dtpDateTo"), new DateTime(2026, 5, 4));
+                var tabs = Ui.Get<TabControl>(form, "tabControl1");
+                foreach (var tab in new[] { Tuple.Create(3, "dgvResult", "EnrollId"), Tuple.Create(0, "dgvShift", "EnrollId"), Tuple.Create(1, "dgvNornal", "EmpId") })
+                {
+                    tabs.SelectedIndex = tab.Item1;
+                    Ui.Call(form, "butCalculate_Click");
+                    Assert.Equal(new[] { tab.Item3 == "EmpId" ? AttendData.EmpId(id) : id.ToString() },
+                        Rows(Ui.Get<DataGridView>(form, tab.Item2)).Select(r => Convert.ToString(r.Cells[tab.Item3].Value)));
+                }
+            }
+        }
+
         // The rules below run AttendHelp.AttendAnalyse for one employee and day, as the
         // calculation does, on the time zone 08:00-17:00 described above (grace 5 minutes, 540
         // minutes of work) on weekdays.
@@ -192,20 +225,30 @@ namespace Attend.Tests
             Assert.Equal(0, row["NoSignOffTime"]);
         }
 
-        [Fact]
-        public void LeaveIsCountedAndTakenOffTheAbsence()
+        /// <summary>Analyses 14 April for a new employee with no punches and a sick leave from one time to the other.</summary>
+        static DataRow SickLeave(string from, string to)
         {
             int id = AttendData.NewId();
             string name = "Leave Rule " + id;
             var day = new DateTime(2026, 4, 14);
             AttendData.AddEmployee(id, name);
             AttendData.Schedule(AttendData.EmpId(id), DayShift(), day, day);
-            // As frmUserLeaveSetting stores a leave from 00:00 to 04:00 of the day.
             DBHelp.ExecuteSql("Insert into UserLeave (EmpNo,EmpName,LeaveStDate,LeaveEndDate,LeaveType,LeaveReason) values (@p0,@p1,@p2,@p3,@p4,'')",
-                AttendData.EmpId(id), name, "2026-04-14 00:00:00", "2026-04-14 04:00:00", Resource1.publicSickLeave);
-            var row = Report(id, day, () => AttendHelp.AttendAnalyse(day, AttendData.EmpId(id), id, name, "Company"));
+                AttendData.EmpId(id), name, from, to, Resource1.publicSickLeave);
+            return Report(id, day, () => AttendHelp.AttendAnalyse(day, AttendData.EmpId(id), id, name, "Company"));
+        }
+
+        [Fact]
+        public void LeaveIsCountedAndTakenOffTheAbsence()
+        {
+            // As frmUserLeaveSetting stores a leave from 00:00 to 04:00 of the day.
+            var row = SickLeave("2026-04-14 00:00:00", "2026-04-14 04:00:00");
             Assert.Equal(240.0, row["SickLeave"]);
             Assert.Equal(300.0, row["Absent"]);
+            // A leave begun the evening before covers the day too.
+            row = SickLeave("2026-04-13 20:00:00", "2026-04-14 04:00:00");
+            Assert.Equal(480.0, row["SickLeave"]);
+            Assert.Equal(60.0, row["Absent"]);
         }
 
         [Fact]

@@ -222,6 +222,44 @@ namespace Attend.Tests
                     Assert.Equal(7, Ui.Get<ComboBox>(f, "cmbTime1").SelectedIndex);
                 }
 
+                // Group mode: ten groups fill door 3's list and an eleventh is refused. Door 4, with
+                // one group, gets none of door 3's, and in combination mode a new row's unused slots
+                // go as 0.
+                for (int g = 1; g <= 11; g++)
+                    DBHelp.ExecuteSql("insert into AccessGroup(GroupId,GroupName) values(@p0,@p1)", g, "G" + g);
+                AddReader("43", "4");
+                using (frmDoorSetting f = new frmDoorSetting())
+                {
+                    f.Show();
+                    Select(f, "43");
+                    ComboBox doors = Ui.Get<ComboBox>(f, "cmbDoorNo"), groups = Ui.Get<ComboBox>(f, "cmbGroup"), mode = Ui.Get<ComboBox>(f, "cmbUserAcceptMode");
+                    Assert.Equal("3", doors.Text);
+                    mode.SelectedIndex = 1;
+                    var refused = new System.Collections.Generic.List<string>();
+                    for (int g = 0; g < 11; g++)
+                    {
+                        groups.SelectedIndex = g;
+                        refused.AddRange(Ui.Run(() => Ui.Call(f, "butAddGroup_Click")));
+                    }
+                    Assert.Equal(new[] { Resource1.frmGroupSetting }, refused);
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
+                    doors.SelectedIndex = 1;
+                    Assert.Equal("4", doors.Text);
+                    for (int i = 1; i <= 8; i++)
+                        Ui.Get<MaskedTextBox>(f, "mktOpenTime" + i).Text = "08001800";
+                    mode.SelectedIndex = 1;
+                    groups.SelectedIndex = 10;
+                    Ui.Call(f, "butAddGroup_Click");
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
+                    mode.SelectedIndex = 2;
+                    Ui.Call(f, "butLockSave_Click");
+                    Assert.Empty(Ui.Run(() => Ui.Call(f, "butSave_Click")));
+                }
+                Func<string, string, byte[]> sent = (door, field) => Convert.FromBase64String(Operation("43", "DoorParam", o => o.Element("DoorNo").Value == door && o.Element(field) != null).Element(field).Value);
+                Assert.Equal(Enumerable.Range(1, 10).Select(i => (byte)i), sent("3", "GroupBinary"));
+                Assert.Equal(new byte[] { 11, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, sent("4", "GroupBinary"));
+                Assert.Equal(new byte[15], sent("4", "UnlockGroupBinary"));
+
                 // Another controller takes reader 3 too, and deleting it there leaves this one's.
                 AddDevice("51", Resource1.publicDeviceTypeDoorPro);
                 MakeController("51", "A50");
@@ -387,6 +425,7 @@ namespace Attend.Tests
             AddDevice("46", Resource1.publicDeviceTypeColor);
             MakeController("46", "A30");
             AddEmployee(4601, "Kim");
+            AddEmployee(4602, "Lee");
             using (frmMain main = OpenMain())
             using (frmStandarUserPermission f = new frmStandarUserPermission())
             {
@@ -405,6 +444,12 @@ namespace Attend.Tests
                 XElement user = Operation("46", "UserInfo", o => o.Element("UserID").Value == "4601");
                 Assert.Equal("2", user.Element("Timezone1").Value);
                 Assert.Equal("9", user.Element("Timezone2").Value);
+
+                // Without overwrite, Kim (listed already) keeps his row and Lee after him is added.
+                Ui.Get<CheckBox>(f, "chkOver").Checked = false;
+                PickEmployee(f, 4601, 4602);
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "buttSelect_Click")));
+                Assert.Equal(new[] { 1, 1 }, new[] { 4601, 4602 }.Select(e => Convert.ToInt32(Scalar("select count(*) from UserPermission where EnrollId=@p0", e))));
             }
         }
     

@@ -187,11 +187,14 @@ namespace Attend.Tests
             {
                 form.Show();
                 var grid = Ui.Get<DataGridView>(form, "dgvShiftTZ");
+                // Add, then picking a row instead: Save updates that row.
+                Ui.Call(form, "butAdd_Click");
                 AttendData.ClickRow(form, grid, "dgvShiftTZ_CellClick", AttendData.RowOf(grid, "TimeNo", timeNo));
                 Assert.Equal("TZ day", Ui.Get<TextBox>(form, "txtShiftName").Text);
                 Ui.Get<TextBox>(form, "txtLate").Text = "15";
                 Ui.Call(form, "butSave_Click");
                 Assert.Equal(15, AttendData.Rows("select LateTime from ShiftTimeZone where TimeNo=@p0", timeNo).Rows[0][0]);
+                Assert.Equal(1, AttendData.Rows("select * from ShiftTimeZone where TimeName='TZ day'").Rows.Count);
 
                 AttendData.ClickRow(form, grid, "dgvShiftTZ_CellClick", AttendData.RowOf(grid, "TimeNo", timeNo));
                 Ui.Call(form, "butDel_Click");

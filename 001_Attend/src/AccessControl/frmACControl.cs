@@ -169,9 +169,17 @@ namespace Attend.AccessControl
   	      bool isOk = true;
 	      deviceIdR = txtDeviceId.Text.Trim();
 	      ipAddrR = txtIp.Text.Trim(); 
-	      // Non-numeric port or password text throws here, because nothing here catches it.
-	      port = int.Parse(txtPort.Text);
-	      pwd = int.Parse(txtPassword.Text); 
+	      // Port and password must be numbers, as the save asks.
+	      if (!int.TryParse(txtPort.Text, out port))
+	      {
+	          txtPort.Focus();
+	          return;
+	      }
+	      if (!int.TryParse(txtPassword.Text, out pwd))
+	      {
+	          txtPassword.Focus();
+	          return;
+	      }
 	      // A 16-character ID selects the P2P connect whatever the checkbox says. On the TCP path
 	      // the device ID itself becomes the number passed to later calls.
 	      if(txtDeviceId.Text.Length == 16)
@@ -180,8 +188,13 @@ namespace Attend.AccessControl
 	      }
 	      else 
 	      {	
-	          isOk = Global.bpc.ConnectTcpip(int.Parse(deviceIdR), ref ipAddrR,port ,  pwd );
-		      portR = int.Parse(deviceIdR); 
+	          if (!int.TryParse(deviceIdR, out portR))
+	          {
+	              MessageBox.Show("非P2P模式，编号必须为1-255的数字");
+	              txtDeviceId.Focus();
+	              return;
+	          }
+	          isOk = Global.bpc.ConnectTcpip(portR, ref ipAddrR,port ,  pwd );
 	      }    
     	
 	      // Either a zero from P2P or a false from TCP counts as a failed connection.
