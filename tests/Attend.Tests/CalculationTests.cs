@@ -99,8 +99,7 @@ namespace Attend.Tests
         [Fact]
         public void WithNoEmployeeTickedTheTabsShowTheChosenDepartmentsEmployees()
         {
-            DBHelp.ExecuteSql("Insert Into Department(deptName,parentDeptId,deviceDeptId) values('Calc Dept',1,0)");
-            int dept = Convert.ToInt32(AttendData.Rows("select deptId from Department where deptName='Calc Dept'").Rows[0][0]);
+            int dept = DataTransferTests.NewDepartment("Calc Dept", 0);
             int id = AttendData.NewId(), other = AttendData.NewId();
             DBHelp.ExecuteSql("Insert Into Employee(EmpID,EnrollID,EmpName,DeptID,WorkTime) values (@p0,@p1,'Dept Emp',@p2,0)", AttendData.EmpId(id), id, dept);
             AttendData.AddEmployee(other, "Root Emp");

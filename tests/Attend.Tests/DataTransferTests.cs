@@ -17,7 +17,7 @@ namespace Attend.Tests
             return max == null ? 1 : (int)max + 1;
         }
 
-        static int NewDepartment(string name, int deviceDeptId)
+        internal static int NewDepartment(string name, int deviceDeptId)
         {
             DBHelp.ExecuteSql("Insert Into Department(deptName,parentDeptId,deviceDeptId) values(@p0,1,@p1)", name, deviceDeptId);
             return (int)DBHelp.ExecuteDataTable("select deptId from Department where deptName=@p0", name).Rows[0][0];
